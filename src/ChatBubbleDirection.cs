@@ -1,0 +1,5 @@
+public enum ChatBubbleDirection
+{
+    Left,
+    Right
+}

@@ -1,0 +1,10 @@
+using PubSubSystem;
+
+[System.Serializable]
+public class ChatOldMessageReadingEnd : PubSubSingletonMessage<ChatOldMessageReadingEnd>
+{
+    public static ChatOldMessageReadingEnd Create()
+    {
+        return PubSubSingletonMessage<ChatOldMessageReadingEnd>.GetInstance();
+    }
+}

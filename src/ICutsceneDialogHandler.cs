@@ -1,0 +1,5 @@
+public interface ICutsceneDialogHandler
+{
+  void DialogStepForward();
+  void HandleCutsceneEndend();
+}

@@ -1,0 +1,5 @@
+public interface ISaveable
+{
+    IData OnSave();
+    void OnLoad(IData data);
+}

@@ -1,0 +1,5 @@
+public interface ITextAnimation
+{
+    void CompleteTextAnimation();
+    void ChangeText(string aNewText);
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+using PubSubSystem;
+using Plugins.FENVAFEN.PostProcessingSystem;
+
+/// <summary>
+/// The transition component is fetched in Start, so a message handled before Start has run would
+/// find it unset.
+/// </summary>
+[RequireComponent(typeof(ScreenTransitionEffect))]
+public class ScreenTransitionEffectPubSub : MonoBehaviour
+    {
+        private ScreenTransitionEffect transition;
+
+        private void Start()
+        {
+            transition = GetComponent<ScreenTransitionEffect>();
+        }
+
+        /// <summary>
+        /// Scene-change start fades the screen out and scene-change end fades it back in; any other
+        /// message type is ignored.
+        /// </summary>
+        public void HandlePubSubMessages(IMessage message)
+        {
+            if (message is PSMChangeSceneStart)
+            {
+                transition.TransitionOut();
+            }
+            else if (message is PSMChangeSceneEnd)
+            {
+                transition.TransitionIn();
+            }
+        }
+    }
