@@ -24,7 +24,7 @@ public class DataRequestFromServerResponse : IMessage
     }
     public Status status;
     public RequestException exception;
-    public static DataRequestFromServerResponse Create(Status status, RequestException exception)
+    public static DataRequestFromServerResponse Create(Status status, RequestException exception = null)
     {
         return new DataRequestFromServerResponse { status = status, exception = exception };
     }
@@ -49,7 +49,7 @@ public class LoginResponse : IMessage
     }
     public Status status;
     public RequestException exception;
-    public static LoginResponse Create(Status status, RequestException exception)
+    public static LoginResponse Create(Status status, RequestException exception = null)
     {
         return new LoginResponse { status = status, exception = exception };
     }

@@ -6,6 +6,7 @@
  * appended to qRoutine and cancelled through it.
  */
 using Articy.Unity;
+using PubSubSystem;
 using MoreMountains.Feedbacks;
 using System.Collections;
 using UnityEngine;

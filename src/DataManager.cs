@@ -1,5 +1,3 @@
-using Articy.PersonaggioPrincipale.GlobalVariables;
-using ArticyRuntimeCollectionScripts;
 using System;
 using System.Collections;
 using System.Collections.Generic;

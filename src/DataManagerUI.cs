@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using ToolBox.Pools;
 using ToolBox.Serialization;
 using TMPro;
 using UnityEngine;

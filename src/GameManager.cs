@@ -12,7 +12,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Articy.Unity;
 using PubSubSystem;
-using Cinemachine;
 
 
 public class GameManager : MonoBehaviourSingletonPersistent<GameManager>

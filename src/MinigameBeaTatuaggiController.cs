@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Articy.Unity;
 using MoreMountains.Feedbacks;
-using UI.TextAdventure;
 using UnityEngine;
 using UnityEngine.Playables;
 using UnityEngine.UI;

@@ -14,7 +14,7 @@ using Articy.Unity.Interfaces;
 using UnityEngine;
 
 
-[AttachBehaviourByTemplate(templateName: "DialogZone")]
+[AttachBehaviourByTemplate(aTemplateName: "DialogZone")]
 public class NPCDialogController : MonoBehaviour, IArticyFlowPlayerCallbacks, IScriptMethodProvider
 {
 

@@ -7,11 +7,11 @@ public class PSMNarratorShowHideHUD : IMessage
 {
     public bool show;
 
-    public static PSMNarratorShowHideHUD Create(bool show)
+    public static PSMNarratorShowHideHUD Create(bool isVisible)
     {
         return new PSMNarratorShowHideHUD()
         {
-            show = show
+            show = isVisible
         };
     }
 }

@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Collections.Generic;
 using PubSubSystem;
 using Articy.Unity;
-using Articy.TheElementaryAdventure;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;

@@ -4,8 +4,6 @@ using Articy.LanveNor;
 using Articy.LanveNor.Features;
 using Articy.Unity;
 using Articy.Unity.Interfaces;
-using Cinemachine;
-using DIALOGUE;
 using PubSubSystem;
 using UnityEngine;
 using UnityEngine.Events;

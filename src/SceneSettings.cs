@@ -1,13 +1,9 @@
 using System.Collections;
-using QuestSystem.SquestDialogueGraph;
 using Articy.Unity;
-using MoreMountains.InventoryEngine;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.Events;
 using PubSubSystem;
-using Features.SubtitlesSystem._1.Scripts;
-using Features.TutorialSystem;
 
 
 /// <summary>

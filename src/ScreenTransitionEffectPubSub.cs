@@ -1,6 +1,5 @@
 using UnityEngine;
 using PubSubSystem;
-using Plugins.FENVAFEN.PostProcessingSystem;
 
 /// <summary>
 /// The transition component is fetched in Start, so a message handled before Start has run would

@@ -1,4 +1,3 @@
-using Articy.PersonaggioPrincipale.GlobalVariables;
 using UnityEngine;
 
 /// <summary>

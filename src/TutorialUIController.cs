@@ -11,11 +11,11 @@ public class PSMTutorialShowHideHUD : IMessage
 {
     public bool show;
 
-    public static PSMTutorialShowHideHUD Create(bool show)
+    public static PSMTutorialShowHideHUD Create(bool isVisible)
     {
         return new PSMTutorialShowHideHUD()
         {
-            show = show
+            show = isVisible
         };
     }
 }

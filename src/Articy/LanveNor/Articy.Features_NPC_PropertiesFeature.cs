@@ -145,7 +145,7 @@ public class NPC_PropertiesFeature : Articy.Unity.Interfaces.IArticyBaseObject, 
         }
         if (aProperty == "Quest_State") 
         {
-            this.Quest_State = (Articy.LanveNor.Features.Quest_State)aValue;
+            this.Quest_State = (Articy.LanveNor.Quest_State)aValue;
             return;
         }
         if (aProperty == "ReferenceStrip") 

@@ -24,7 +24,7 @@ public class OpenCloseUIFeature : Articy.Unity.Interfaces.IArticyBaseObject, Art
     private bool mOpen;
 
     [SerializeField]
-    private Articy.LanveNor.Features.GameUI mGameUI;
+    private Articy.LanveNor.GameUI mGameUI;
 
     [SerializeField]
     private bool mSendCallback;
@@ -56,7 +56,7 @@ public class OpenCloseUIFeature : Articy.Unity.Interfaces.IArticyBaseObject, Art
         }
         set
         {
-            Articy.LanveNor.Features.GameUI originalValue = this.mGameUI;
+            Articy.LanveNor.GameUI originalValue = this.mGameUI;
             mGameUI = value;
             Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(OwnerId, OwnerInstanceId, "OpenCloseUI.GameUI", originalValue, mGameUI);
         }
@@ -141,7 +141,7 @@ public class OpenCloseUIFeature : Articy.Unity.Interfaces.IArticyBaseObject, Art
         }
         if (aProperty == "GameUI") 
         {
-            this.GameUI = (Articy.LanveNor.Features.GameUI)aValue;
+            this.GameUI = (Articy.LanveNor.GameUI)aValue;
             return;
         }
         if (aProperty == "SendCallback") 

@@ -36,7 +36,7 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
     private bool mAbandonable;
 
     [SerializeField]
-    private Articy.LanveNor.Features.Quest_State mState;
+    private Articy.LanveNor.Quest_State mState;
 
     [SerializeField]
     private string mLocaKey_FailureDescription;
@@ -380,7 +380,7 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
         }
         if (aProperty == "State") 
         {
-            this.State = (Articy.LanveNor.Features.Quest_State)aValue;
+            this.State = (Articy.LanveNor.Quest_State)aValue;
             return;
         }
         if (aProperty == "FailureDescription") 

@@ -85,6 +85,7 @@ namespace Articy.LanveNor
 
 	public enum Quest_State
 	{
+		inactive = 0,
 		unassigned = 1,
 		started = 2,
 		success = 3,

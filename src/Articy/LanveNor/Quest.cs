@@ -10,7 +10,7 @@ namespace Articy.LanveNor
     /// Quest keeps all feature data in one template object; the three GetFeature methods each
     /// return a member of Template, so they read the current, possibly overridden values.
     /// </summary>
-    public class Quest : Entity, IEntity, IPropertyProvider, LanveNor.Features.IObjectWithFeatureQuestObjectSingleData, LanveNor.Features.IObjectWithFeatureQuestBaseData, LanveNor.Features.IObjectWithFeatureVariableBinding
+    public class Quest : Entity, IEntity, IPropertyProvider, LanveNor.IObjectWithFeatureQuestObjectSingleData, LanveNor.IObjectWithFeatureQuestBaseData, LanveNor.IObjectWithFeatureVariableBinding
     {
         
         [SerializeField()]

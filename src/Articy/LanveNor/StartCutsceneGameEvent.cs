@@ -10,7 +10,7 @@ namespace Articy.LanveNor
     /// Like Quest, all feature data is kept in the template. GetFeatureCutsceneName and
     /// GetFeatureGameEvent read the overridden values through Template.
     /// </summary>
-    public class StartCutsceneGameEvent : Entity, IEntity, IPropertyProvider, LanveNor.Features.IObjectWithFeatureCutsceneName, LanveNor.Features.IObjectWithFeatureGameEvent
+    public class StartCutsceneGameEvent : Entity, IEntity, IPropertyProvider, LanveNor.IObjectWithFeatureCutsceneName, LanveNor.IObjectWithFeatureGameEvent
     {
         
         [SerializeField()]

@@ -1,7 +1,5 @@
 using Articy.LanveNor;
 using Articy.LanveNor.GlobalVariables;
-using Articy.LanveNor.Entities;
-using Articy.LanveNor.Enums;
 using Articy.Unity;
 using Articy.Unity.Interfaces;
 using System;

@@ -1,4 +1,4 @@
-namespace Articy.LanveNor.GlobalVariables.Namespaces {
+namespace Articy.LanveNor.GlobalVariables {
     //  Imports
 
     using System;

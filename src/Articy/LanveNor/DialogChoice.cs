@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Articy.Unity;
+using Articy.Unity.Interfaces;
+using Articy.LanveNor.Templates;
+using Articy.LanveNor.Features;
+
+namespace Articy.LanveNor
+{
+    /// <summary>
+    /// A dialogue fragment offered as a choice; its template gives the choice type and emotion (DialogChoice) and a sound file.
+    /// </summary>
+    public class DialogChoice : DialogueFragment, IDialogueFragment, IPropertyProvider, IObjectWithFeatureSoundfile, IObjectWithFeatureDialogChoice
+    {
+        #region Properties
+
+        [SerializeField]
+        private ArticyValueDialogChoiceTemplate mTemplate = new ArticyValueDialogChoiceTemplate();
+
+        /// <summary>
+        /// The template holding this object's features.
+        /// </summary>
+        public DialogChoiceTemplate Template 
+        {
+            get	{ return mTemplate.GetValue(); }
+            set { mTemplate.SetValue(value); }
+        }
+
+        static DialogChoiceTemplateConstraint mConstraints = new DialogChoiceTemplateConstraint();
+        /// <summary>
+        /// A single constraint object shared by every DialogChoice, not one per instance.
+        /// </summary>
+        public static DialogChoiceTemplateConstraint Constraints 
+        {
+            get	{ return mConstraints; }
+        }
+
+        #endregion
+        #region LINQ-to-Objects Feature Extensions
+
+        /// <summary>
+        /// Reads through Template, so this throws if Template is null.
+        /// </summary>
+        public SoundfileFeature GetFeatureSoundfile()
+        {
+            return Template.Soundfile;
+        }
+
+        /// <summary>
+        /// Reads through Template, so this throws if Template is null.
+        /// </summary>
+        public DialogChoiceFeature GetFeatureDialogChoice()
+        {
+            return Template.DialogChoice;
+        }
+
+        #endregion
+        #region Methods
+
+        protected override void CloneProperties(object aClone, ArticyObject aFirstClassParent)
+        {
+            DialogChoice lClone = (DialogChoice)aClone;
+            if (Template != null) lClone.Template = (DialogChoiceTemplate)Template.CloneObject(lClone, aFirstClassParent);
+            base.CloneProperties(lClone, aFirstClassParent);
+        }
+
+        /// <summary>
+        /// Defers to the base answer.
+        /// </summary>
+        public override bool IsLocalizedPropertyOverwritten(string aProperty)
+        {
+            return base.IsLocalizedPropertyOverwritten(aProperty);
+        }
+
+        /// <summary>
+        /// A name with a dot, such as "Feature.Prop", goes to the template; other names go to the
+        /// base class.
+        /// </summary>
+        public override void setProp(string aProperty, object aValue)
+        {
+            if (aProperty.Contains(".")) Template.setProp(aProperty, aValue); else
+            switch (aProperty)
+            {
+                default:
+                    base.setProp(aProperty, aValue);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Reads by the same rule as setProp.
+        /// </summary>
+        public override global::Articy.Unity.Interfaces.ScriptDataProxy getProp(string aProperty)
+        {
+            if (aProperty.Contains(".")) return Template.getProp(aProperty); else
+            switch (aProperty)
+            {
+                default:
+                    return base.getProp(aProperty);
+            }
+        }
+
+        #endregion
+    }
+}

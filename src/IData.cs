@@ -1,0 +1,6 @@
+/// <summary>
+/// Marker for the data objects saved and loaded through DataSerializer by ISaveable components.
+/// </summary>
+public interface IData
+{
+}
