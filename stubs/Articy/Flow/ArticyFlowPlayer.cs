@@ -333,7 +333,7 @@ namespace Articy.Unity
             public Forecast(ArticyFlowPlayer aPlayer)
             {
                 var variables = ArticyDatabase.DefaultGlobalVariables;
-                Variables = variables;
+                Variables = variables == null ? null : variables.CreateShadowCopy();
                 MethodProvider = ArticyDatabase.DefaultMethodProvider;
             }
 
@@ -347,7 +347,7 @@ namespace Articy.Unity
                 {
                     Path = new List<object>(Path),
                     Valid = Valid,
-                    Variables = Variables,
+                    Variables = Variables == null ? null : Variables.CreateShadowCopy(),
                     MethodProvider = MethodProvider
                 };
             }
