@@ -161,7 +161,9 @@ public class BackpackInventory : MonoBehaviour
     {
         // Looks up slots under the grid panel, so only slots parented there are cleared. Empty
         // slots are reassigned too, which just resets them.
-        var allSlots = itemGridPanel.GetComponentsInChildren<BackpackInventorySlot>();
+        // Mended: without includeInactive nothing was found while the grid is closed (as Start
+        // leaves it), so an item whose variable turned false stayed in the backpack (jobs.md 17).
+        var allSlots = itemGridPanel.GetComponentsInChildren<BackpackInventorySlot>(true);
         foreach (var slot in allSlots)
         {
             if (slot.RepresentedItem == null || slot.RepresentedItem == aOldItem)

@@ -68,7 +68,7 @@ public class PauseMenu : MonoBehaviour
     }
     public void OpenOptions()
     {
-        PubSubSystem.PubSub.Publish(new OpenOption());
+        PubSubSystem.PubSub.Publish(new OpenOption() { opening = true });
     }
     public void MainMenu()
     {

@@ -10,7 +10,7 @@ public class ScreenTransitionEffectPubSub : MonoBehaviour
     {
         private ScreenTransitionEffect transition;
 
-        private void Start()
+        private void Awake() // Mended: was Start, so GameManager.Start's PSMChangeSceneEnd (a location opened on its own) found no transition.
         {
             transition = GetComponent<ScreenTransitionEffect>();
         }

@@ -199,13 +199,19 @@ namespace UnityEngine
             return false;
         }
 
-        /// <summary>Sets the text of the active object's input field (TMP_InputField or InputField).</summary>
+        /// <summary>Sets the text of the active object's input field (TMP_InputField or InputField), or moves its Slider to the number given (invariant culture).</summary>
         public static bool Type(string gameObjectName, string text)
         {
             GameObject go = FindActive(gameObjectName);
             if (go == null) return false;
             foreach (Component c in go.GetComponents<Component>())
             {
+                if (c is Slider slider && slider.IsInteractable()
+                    && float.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float number))
+                {
+                    slider.value = number;
+                    return true;
+                }
                 string typeName = c.GetType().Name;
                 if (typeName != "TMP_InputField" && typeName != "InputField" && !(c is InputField)) continue;
                 PropertyInfo p = c.GetType().GetProperty("text", typeof(string));

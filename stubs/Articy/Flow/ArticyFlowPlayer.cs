@@ -195,7 +195,9 @@ namespace Articy.Unity
                 }
                 foreach (var callback in callbacks)
                 {
-                    callback.OnBranchesUpdated(aBranches.AsReadOnly());
+                    // The player's own list, as the runtime hands it: SceneHandler keeps it and
+                    // clears it when the dialogue ends (a read-only view would throw there).
+                    callback.OnBranchesUpdated(aBranches);
                 }
             }
             finally

@@ -1,0 +1,527 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Articy.Unity;
+using PubSubSystem;
+using TMPro;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>
+/// The world's jobs (jobs.md 12, 15, 16, 17, 18, 46): zones, UI zones, NPCs, the backpack, the HUD
+/// items, the NPC bubble conversations and the playable character, on MainScene as the start builds
+/// it (MainScene.World.cs) and a location "Loc_Test" whose objects each test makes as the location
+/// scene would, reached through GameManager.ChangeScene.
+/// Script handler ids are those the generated ArticyScriptFragments registers: condition 72 =
+/// Minigame.dea_limettaPassata, 572 = !Inventario.cuffie, 408-415 = the Inventario bindings
+/// (411 telefono, 412 libri, 413 cuffie, 415 limetta); instruction 1 = GameState.orologio =
+/// "pomeriggio.png", 2 = limetta = false, scalpello = true, cerotti = true.
+/// </summary>
+public class WorldTests : IDisposable
+{
+    private static readonly string Data = BuildData();
+
+    public WorldTests()
+    {
+        Kit.Shutdown();
+        Kit.UseData(Data);
+        Kit.RegisterMainScene();
+        SceneManager.LoadScene("MainScene");
+        Engine.RunFor(0.5f);
+    }
+
+    public void Dispose()
+    {
+        Kit.Shutdown();
+    }
+
+    // ------------------------------------------------------------------ data
+
+    private static string BuildData()
+    {
+        var o = new List<string>
+        {
+            Obj("Articy.Unity.Asset", 0x101, "Img_Limetta", "\"mAssetRef\":\"Items/limetta\""),
+            Obj("Articy.Unity.Asset", 0x102, "Img_Libri", "\"mAssetRef\":\"Items/libri\""),
+            Obj("Articy.Unity.Asset", 0x103, "Img_Telefono", "\"mAssetRef\":\"Items/telefono\""),
+            Obj("Articy.Unity.Asset", 0x104, "Img_Cuffie", "\"mAssetRef\":\"Items/cuffie\""),
+            Obj("Articy.Unity.Asset", 0x105, "Img_Andrea", "\"mAssetRef\":\"Characters/Andrea\""),
+            Item(0x111, "Itm_Limetta", "Img_Limetta", "Inventory", false, 415, "Inventario.limetta"),
+            Item(0x112, "Itm_Libri", "Img_Libri", "Inventory", false, 412, "Inventario.libri"),
+            Item(0x113, "Itm_Telefono", "Img_Telefono", "PrimarySlot", true, 0, ""),
+            Item(0x114, "Itm_Cuffie", "Img_Cuffie", "SecondarySlot", false, 413, "Inventario.cuffie"),
+            Obj("Articy.LanveNor.Actor", 0x120, "Chr_Andrea", "\"mLocaKey_DisplayName\":\"Andrea\",\"mTemplate\":{\"mActorData\":{"
+                + "\"mNeutralActorImage\":{\"ref\":\"Img_Andrea\"},\"mPrimaryItem\":{\"ref\":\"Itm_Telefono\"},\"mSecondaryItem\":{\"ref\":\"Itm_Cuffie\"}}}"),
+            Obj("Articy.LanveNor.NPC", 0x121, "NPC_Gio", "\"mLocaKey_DisplayName\":\"Gio\""),
+            Obj("Articy.LanveNor.NPC", 0x122, "NPC_Bea", "\"mLocaKey_DisplayName\":\"Bea\""),
+
+            Frag(0x201, "DF_Zona", "zona.1"),
+            Frag(0x202, "DF_False", "false.1"),
+            Frag(0x203, "DF_Valid", "valid.1"),
+            Frag(0x204, "DF_Invalid", "invalid.1"),
+            Frag(0x205, "DF_Doc", "doc.1"),
+            Frag(0x206, "DF_AppOpen", "app.open"),
+            Frag(0x207, "DF_AppClose", "app.close"),
+            Frag(0x208, "DF_Gio", "gio.1", "NPC_Gio"),
+            Frag(0x209, "DF_Bea", "bea.1", "NPC_Bea"),
+            Dialogue(0x300, "Dlg_True", Frag(0x310, "DF_True", "true.1", null, 0x302)),
+            Dialogue(0x400, "Dlg_Lavagna", Frag(0x410, "DF_Lavagna", "lavagna.1", null, 0x402)),
+            Dialogue(0x500, "Dlg_Chiacchiere", Frag(0x510, "DF_C1", "c.1", "NPC_Bea", 0x521), Frag(0x520, "DF_C2", "c.2", "NPC_Gio", 0x502)),
+
+            Zone(0x601, "Zone_Porta", "\"mClickCondition\":{\"handlerId\":72},\"mOnClickInstruction\":{\"handlerId\":1},"
+                + "\"mIfConditionTrue\":{\"ref\":\"DF_Zona\"},\"mItemToInteractWith\":{\"ref\":\"Itm_Limetta\"},"
+                + "\"mInstructionIfItemValid\":{\"handlerId\":2},\"mCursorIfConditionTrue\":\"Auto\",\"mCursorIfConditionFalse\":\"Use\""),
+            Zone(0x602, "Zone_Mappa", "\"mClickCondition\":{\"handlerId\":72},\"mOnClickInstruction\":{\"handlerId\":1},"
+                + "\"mIfConditionTrue\":{\"ref\":\"Dlg_True\"},\"mIfConditionFalse\":{\"ref\":\"DF_False\"},"
+                + "\"mItemToInteractWith\":{\"ref\":\"Itm_Limetta\"},\"mInstructionIfItemValid\":{\"handlerId\":2},"
+                + "\"mLinkIfItemValid\":{\"ref\":\"DF_Valid\"},\"mLinkIfItemInvalid\":{\"ref\":\"DF_Invalid\"},"
+                + "\"mCursorIfConditionTrue\":\"Auto\",\"mCursorIfConditionFalse\":\"Auto\""),
+            Zone(0x603, "Zone_Limetta", "\"mIfConditionTrue\":{\"ref\":\"Itm_Limetta\"}"),
+
+            Obj("Articy.LanveNor.NPCClickableDialogTemplate", 0x701, "NPCT_Gio", "\"mTemplate\":{"
+                + "\"mDisplayCondition\":{\"mShowMeIf\":{\"handlerId\":572,\"rawScript\":\"!Inventario.cuffie\"}},"
+                + "\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"DF_Gio\"}}}"),
+            Obj("Articy.LanveNor.NPCClickableDialogTemplate", 0x702, "NPCT_Bea", "\"mTemplate\":{"
+                + "\"mDisplayCondition\":{\"mShowMeIf\":{\"handlerId\":72,\"rawScript\":\"Minigame.dea_limettaPassata\"}},"
+                + "\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"DF_Bea\"}}}"),
+            Obj("Articy.LanveNor.DialogZone", 0x801, "DZ_Corridoio", "\"mTemplate\":{\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"Dlg_Chiacchiere\"}}}"),
+            Obj("Articy.LanveNor.NPCDialogActor", 0x802, "NDA_Bea", "\"mTemplate\":{\"mNPCDialogActorProperties\":{\"mSpeakerEntity\":{\"ref\":\"NPC_Bea\"},\"mChatBubbleDirection\":\"Left\"}}"),
+            Obj("Articy.LanveNor.NPCDialogActor", 0x803, "NDA_Gio", "\"mTemplate\":{\"mNPCDialogActorProperties\":{\"mSpeakerEntity\":{\"ref\":\"NPC_Gio\"},\"mChatBubbleDirection\":\"Right\"}}"),
+        };
+        const string loc = "\"localization\":{\"zona.1\":\"Una porta chiusa.\",\"gio.1\":\"Ciao Andrea!\",\"lavagna.1\":\"Compiti per domani\","
+            + "\"c.1\":\"Hai visto Gio?\",\"c.2\":\"No.\"}";
+        return "{" + loc + ",\"objects\":[\n" + string.Join(",\n", o) + "\n]}";
+    }
+
+    private static string Obj(string type, int id, string name, string fields)
+        => "{\"type\":\"" + type + "\",\"id\":" + id + ",\"technicalName\":\"" + name + "\",\"fields\":{" + fields + "}}";
+
+    private static string Item(int id, string name, string image, string type, bool equipped, int handler, string variable)
+        => Obj("Articy.LanveNor.Item", id, name, "\"mPreviewImage\":{\"mAsset\":{\"ref\":\"" + image + "\"}},\"mTemplate\":{"
+            + "\"mItemProperties\":{\"mItemType\":\"" + type + "\",\"mEquippedByDefault\":" + (equipped ? "true" : "false") + "},"
+            + "\"mVariableBinding\":{\"mVariableName\":{\"handlerId\":" + handler + ",\"rawScript\":\"" + variable + "\"}}}");
+
+    private static string Zone(int id, string name, string condition)
+        => Obj("Articy.LanveNor.Conditional_Zone", id, name, "\"mTemplate\":{\"mZoneCondition\":{" + condition + "}}");
+
+    /// <summary>A dialogue fragment with an input pin (id+1) and an output pin (id+2) going to the pin <paramref name="next"/>, if any.</summary>
+    private static string Frag(int id, string name, string key, string speaker = null, int next = 0)
+    {
+        string connections = next == 0 ? "" : ",\"mConnections\":[{\"mTarget\":{\"ref\":\"0x" + (next & ~0xF).ToString("X") + "\"},\"mTargetPin\":" + next + "}]";
+        return Obj("Articy.LanveNor.DialogueFragment", id, name, "\"mLocaKey_Text\":\"" + key + "\","
+            + (speaker == null ? "" : "\"mSpeaker\":{\"ref\":\"" + speaker + "\"},")
+            + "\"mInputPins\":[{\"mId\":" + (id + 1) + ",\"mOwner\":" + id + "}],"
+            + "\"mOutputPins\":[{\"mId\":" + (id + 2) + ",\"mOwner\":" + id + connections + "}]");
+    }
+
+    /// <summary>A dialogue (input pin id+1 to the first fragment's input, output pin id+2) with its fragments.</summary>
+    private static string Dialogue(int id, string name, params string[] fragments)
+    {
+        int first = id + 0x11;
+        return Obj("Articy.LanveNor.Dialogue", id, name,
+            "\"mInputPins\":[{\"mId\":" + (id + 1) + ",\"mOwner\":" + id + ",\"mConnections\":[{\"mTarget\":{\"ref\":\"0x" + (first - 1).ToString("X") + "\"},\"mTargetPin\":" + first + "}]}],"
+            + "\"mOutputPins\":[{\"mId\":" + (id + 2) + ",\"mOwner\":" + id + "}]") + ",\n" + string.Join(",\n", fragments);
+    }
+
+    // ------------------------------------------------------------------ helpers
+
+    private static ArticyObject A(string technicalName) => ArticyDatabase.GetObject(technicalName);
+
+    private static void SetVar(string name, object value) => ArticyDatabase.DefaultGlobalVariables.SetVariableByString(name, value);
+
+    /// <summary>The object the SceneHandler's flow is paused on.</summary>
+    private static string Current() => MainScene.SceneHandler.flowPlayer.CurrentObject.GetObject()?.TechnicalName;
+
+    private static Vector2 PlayerAt => MainScene.Player.transform.position;
+
+    /// <summary>Loads "Loc_Test" built by <paramref name="build"/> through GameManager.ChangeScene, as the game changes location.</summary>
+    private static void Location(Action build)
+    {
+        SceneManager.RegisterScene("Loc_Test", build);
+        GameManager.Instance.ChangeScene("Loc_StartScreen", "Loc_Test");
+        Assert.True(Engine.RunUntil(() => !GameManager.Instance.IsChangingScene(), 10f), "location not loaded");
+        Engine.RunFor(0.2f);
+    }
+
+    private static GameObject Thing(string name, Vector3 position, string articyObject)
+    {
+        var go = new GameObject(name);
+        go.transform.position = position;
+        go.AddComponent<ArticyReference>().SetObject(A(articyObject));
+        return go;
+    }
+
+    private static ClickableZone MakeZone(string name, Vector3 position, string zone, Vector3 standAt, bool walk = true)
+    {
+        GameObject go = Thing(name, position, zone);
+        go.AddComponent<PolygonCollider2D>();
+        ClickableZone component = go.AddComponent<ClickableZone>();
+        component.interactionPosition = standAt;
+        component.enablePosition = walk;
+        return component;
+    }
+
+    private static Button UiButton(string name, Transform parent)
+    {
+        var go = new GameObject(name, typeof(RectTransform));
+        go.transform.SetParent(parent, false);
+        return go.AddComponent<Button>();
+    }
+
+    private static void Hover(GameObject go)
+    {
+        var data = new PointerEventData(EventSystem.current);
+        foreach (IPointerEnterHandler h in go.GetComponents<IPointerEnterHandler>()) h.OnPointerEnter(data);
+    }
+
+    private static BackpackInventorySlot Slot(int index) => MainScene.Backpack.itemGridPanel.GetComponentsInChildren<BackpackInventorySlot>(true)[index];
+
+    private static void NoExceptions() => Assert.True(Engine.Exceptions.Count == 0, string.Join("\n", Engine.Exceptions));
+
+    // ------------------------------------------------------------------ jobs
+
+    [Fact]
+    public void ClickOnAZoneWalksThePlayerThereRunsItsInstructionAndContinuesTheFlowAndHeldItemsAreResolved()
+    {
+        Location(() => MakeZone("Porta", new Vector3(3, 1, 0), "Zone_Porta", new Vector3(3, 0, 0)));
+        GameObject porta = GameObject.Find("Porta");
+
+        // ClickCondition false and no IfConditionFalse: the collider is off, the click goes nowhere.
+        Assert.False(Engine.Click("Porta"));
+        Hover(porta);
+        Assert.Same(MainScene.CursorResources.use, Engine.CursorTexture);
+
+        SetVar("Minigame.dea_limettaPassata", true);
+        Engine.Frame();
+        Hover(porta);
+        Assert.Same(MainScene.CursorResources.inspect, Engine.CursorTexture);
+        Assert.True(Engine.Click("Porta"));
+        Engine.Frame();
+        Assert.Equal("mattina", Kit.Var<string>("GameState.orologio"));
+        Assert.True(Engine.RunUntil(() => Kit.Var<string>("GameState.orologio") == "pomeriggio.png", 5f));
+        Assert.True(Vector2.Distance(PlayerAt, new Vector2(3, 0)) <= 0.41f, "player at " + PlayerAt);
+        Assert.Equal("DF_Zona", Current());
+
+        // Held items: the wrong one is released, the right one runs InstructionIfItemValid.
+        SetVar("Inventario.limetta", true);
+        SetVar("Inventario.libri", true);
+        Assert.True(Engine.Click("Zaino"));
+        Assert.True(Engine.Click("ItemUI_Itm_Libri"));
+        Assert.Same(A("Itm_Libri"), MainScene.Backpack.CurrentlyUsedItem);
+        Assert.True(Engine.Click("Porta"));
+        Assert.False(MainScene.Backpack.IsUsingItem);
+        Assert.True(Kit.Var<bool>("Inventario.limetta"));
+
+        Assert.True(Engine.Click("ItemUI_Itm_Limetta"));
+        Assert.True(Engine.Click("Porta"));
+        Assert.False(MainScene.Backpack.IsUsingItem);
+        Assert.False(Kit.Var<bool>("Inventario.limetta"));
+        Assert.True(Kit.Var<bool>("Inventario.scalpello"));
+        Engine.Frame();
+        NoExceptions();
+    }
+
+    [Fact]
+    public void ClickOnAUiZoneActsAtOnceOnEveryLinkAndUiDialogueHooksContinueTheFlow()
+    {
+        ClickableZoneUI zone = null;
+        PhoneAppHandleDialogFlow app = null;
+        TextMeshProUGUI lavagna = null;
+        Location(() =>
+        {
+            var canvas = new GameObject("LocCanvas", typeof(RectTransform));
+            canvas.AddComponent<Canvas>();
+            var go = new GameObject("Mappa", typeof(RectTransform));
+            go.transform.SetParent(canvas.transform, false);
+            go.AddComponent<Image>();
+            go.AddComponent<ArticyReference>().SetObject(A("Zone_Mappa"));
+            var trigger = go.AddComponent<EventTrigger>();
+            zone = go.AddComponent<ClickableZoneUI>();
+            void Entry(EventTriggerType type, UnityEngine.Events.UnityAction<BaseEventData> call)
+            {
+                var entry = new EventTrigger.Entry { eventID = type };
+                entry.callback.AddListener(call);
+                trigger.triggers.Add(entry);
+            }
+            Entry(EventTriggerType.PointerClick, zone.OnPointerClick);
+            Entry(EventTriggerType.PointerEnter, zone.OnPointerEnter);
+            Entry(EventTriggerType.PointerExit, zone.OnPointerExit);
+
+            var doc = UiButton("Documento", canvas.transform);
+            var piece = doc.gameObject.AddComponent<HandlePieceOfDialogFlow>();
+            piece.dialog = Kit.Ref("DF_Doc");
+            doc.onClick.AddListener(piece.ContinueFlow);
+
+            app = new GameObject("AppDialogFlow").AddComponent<PhoneAppHandleDialogFlow>();
+            app.openAppDialog = Kit.Ref("DF_AppOpen");
+            app.closeAppDialog = Kit.Ref("DF_AppClose");
+
+            var board = UiButton("Lavagna", canvas.transform);
+            board.gameObject.AddComponent<ArticyFlowPlayer>();
+            board.gameObject.AddComponent<ArticyReference>().SetObject(A("Dlg_Lavagna"));
+            lavagna = MainScene.Text("LavagnaText", board.transform, "");
+            var fromDialogue = board.gameObject.AddComponent<TextFromDialogue>();
+            fromDialogue.text = lavagna;
+            board.onClick.AddListener(fromDialogue.StartDialog);
+        });
+        GameObject mappa = GameObject.Find("Mappa");
+
+        // False condition with an IfConditionFalse link: the trigger stays on, the link is followed.
+        Hover(mappa);
+        Assert.Same(MainScene.CursorResources.inspect, Engine.CursorTexture);
+        Assert.True(Engine.Click("Mappa"));
+        Assert.Equal("DF_False", Current());
+        Assert.Equal("mattina", Kit.Var<string>("GameState.orologio"));
+
+        // True condition: OnClickInstruction at once, then IfConditionTrue (a dialogue: Speak cursor).
+        SetVar("Minigame.dea_limettaPassata", true);
+        Engine.Frame();
+        Hover(mappa);
+        Assert.Same(MainScene.CursorResources.speak, Engine.CursorTexture);
+        Assert.True(Engine.Click("Mappa"));
+        Assert.Equal("pomeriggio.png", Kit.Var<string>("GameState.orologio"));
+        Assert.Equal("DF_True", Current());
+
+        // Items: the wrong one is released and LinkIfItemInvalid followed; the right one runs its instruction and LinkIfItemValid.
+        SetVar("Inventario.limetta", true);
+        SetVar("Inventario.libri", true);
+        Assert.True(Engine.Click("Zaino"));
+        Assert.True(Engine.Click("ItemUI_Itm_Libri"));
+        Hover(mappa);
+        Assert.Same(MainScene.CursorResources.point, Engine.CursorTexture);
+        Assert.True(Engine.Click("Mappa"));
+        Assert.False(MainScene.Backpack.IsUsingItem);
+        Assert.Equal("DF_Invalid", Current());
+        Assert.True(Engine.Click("ItemUI_Itm_Limetta"));
+        Assert.True(Engine.Click("Mappa"));
+        Assert.False(MainScene.Backpack.IsUsingItem);
+        Assert.False(Kit.Var<bool>("Inventario.limetta"));
+        Assert.Equal("DF_Valid", Current());
+
+        Assert.True(Engine.Click("Documento"));
+        Assert.Equal("DF_Doc", Current());
+        app.OpenAppContinueFlow();
+        Assert.Equal("DF_AppOpen", Current());
+        app.CloseAppContinueFlow();
+        Assert.Equal("DF_AppClose", Current());
+
+        Assert.True(Engine.Click("Lavagna"));
+        Assert.Equal("Compiti per domani", lavagna.text);
+        Engine.Frame();
+        NoExceptions();
+    }
+
+    [Fact]
+    public void ClickOnAnNpcWhoseConditionsHoldWalksThereAndStartsItsDialogue()
+    {
+        Location(() =>
+        {
+            foreach (var (name, x) in new[] { ("Gio", 5f), ("Bea", -5f) })
+            {
+                GameObject npc = Thing(name, new Vector3(x, 0, 0), "NPCT_" + name);
+                npc.AddComponent<PolygonCollider2D>();
+                SpriteRenderer sprite = npc.AddComponent<SpriteRenderer>();
+                sprite.sprite = Resources.Load<Sprite>("NPC/" + name);
+                NPCClickableDialog clickable = npc.AddComponent<NPCClickableDialog>();
+                clickable.sprite = sprite;
+                clickable.interactionPosition = new Vector3(x - Math.Sign(x), 0, 0);
+            }
+        });
+
+        // Bea's ShowMeIf (dea_limettaPassata) is false: not clickable.
+        Assert.False(Engine.Click("Bea"));
+        Hover(GameObject.Find("Gio"));
+        Assert.Same(MainScene.CursorResources.speak, Engine.CursorTexture);
+        Assert.True(Engine.Click("Gio"));
+        Engine.Frame();
+        Assert.Null(GameObject.Find("Gio").GetComponentInChildren<ChatBubble>());
+
+        Assert.True(Engine.RunUntil(() => GameObject.Find("Gio").GetComponentInChildren<ChatBubble>() != null, 5f));
+        Assert.True(Vector2.Distance(PlayerAt, new Vector2(4, 0)) <= 0.41f, "player at " + PlayerAt);
+        Assert.Equal("DF_Gio", Current());
+        TextMeshPro text = GameObject.Find("Gio").GetComponentInChildren<ChatBubble>().transform.Find("Text").GetComponent<TextMeshPro>();
+        Assert.True(Engine.RunUntil(() => text.text == "Ciao Andrea!", 5f), "bubble text: " + text.text);
+        NoExceptions();
+    }
+
+    [Fact]
+    public void BackpackFollowsInventarioVariablesBadgesNewItemsAndHoldsTheItemInUse()
+    {
+        Location(() => MakeZone("Limetta", new Vector3(2, 2, 0), "Zone_Limetta", Vector3.zero, walk: false));
+        BackpackInventory backpack = MainScene.Backpack;
+        GameObject badge = backpack.newItemNotificationIcon.gameObject;
+        Assert.False(badge.activeSelf);
+
+        SetVar("Inventario.limetta", true);
+        SetVar("Inventario.libri", true);
+        Assert.Same(A("Itm_Limetta"), Slot(0).RepresentedItem);
+        Assert.Same(A("Itm_Libri"), Slot(1).RepresentedItem);
+        Assert.Same(Resources.Load<Sprite>("Items/limetta"), Slot(0).icon.sprite);
+        Assert.True(Slot(0).isNewIcon.enabled);
+        Assert.True(badge.activeSelf);
+
+        SetVar("Inventario.limetta", false);
+        Assert.False(Slot(0).IsAssigned);
+        Assert.Equal("ItemUI_Empty", Slot(0).gameObject.name);
+        Assert.Same(backpack.emptySlotImage, Slot(0).icon.sprite);
+        Assert.Same(A("Itm_Libri"), Slot(1).RepresentedItem);
+
+        // Hovering the item marks it seen: its badge and the backpack's go.
+        Assert.True(Engine.Click("Zaino"));
+        Hover(Slot(1).gameObject);
+        Assert.False(Slot(1).isNewIcon.enabled);
+        Assert.False(badge.activeSelf);
+
+        // Picking up through the flow (a zone whose link is the item) sets its variable.
+        Assert.True(Engine.Click("Limetta"));
+        Assert.True(Kit.Var<bool>("Inventario.limetta"));
+        Assert.Same(A("Itm_Limetta"), Slot(0).RepresentedItem);
+        Assert.True(badge.activeSelf);
+
+        Assert.True(Engine.Click("ItemUI_Itm_Limetta"));
+        Assert.True(backpack.IsUsingItem);
+        Assert.True(backpack.mouseDragImage.gameObject.activeSelf);
+        Assert.Same(Slot(0).icon.sprite, backpack.mouseDragImage.sprite);
+        Assert.Same(MainScene.CursorResources.take, Engine.CursorTexture);
+        backpack.StopUsingItem();
+        Assert.False(backpack.IsUsingItem);
+        Assert.False(backpack.mouseDragImage.gameObject.activeSelf);
+        Assert.Null(Engine.CursorTexture);
+        Engine.Frame();
+        NoExceptions();
+    }
+
+    [Fact]
+    public void HudShowsTheActorsItemsAndAnItemClickRaisesItsInteraction()
+    {
+        int telefono = 0, cuffie = 0;
+        Location(() =>
+        {
+            var a = new GameObject("TelefonoInteraction").AddComponent<ArticyItemInteraction>();
+            a.item = Kit.Ref("Itm_Telefono");
+            a.onInteract = new UnityEngine.Events.UnityEvent();
+            a.onInteract.AddListener(() => telefono++);
+            var b = new GameObject("CuffieInteraction").AddComponent<ArticyItemInteraction>();
+            b.item = Kit.Ref("Itm_Cuffie");
+            b.onInteract = new UnityEngine.Events.UnityEvent();
+            b.onInteract.AddListener(() => cuffie++);
+        });
+        MainInventorySlot primary = MainScene.PlayerUI.primarySlot;
+        MainInventorySlot secondary = MainScene.PlayerUI.secondarySlot;
+
+        MainScene.PlayerActor.ResetActorUIToSelected();
+        Assert.Same(A("Itm_Telefono"), primary.RepresentedItem);
+        Assert.Equal("ItemUI_Itm_Telefono", primary.gameObject.name);
+        Assert.Same(Resources.Load<Sprite>("Items/telefono"), primary.icon.sprite);
+        Assert.Equal("ItemUI_Empty", secondary.gameObject.name);
+
+        SetVar("Inventario.cuffie", true);
+        MainScene.PlayerActor.ResetActorUIToSelected();
+        Assert.Equal("ItemUI_Itm_Cuffie", secondary.gameObject.name);
+
+        Assert.True(Engine.Click("ItemUI_Itm_Telefono"));
+        Assert.Equal((1, 0), (telefono, cuffie));
+        Assert.True(Engine.Click("ItemUI_Itm_Cuffie"));
+        Assert.Equal((1, 1), (telefono, cuffie));
+        Assert.False(MainScene.Backpack.IsUsingItem);
+        Engine.Frame();
+        NoExceptions();
+    }
+
+    [Fact]
+    public void DialogZonePlaysItsConversationAsBubblesOverTheSpeakersAndLeavingEndsIt()
+    {
+        NPCDialogController controller = null;
+        Location(() =>
+        {
+            var crowd = new GameObject("Crowd");
+            GameObject zone = Thing("DialogZone", Vector3.zero, "DZ_Corridoio");
+            zone.transform.SetParent(crowd.transform, false);
+            zone.AddComponent<Collider2D>().isTrigger = true;
+            controller = zone.AddComponent<NPCDialogController>();
+            foreach (var (name, x) in new[] { ("Bea", -2f), ("Gio", 2f) })
+            {
+                GameObject npc = Thing(name, new Vector3(x, 0, 0), "NDA_" + name);
+                npc.transform.SetParent(crowd.transform, false);
+                npc.AddComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("NPC/" + name);
+                npc.AddComponent<ArticyNPCDialogActor>();
+            }
+        });
+        Collider2D player = MainScene.Player.GetComponent<Collider2D>();
+        Transform bea = GameObject.Find("Bea").transform, gio = GameObject.Find("Gio").transform;
+        ChatBubble BubbleOn(Transform t) => t.GetComponentsInChildren<ChatBubble>().FirstOrDefault();
+        string TextOf(ChatBubble b) => b.transform.Find("Text").GetComponent<TextMeshPro>().text;
+        void Trigger(string message) => typeof(NPCDialogController).GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controller, new object[] { player });
+
+        Trigger("OnTriggerEnter2D");
+        ChatBubble first = BubbleOn(bea);
+        Assert.NotNull(first);
+        Assert.Equal("pfChatBubbleLeft(Clone)", first.name);
+        Assert.True(Engine.RunUntil(() => TextOf(first) == "Hai visto Gio?", 5f));
+        Assert.True(Engine.RunUntil(() => BubbleOn(gio) != null, 5f), "second line not shown");
+        Assert.True(BubbleOn(bea) == null, "first bubble not destroyed");
+        Assert.Equal("pfChatBubbleRight(Clone)", BubbleOn(gio).name);
+        Assert.True(Engine.RunUntil(() => TextOf(BubbleOn(gio)) == "No.", 5f));
+        Assert.True(Engine.RunUntil(() => BubbleOn(gio) == null || !BubbleOn(gio).gameObject.activeSelf, 5f));
+
+        // Again, leaving during the first line: no second line follows.
+        Engine.RunFor(2f);
+        Trigger("OnTriggerEnter2D");
+        Assert.NotNull(BubbleOn(bea));
+        Trigger("OnTriggerExit2D");
+        Engine.RunFor(5f);
+        Assert.True(BubbleOn(gio) == null || !BubbleOn(gio).gameObject.activeSelf);
+        NoExceptions();
+    }
+
+    [Fact]
+    public void ChangeActorSwapsAnimatorAndSpriteAndAnnouncesIt()
+    {
+        var seen = new List<IMessage>();
+        Kit.Listen(MainScene.PlayerActor.gameObject, nameof(PSMChangeActor), seen.Add);
+        CharacterActor2D actor = MainScene.PlayerActor;
+        Actor2DData gio = actor.actorsData.Single(d => d.name == "Chr_Gio");
+
+        actor.ChangeActor("Chr_Gio");
+        Assert.Equal("Chr_Gio", actor.selectedActor);
+        Assert.Same(gio.animController, actor.animator.runtimeAnimatorController);
+        Assert.Same(gio.staticImage, actor.actorSprite.sprite);
+        Assert.True(Assert.Single(seen) is PSMChangeActor { opening: true });
+
+        actor.ChangeActor("Chr_Nessuno");
+        Assert.Equal("Chr_Gio", actor.selectedActor);
+        Assert.Single(seen);
+        NoExceptions();
+    }
+
+    [Fact]
+    public void ClickToMoveWalksToThePointerWhileInputIsEnabled()
+    {
+        Location(() => { });
+        int moves = 0;
+        MainScene.Player.onMove.AddListener(() => moves++);
+        Camera camera = MainScene.MainCamera;
+        // Two world units right of the screen centre.
+        Engine.MousePosition = new Vector3(camera.pixelWidth / 2f + 2f * camera.pixelHeight / (2f * camera.orthographicSize), camera.pixelHeight / 2f, 0);
+        Vector2 target = camera.ScreenToWorldPoint(Engine.MousePosition);
+
+        GameManager.Instance.EnableCharacterInput(false);
+        Engine.PressKey(KeyCode.Mouse0);
+        Engine.RunFor(1f);
+        Assert.Equal(0, moves);
+
+        GameManager.Instance.EnableCharacterInput(true);
+        Engine.PressKey(KeyCode.Mouse0);
+        Assert.True(Engine.RunUntil(() => Vector2.Distance(PlayerAt, target) < 0.01f, 3f), "player at " + PlayerAt);
+        Assert.Equal(1, moves);
+        Assert.Equal(Vector2.right, MainScene.Player.Direction);
+        MainScene.Player.SetDirection(Vector2.left);
+        Assert.Equal(Vector2.left, MainScene.Player.Direction);
+        NoExceptions();
+    }
+}
