@@ -77,6 +77,7 @@ public class LoginScreen : MonoBehaviour
         if (connected)
         {            
             loginForm.gameObject.SetActive(false);
+            OnCompleted(); // already logged in (back from a game): the main menu, as after a login
         }
         else
         {

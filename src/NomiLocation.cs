@@ -15,7 +15,7 @@ public static class NomiLocation
     /// <summary>
     /// Values must match scene and articy object names exactly, spelling included.
     /// </summary>
-    public static string Segreteria = "Loc_Segreteria"; // Mended: was "Loc_Segrgeteria", which SceneSettings and TestSceneButton never match.
+    public static string Segreteria = "Loc_Segreteria";
     public static string BagnoFemminile = "Loc_BagnoFemminile";
     public static string AulaScienze = "Loc_AulaScienze";
     public static string Caffetteria = "Loc_Caffetteria";

@@ -2,15 +2,15 @@ using UnityEngine;
 using PubSubSystem;
 
 /// <summary>
-/// The transition component is fetched in Start, so a message handled before Start has run would
-/// find it unset.
+/// The transition component is fetched in Awake, so a message handled before any Start (a location
+/// opened on its own) finds it set.
 /// </summary>
 [RequireComponent(typeof(ScreenTransitionEffect))]
 public class ScreenTransitionEffectPubSub : MonoBehaviour
     {
         private ScreenTransitionEffect transition;
 
-        private void Awake() // Mended: was Start, so GameManager.Start's PSMChangeSceneEnd (a location opened on its own) found no transition.
+        private void Awake()
         {
             transition = GetComponent<ScreenTransitionEffect>();
         }

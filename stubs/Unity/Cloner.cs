@@ -122,8 +122,12 @@ namespace UnityEngine
             }
             if (t.IsSerializable && depth < 10 && (t.Namespace == null || !t.Namespace.StartsWith("System")))
             {
+                // Unity's Instantiate serializes the original and deserializes the copy, so the
+                // callbacks run on both (a SerializedDictionary rebuilds its entries from its lists).
+                (v as ISerializationCallbackReceiver)?.OnBeforeSerialize();
                 object copy = SerializedFields.NewInstance(t);
                 CopyAllFields(v, copy, map, null, depth + 1);
+                (copy as ISerializationCallbackReceiver)?.OnAfterDeserialize();
                 return copy;
             }
             return v;

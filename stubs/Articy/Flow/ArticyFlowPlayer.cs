@@ -14,7 +14,9 @@ namespace Articy.Unity
     /// IArticyFlowPlayerCallbacks component of its GameObject; the end of a flow is reported as
     /// OnFlowPlayerPaused(null) with no branches. Branches are forecast on a shadow copy of the
     /// global variables, so working out IsValid changes nothing. Play, StartOn and
-    /// FinishCurrentPausedObject asked for inside a callback run once the callback pair is done.
+    /// FinishCurrentPausedObject asked for inside a callback run once the callback pair is done;
+    /// a Play asked for on a pause the flow has already left (an earlier request moved it on) is
+    /// dropped, so a pause moves on once however many callbacks ask for it.
     /// </summary>
     public class ArticyFlowPlayer : MonoBehaviour
     {
@@ -27,6 +29,7 @@ namespace Articy.Unity
         private IFlowObject current;
         private List<Branch> branches = new List<Branch>();
         private bool inCallbacks;
+        private int pauses;
         private readonly Queue<Action> queued = new Queue<Action>();
 
         /// <summary>
@@ -58,9 +61,10 @@ namespace Articy.Unity
         /// <summary>Plays the branch with index aBranchIndex of the reported list (nothing when there is none).</summary>
         public void Play(int aBranchIndex = 0)
         {
+            int askedOn = pauses;
             Run(() =>
             {
-                if (aBranchIndex >= 0 && aBranchIndex < branches.Count)
+                if (askedOn == pauses && aBranchIndex >= 0 && aBranchIndex < branches.Count)
                 {
                     PlayBranch(branches[aBranchIndex]);
                 }
@@ -70,9 +74,10 @@ namespace Articy.Unity
         /// <summary>Plays aBranch: runs the scripts on its way, then pauses on its target or ends the flow.</summary>
         public void Play(Branch aBranch)
         {
+            int askedOn = pauses;
             Run(() =>
             {
-                if (aBranch != null)
+                if (askedOn == pauses && aBranch != null)
                 {
                     PlayBranch(aBranch);
                 }
@@ -185,6 +190,7 @@ namespace Articy.Unity
 
         private void Notify(IFlowObject aNode, List<Branch> aBranches)
         {
+            pauses++;
             var callbacks = GetComponents<IArticyFlowPlayerCallbacks>();
             inCallbacks = true;
             try
