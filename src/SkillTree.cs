@@ -78,8 +78,6 @@ public class SkillTree : MonoBehaviour
             {
                 // The skill template is looked up by the full variable name.
                 SkillTemplate skill = SkillsUtil.GetSkillTemplateBySkillName(aVariable);
-                // Mended: a skill variable with no SkillTemplate in the data has nothing to show (skill.DisplayName threw).
-                if (skill == null) return;
 
                 if (skill.DisplayName.Contains("Skill01"))
                 {

@@ -114,6 +114,7 @@ public class DialogueTests : IDisposable
             .Line("L1", "Andrea", "Allora?", "C2", "C3")
             .Choice("C2", "Andrea", "Choice_Strong", "Lasciami stare", "Vattene.", new[] { "^D" })
             .Choice("C3", "Andrea", "Special_choice", "Pugno", "Ecco!", new[] { "^D" }, cond: CondSkillNera)
+            .Raw("Articy.LanveNor.SkillTemplate", "Skill01_CarezzaPugno", "\"mLocaKey_DisplayName\":\"Skill01_CarezzaPugno\",\"mTemplate\":{\"mSkillData\":{\"mVariabileSkill\":{\"rawScript\":\"Skills.Vertebra01_NERA_Skill_CarezzaPugno\"}}}")
             .Json());
         Vars.SetVariableByString("Skills.Vertebra01_NERA_Skill_CarezzaPugno", true);
 
