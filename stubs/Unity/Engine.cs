@@ -392,16 +392,27 @@ namespace UnityEngine
             }
         }
 
+        // As in Unity, every component of the tree gets OnDestroy while the tree is still whole (its
+        // components and children are not yet fake-null), and only then is all of it destroyed.
         private static void DestroyTree(GameObject go)
+        {
+            SendOnDestroy(go);
+            MarkDestroyed(go);
+        }
+
+        private static void SendOnDestroy(GameObject go)
         {
             bool inert = Inert(go);
             foreach (Component c in go.components.ToArray())
-            {
-                if (c.awoken && !inert) InvokeMessage(c, "OnDestroy");
-                DestroyComponent(c);
-            }
+                if (c.awoken && !inert && !c.isDestroyed) InvokeMessage(c, "OnDestroy");
+            foreach (Transform child in go.transform.children.ToArray()) SendOnDestroy(child.owner);
+        }
+
+        private static void MarkDestroyed(GameObject go)
+        {
+            foreach (Component c in go.components.ToArray()) DestroyComponent(c);
             go.isDestroyed = true;
-            foreach (Transform child in go.transform.children.ToArray()) DestroyTree(child.owner);
+            foreach (Transform child in go.transform.children.ToArray()) MarkDestroyed(child.owner);
         }
 
         private static void DestroyComponent(Component c)

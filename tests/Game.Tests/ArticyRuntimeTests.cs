@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Articy.LanveNor;
 using Articy.LanveNor.GlobalVariables;
 using Articy.Unity;
@@ -18,26 +17,15 @@ public class ArticyRuntimeTests : IDisposable
 {
     private const uint CondLimetta = 72;
     private const uint InstrOrologio = 1;
-    private readonly string dataFile = Path.Combine(Path.GetTempPath(), "articy-test-" + Guid.NewGuid().ToString("N") + ".json");
 
     public ArticyRuntimeTests()
     {
-        UseData("{\"objects\":[]}");
+        Kit.UseData("{\"objects\":[]}");
     }
 
     public void Dispose()
     {
-        Engine.Reset();
-        ArticyDatabase.Reset();
-        Environment.SetEnvironmentVariable("ARTICY_DATA", null);
-        File.Delete(dataFile);
-    }
-
-    private void UseData(string json)
-    {
-        File.WriteAllText(dataFile, json);
-        Environment.SetEnvironmentVariable("ARTICY_DATA", dataFile);
-        ArticyDatabase.Reset();
+        Kit.Shutdown();
     }
 
     private static BaseGlobalVariables Vars => ArticyDatabase.DefaultGlobalVariables;
@@ -89,7 +77,7 @@ public class ArticyRuntimeTests : IDisposable
     [Fact]
     public void ResetVariablesRestoresRegisteredDefaultsAndClearDatabaseReloadsObjects()
     {
-        UseData("{\"objects\":[{\"type\":\"Articy.LanveNor.Location\",\"id\":\"0x0100000000000102\",\"technicalName\":\"Loc_StanzaAndreaGiorno\",\"fields\":{\"mLocaKey_DisplayName\":\"Stanza\"}}]}");
+        Kit.UseData("{\"objects\":[{\"type\":\"Articy.LanveNor.Location\",\"id\":\"0x0100000000000102\",\"technicalName\":\"Loc_StanzaAndreaGiorno\",\"fields\":{\"mLocaKey_DisplayName\":\"Stanza\"}}]}");
         Vars.SetVariableByString("GameState.orologio", "notte.png");
         Vars.SetVariableByString("Quest.QST_04_TornaDaIrene", 2);
         var location = ArticyDatabase.GetObject<Location>("Loc_StanzaAndreaGiorno");
@@ -173,7 +161,7 @@ public class ArticyRuntimeTests : IDisposable
     [Fact]
     public void FlowWalksHubFalseConditionInstructionAndJumpThenEndsWithNull()
     {
-        UseData(Graph);
+        Kit.UseData(Graph);
         var (player, rec) = NewPlayer();
 
         player.StartOn = ArticyDatabase.GetObject("D");
@@ -194,7 +182,7 @@ public class ArticyRuntimeTests : IDisposable
     [Fact]
     public void FlowTakesTrueBranchOfConditionWithoutRunningTheFalsePath()
     {
-        UseData(Graph);
+        Kit.UseData(Graph);
         Vars.SetVariableByString("Minigame.dea_limettaPassata", true);
         var (player, rec) = NewPlayer();
 
@@ -209,7 +197,7 @@ public class ArticyRuntimeTests : IDisposable
     public void BranchValidityIsForecastWithoutSideEffects()
     {
         // A's output pin sets orologio; its connections lead to B (entry condition limetta, false) and to C.
-        UseData(@"{""objects"":[
+        Kit.UseData(@"{""objects"":[
  {""type"":""Articy.LanveNor.DialogueFragment"",""id"":""0x1"",""technicalName"":""A"",""fields"":{
    ""mOutputPins"":[{""mId"":""0x2"",""mOwner"":""0x1"",""mText"":{""handlerId"":1},""mConnections"":[
       {""mTarget"":{""ref"":""B""},""mTargetPin"":""0x4""},{""mTarget"":{""ref"":""C""},""mTargetPin"":""0x6""}]}]}},

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
 using Articy.Unity;
 using MoreMountains.Feedbacks;
 using PubSubSystem;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Audio;
-using UnityEngine.Events;
 using UnityEngine.Playables;
 using UnityEngine.SceneManagement;
 using UnityEngine.U2D.Animation;
@@ -23,27 +20,15 @@ using Xunit;
 public class CutsceneTests : IDisposable
 {
     // Opening dialogue: DlgIntro -> F1 (starts cutscene "Intro") -> F2 -> end. End dialogue: DlgFine -> FF.
-    private const string Data = @"{""localization"":{""intro.1"":""Era una notte buia"",""intro.2"":""Poi venne il giorno"",""fine.1"":""Fine""},""objects"":[
- {""type"":""Articy.LanveNor.StartCutsceneGameEvent"",""id"":""0x90"",""technicalName"":""EV"",""fields"":{""mTemplate"":{""mCutsceneName"":{""mCutsceneName"":""Intro""}}}},
- {""type"":""Articy.LanveNor.Dialogue"",""id"":""0x10"",""technicalName"":""DlgIntro"",""fields"":{
-   ""mInputPins"":[{""mId"":""0x11"",""mOwner"":""0x10"",""mConnections"":[{""mTarget"":{""ref"":""0x20""},""mTargetPin"":""0x21""}]}],
-   ""mOutputPins"":[{""mId"":""0x12"",""mOwner"":""0x10""}]}},
- {""type"":""Articy.LanveNor.DialogoNormaleFragment"",""id"":""0x20"",""technicalName"":""F1"",""fields"":{
-   ""mLocaKey_Text"":""intro.1"",""mTemplate"":{""mGameEventList"":{""mGameEvents"":[{""ref"":""EV""}]}},
-   ""mInputPins"":[{""mId"":""0x21"",""mOwner"":""0x20""}],
-   ""mOutputPins"":[{""mId"":""0x22"",""mOwner"":""0x20"",""mConnections"":[{""mTarget"":{""ref"":""0x30""},""mTargetPin"":""0x31""}]}]}},
- {""type"":""Articy.LanveNor.DialogueFragment"",""id"":""0x30"",""technicalName"":""F2"",""fields"":{
-   ""mLocaKey_Text"":""intro.2"",
-   ""mInputPins"":[{""mId"":""0x31"",""mOwner"":""0x30""}],
-   ""mOutputPins"":[{""mId"":""0x32"",""mOwner"":""0x30"",""mConnections"":[{""mTarget"":{""ref"":""0x10""},""mTargetPin"":""0x12""}]}]}},
- {""type"":""Articy.LanveNor.Dialogue"",""id"":""0x40"",""technicalName"":""DlgFine"",""fields"":{
-   ""mInputPins"":[{""mId"":""0x41"",""mOwner"":""0x40"",""mConnections"":[{""mTarget"":{""ref"":""0x50""},""mTargetPin"":""0x51""}]}],
-   ""mOutputPins"":[{""mId"":""0x42"",""mOwner"":""0x40""}]}},
- {""type"":""Articy.LanveNor.DialogueFragment"",""id"":""0x50"",""technicalName"":""FF"",""fields"":{
-   ""mLocaKey_Text"":""fine.1"",
-   ""mInputPins"":[{""mId"":""0x51"",""mOwner"":""0x50""}],
-   ""mOutputPins"":[{""mId"":""0x52"",""mOwner"":""0x50"",""mConnections"":[{""mTarget"":{""ref"":""0x40""},""mTargetPin"":""0x42""}]}]}}
-]}";
+    private static readonly string Data = new ArticyData()
+        .Raw("Articy.LanveNor.StartCutsceneGameEvent", "EV", "\"mTemplate\":{\"mCutsceneName\":{\"mCutsceneName\":\"Intro\"}}")
+        .Dialogue("DlgIntro", "F1")
+        .Line("F1", null, "Era una notte buia", new[] { "F2" }, type: "Articy.LanveNor.DialogoNormaleFragment",
+            extra: "\"mTemplate\":{\"mGameEventList\":{\"mGameEvents\":[{\"ref\":\"EV\"}]}},")
+        .Line("F2", null, "Poi venne il giorno", "^DlgIntro")
+        .Dialogue("DlgFine", "FF")
+        .Line("FF", null, "Fine", "^DlgFine")
+        .Json();
 
     public CutsceneTests()
     {
@@ -216,7 +201,7 @@ public class CutsceneTests : IDisposable
     [Fact]
     public void LocationOpenedOnItsOwnLoadsMainSceneBesideItAndAppliesItsPreset()
     {
-        Kit.Shutdown();
+        Kit.NewInstall();
         Kit.UseShippedData();
         Kit.RegisterMainScene();
         SceneManager.RegisterScene(NomiLocation.Segreteria, () => Kit.Go("SceneSettings").AddComponent<SceneSettings>());
@@ -231,129 +216,5 @@ public class CutsceneTests : IDisposable
         Assert.Equal(NomiLocation.Segreteria, Kit.Var<string>("GameState.currentLocation"));
         Assert.Equal(NomiLocation.Segreteria, ArticyDatabase.GetObject<Articy.LanveNor.Location>(NomiLocation.Segreteria)?.TechnicalName);
         Assert.Empty(Engine.Exceptions);
-    }
-}
-
-/// <summary>
-/// Shared set-up of CutsceneTests and MinigameTests: MainScene up, inspector-style links, and
-/// readers of private state.
-/// </summary>
-internal static class Kit
-{
-    private static string dataFile;
-
-    /// <summary>Fresh engine and articy state with MainScene loaded and started.</summary>
-    public static void Boot()
-    {
-        Shutdown();
-        RegisterMainScene();
-        SceneManager.LoadScene("MainScene");
-        Engine.RunFor(0.5f);
-    }
-
-    /// <summary>Registers the scenes the start knows (MainScene, Loc_StartScreen, ...).</summary>
-    public static void RegisterMainScene()
-    {
-        Program.RegisterScenes();
-    }
-
-    /// <summary>Drops every object, scene and articy state.</summary>
-    public static void Shutdown()
-    {
-        Engine.Reset(clearScenes: true);
-        Environment.SetEnvironmentVariable("ARTICY_DATA", null);
-        ArticyDatabase.Reset();
-        Cursor.visible = true;
-        if (dataFile != null)
-        {
-            File.Delete(dataFile);
-            dataFile = null;
-        }
-    }
-
-    /// <summary>Uses the given articy data file.</summary>
-    public static void UseData(string json)
-    {
-        dataFile = Path.Combine(Path.GetTempPath(), "articy-cutscene-" + Guid.NewGuid().ToString("N") + ".json");
-        File.WriteAllText(dataFile, json);
-        Environment.SetEnvironmentVariable("ARTICY_DATA", dataFile);
-        ArticyDatabase.Reset();
-    }
-
-    /// <summary>Uses the articy data file the start ships (Player/articy-data.json).</summary>
-    public static void UseShippedData([System.Runtime.CompilerServices.CallerFilePath] string thisFile = "")
-    {
-        string file = Path.Combine(Path.GetDirectoryName(thisFile), "..", "..", "Player", "articy-data.json");
-        Environment.SetEnvironmentVariable("ARTICY_DATA", Path.GetFullPath(file));
-        ArticyDatabase.Reset();
-    }
-
-    public static ArticyRef Ref(string technicalName)
-    {
-        var r = new ArticyRef();
-        r.SetObject(ArticyDatabase.GetObject(technicalName));
-        return r;
-    }
-
-    public static GameObject Go(string name, Transform parent = null)
-    {
-        var go = new GameObject(name);
-        if (parent != null) go.transform.SetParent(parent, false);
-        return go;
-    }
-
-    public static RectTransform Rect(string name, Transform parent, Vector3 position)
-    {
-        var go = new GameObject(name, typeof(RectTransform));
-        if (parent != null) go.transform.SetParent(parent, false);
-        go.transform.position = position;
-        return (RectTransform)go.transform;
-    }
-
-    public static Transform Canvas()
-    {
-        GameObject go = new GameObject("MinigameCanvas", typeof(RectTransform));
-        go.AddComponent<Canvas>();
-        return go.transform;
-    }
-
-    public static MMF_Player Fb(string name, Transform parent) => Go(name, parent).AddComponent<MMF_Player>();
-
-    /// <summary>A PubSub listener for one message type, linked as a scene links it.</summary>
-    public static PubSubListener Listen(GameObject host, string messageType, UnityAction<IMessage> handler)
-    {
-        GameObject go = Go(host.name + "_" + messageType, host.transform);
-        go.SetActive(false);
-        var listener = go.AddComponent<PubSubListener>();
-        listener.messageTypes.Add(messageType);
-        listener.onMessage.AddListener(handler);
-        go.SetActive(true);
-        return listener;
-    }
-
-    public static void Publish(IMessage message)
-    {
-        PubSub.Publish(message);
-        Engine.Frame();
-    }
-
-    public static T Var<T>(string name) => ArticyDatabase.DefaultGlobalVariables.GetVariableByString<T>(name);
-
-    /// <summary>SceneHandler's cutscene-or-minigame state.</summary>
-    public static bool Busy => Get<bool>(GameManager.Instance.GetSceneHandler(), "isCutsceneOrMinigamePlaying");
-
-    /// <summary>Sets a serialized field as the inspector would.</summary>
-    public static void Set(object target, string field, object value) => Field(target, field).SetValue(target, value);
-
-    public static T Get<T>(object target, string field) => (T)Field(target, field).GetValue(target);
-
-    private static FieldInfo Field(object target, string field)
-    {
-        for (Type t = target.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-            if (f != null) return f;
-        }
-        throw new MissingFieldException(target.GetType().Name, field);
     }
 }

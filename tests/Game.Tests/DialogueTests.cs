@@ -4,17 +4,15 @@ using System.Linq;
 using Articy.LanveNor;
 using Articy.LanveNor.GlobalVariables;
 using Articy.Unity;
-using PubSubSystem;
 using UnityEngine;
 using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
 /// Jobs 11, 13, 21-23, 27-30, 41, 47 and the location's opening dialogue: articy dialogues played
 /// from SceneHandler into the dialogue HUD of MainScene (MainScene.Dialogue.cs), on small data
-/// files written by <see cref="Flow"/>. Handler ids are those of the generated
+/// files written by <see cref="ArticyData"/>. Handler ids are those of the generated
 /// ArticyScriptFragments: condition 72 = Minigame.dea_limettaPassata, condition 181 =
 /// Skills.Vertebra01_NERA_Skill_CarezzaPugno, instruction 180 = Indicatori.bullismopassivo += 1,
 /// instruction 134 = SaluteMentale.Attuale += -1.
@@ -29,9 +27,7 @@ public class DialogueTests : IDisposable
     /// </summary>
     private static void Boot(string json)
     {
-        Kit.Shutdown();
-        Kit.UseData(json);
-        SceneManager.RegisterScene("MainScene", () =>
+        Kit.Boot(json, () =>
         {
             MainScene.Build();
             if (UnityEngine.Object.FindObjectOfType<BackpackInventory>() == null)
@@ -41,11 +37,7 @@ public class DialogueTests : IDisposable
                 backpack.mouseDragImage = new GameObject("MouseDragImage").AddComponent<Image>();
             }
         });
-        SceneManager.LoadScene("MainScene");
-        Engine.RunFor(0.5f);
-        // GameManager hides the HUD at boot; entering a location shows it again.
-        PubSub.Publish(PSMShowHidePlayerUI.Create(true));
-        Engine.RunFor(0.1f);
+        Kit.ShowHud();
     }
 
     public void Dispose()
@@ -74,7 +66,7 @@ public class DialogueTests : IDisposable
     [Fact]
     public void ActorDialogueShowsLinesAndValidChoicesRunsInstructionsAndCloses()
     {
-        Boot(new Flow()
+        Boot(new ArticyData()
             .Actor("Andrea", "Andrea")
             .Dialogue("D", "L1")
             .Line("L1", "Andrea", "Ciao, come stai?", "C1", "C2", "C3")
@@ -108,7 +100,7 @@ public class DialogueTests : IDisposable
     [Fact]
     public void SpecialChoiceShowsWhenTheSkillIsOwned()
     {
-        Boot(new Flow()
+        Boot(new ArticyData()
             .Actor("Andrea", "Andrea")
             .Dialogue("D", "L1")
             .Line("L1", "Andrea", "Allora?", "C2", "C3")
@@ -127,7 +119,7 @@ public class DialogueTests : IDisposable
     [Fact]
     public void NarratorTutorialQuestAndPhoneAppLinesReachTheirControllers()
     {
-        Boot(new Flow()
+        Boot(new ArticyData()
             .Speaker("Narr", "Narratore").Speaker("Tut", "Tutorial").Speaker("Qst", "QuestUI")
             .Speaker("Tgt", "target").Speaker("Cyn", "Cynerex").Speaker("Tel", "Telefono")
             .Dialogue("D", "N1")
@@ -171,7 +163,7 @@ public class DialogueTests : IDisposable
     [Fact]
     public void TimetableGameEventsOpenAndCloseTheSheet()
     {
-        Boot(new Flow()
+        Boot(new ArticyData()
             .Speaker("Narr", "Narratore")
             .Raw("Articy.LanveNor.OpenCloseUIGameEvent", "Apri", "\"mTemplate\":{\"mOpenCloseUI\":{\"mOpen\":true,\"mGameUI\":\"FoglioOrarioLezioni\"}}")
             .Raw("Articy.LanveNor.OpenCloseUIGameEvent", "Chiudi", "\"mTemplate\":{\"mOpenCloseUI\":{\"mOpen\":false,\"mGameUI\":\"FoglioOrarioLezioni\"}}")
@@ -199,7 +191,7 @@ public class DialogueTests : IDisposable
     [Fact]
     public void StoryStateHelpersFollowTheirVariablesAndConditions()
     {
-        Boot(new Flow()
+        Boot(new ArticyData()
             .Raw("Articy.LanveNor.DisplayCondition", "Poster", "\"mTemplate\":{\"mDisplayCondition\":{\"mShowMeIf\":{\"handlerId\":" + CondLimetta + "}}}")
             .Json());
 
@@ -267,7 +259,7 @@ public class DialogueTests : IDisposable
     [Fact]
     public void LocationStartsItsOpeningDialogueAfterTheTransitionInWhenItsConditionHolds()
     {
-        Boot(new Flow()
+        Boot(new ArticyData()
             .Speaker("Narr", "Narratore")
             .Dialogue("D", "N1")
             .Line("N1", "Narr", "Benvenuto.", "^D")
@@ -291,82 +283,5 @@ public class DialogueTests : IDisposable
         Engine.RunFor(2f);
         Assert.Equal("Benvenuto.", MainScene.NarratorUI.textBox.text);
         Assert.Empty(Engine.Exceptions);
-    }
-
-    /// <summary>
-    /// Writes a small articy data file: objects get ids by name (pins: id+1 in, id+2 out); a
-    /// connection target "X" enters X's input pin, "^X" leaves by container X's output pin.
-    /// </summary>
-    private sealed class Flow
-    {
-        private readonly List<string> objects = new List<string>();
-        private readonly Dictionary<string, string> texts = new Dictionary<string, string>();
-        private readonly Dictionary<string, ulong> ids = new Dictionary<string, ulong>();
-
-        private ulong Id(string name)
-        {
-            if (!ids.TryGetValue(name, out ulong id)) ids[name] = id = (ulong)(ids.Count + 1) << 4;
-            return id;
-        }
-
-        private static string Hex(ulong v) => "\"0x" + v.ToString("X") + "\"";
-
-        private static string Q(string s) => System.Text.Json.JsonSerializer.Serialize(s);
-
-        public Flow Raw(string type, string name, string fields = "")
-        {
-            objects.Add("{\"type\":" + Q(type) + ",\"id\":" + Hex(Id(name)) + ",\"technicalName\":" + Q(name) + ",\"fields\":{" + fields + "}}");
-            return this;
-        }
-
-        public Flow Speaker(string name, string displayName) => Raw("Articy.LanveNor.Entity", name, "\"mLocaKey_DisplayName\":" + Q(displayName));
-
-        public Flow Actor(string name, string displayName)
-        {
-            Raw("Articy.Unity.Asset", name + "_Neutral");
-            return Raw("Articy.LanveNor.Actor", name, "\"mLocaKey_DisplayName\":" + Q(displayName)
-                + ",\"mTemplate\":{\"mActorData\":{\"mNeutralActorImage\":{\"ref\":\"" + name + "_Neutral\"}}}");
-        }
-
-        public Flow Dialogue(string name, string first) => Raw("Articy.LanveNor.Dialogue", name, Pins(name, new[] { first }, 0, 0, true));
-
-        public Flow Line(string name, string speaker, string text, params string[] to) => Line(name, speaker, text, to, 0);
-
-        public Flow Line(string name, string speaker, string text, string[] to, uint cond = 0, uint instr = 0,
-            string type = "Articy.LanveNor.DialogueFragment", string extra = "", string menu = null)
-        {
-            texts[name + ".Text"] = text;
-            if (menu != null) texts[name + ".Menu"] = menu;
-            return Raw(type, name, "\"mSpeaker\":{\"ref\":" + Q(speaker) + "},\"mLocaKey_Text\":\"" + name + ".Text\"," + extra + Pins(name, to, cond, instr, false));
-        }
-
-        public Flow Choice(string name, string speaker, string choiceType, string menu, string text, string[] to, uint cond = 0, uint instr = 0)
-        {
-            return Line(name, speaker, text, to, cond, instr, "Articy.LanveNor.DialogChoice",
-                "\"mLocaKey_MenuText\":\"" + name + ".Menu\",\"mTemplate\":{\"mDialogChoice\":{\"mDialogChoiceType\":\"" + choiceType + "\"}},", menu);
-        }
-
-        private string Pins(string name, string[] to, uint cond, uint instr, bool container)
-        {
-            string connections = "\"mConnections\":[" + string.Join(",", to.Select(Connection)) + "]";
-            string owner = Hex(Id(name));
-            return "\"mInputPins\":[{\"mId\":" + Hex(Id(name) + 1) + ",\"mOwner\":" + owner + ",\"mText\":{\"handlerId\":" + cond + "}"
-                + (container ? "," + connections : "") + "}],"
-                + "\"mOutputPins\":[{\"mId\":" + Hex(Id(name) + 2) + ",\"mOwner\":" + owner + ",\"mText\":{\"handlerId\":" + instr + "}"
-                + (container ? "" : "," + connections) + "}]";
-        }
-
-        private string Connection(string target)
-        {
-            bool up = target.StartsWith("^");
-            string name = up ? target.Substring(1) : target;
-            return "{\"mTarget\":{\"ref\":" + Q(name) + "},\"mTargetPin\":" + Hex(Id(name) + (up ? 2UL : 1UL)) + "}";
-        }
-
-        public string Json()
-        {
-            return "{\"localization\":{" + string.Join(",", texts.Select(t => Q(t.Key) + ":" + Q(t.Value))) + "},\"objects\":[\n"
-                + string.Join(",\n", objects) + "]}";
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
@@ -26,56 +25,30 @@ public class LoginTests : IDisposable
     private const string Password = "pw";
     private static readonly Dictionary<string, string> Accounts = new Dictionary<string, string> { { Mail, Password } };
 
-    private readonly List<string> installs = new List<string>();
-    private readonly Recorder recorder = new Recorder();
+    private readonly MessageRecorder recorder = new MessageRecorder();
     private BackendServer.Running server;
-
-    /// <summary>Records the backend's replies to the game.</summary>
-    private class Recorder : ISubscriber
-    {
-        public readonly List<IMessage> messages = new List<IMessage>();
-        public void OnPublish(IMessage message) => messages.Add(message);
-        public int Count<T>() => messages.OfType<T>().Count();
-    }
 
     public LoginTests()
     {
         server = BackendServer.Start(0, Accounts);
         Environment.SetEnvironmentVariable("GAME_BACKEND_URL", server.BaseUrl);
-        Environment.SetEnvironmentVariable("ARTICY_DATA", null);
-        NewInstall();
+        Kit.NewInstall();
     }
 
     public void Dispose()
     {
-        PubSub.Unsubscribe(recorder, typeof(SendRestDataSuccess));
-        PubSub.Unsubscribe(recorder, typeof(DataRequestFromServerResponse));
-        Engine.Reset(true);
+        recorder.StopListening();
+        Kit.Shutdown();
         server?.Dispose();
         Environment.SetEnvironmentVariable("GAME_BACKEND_URL", null);
-        Environment.SetEnvironmentVariable("GAME_DATA_PATH", null);
-        foreach (string folder in installs)
-            if (Directory.Exists(folder)) Directory.Delete(folder, true);
     }
 
-    /// <summary>A new, empty save folder (a fresh install on another machine).</summary>
-    private void NewInstall()
-    {
-        string folder = Path.Combine(Path.GetTempPath(), "login-test-" + Guid.NewGuid().ToString("N"));
-        installs.Add(folder);
-        Environment.SetEnvironmentVariable("GAME_DATA_PATH", folder);
-    }
-
-    /// <summary>A (re)start of the program as it starts: scenes registered, MainScene loaded, the boot run.</summary>
+    /// <summary>A (re)start of the program on the current install: scenes registered, MainScene loaded, one second run.</summary>
     private void Start()
     {
-        Engine.Reset(true);
-        ArticyDatabase.Reset();
-        PubSub.Subscribe(recorder, typeof(SendRestDataSuccess));
-        PubSub.Subscribe(recorder, typeof(DataRequestFromServerResponse));
-        Program.RegisterScenes();
-        SceneManager.LoadScene("MainScene");
-        Engine.RunFor(1f);
+        recorder.Listen(typeof(SendRestDataSuccess), typeof(DataRequestFromServerResponse));
+        Kit.Restart();
+        Engine.RunFor(0.5f);
     }
 
     /// <summary>Runs frames in real time until the condition holds: the replies come from the network.</summary>
@@ -180,7 +153,7 @@ public class LoginTests : IDisposable
         Assert.True(WaitFor(() => recorder.Count<SendRestDataSuccess>() == 1));
         byte[] uploaded = DataSerializer.GetSerializedData();
 
-        NewInstall();
+        Kit.NewInstall(); // a fresh install on another machine
         Start();
         Assert.False(DataSerializer.HasKey(DataManager.SaveVersion));
         TypeLogin();

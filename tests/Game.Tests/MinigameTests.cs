@@ -86,14 +86,28 @@ public class MinigameTests : IDisposable
         GameObject go = Kit.Rect(name, parent, position).gameObject;
         go.SetActive(false);
         DragFollowCurve drag = go.AddComponent<DragFollowCurve>();
-        drag.speed = 5f;
-        drag.distance = 50f;
-        drag.curveOverTime = AnimationCurve.Linear(0f, 0f, 1f, 0f);
-        drag.speedOverTime = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+        SetDragMotion(drag);
         drag.OnTargetReached = new UnityEvent();
         drag.OnStartReached = new UnityEvent();
         go.SetActive(true);
         return drag;
+    }
+
+    /// <summary>The draggables' motion: speed 5, distance 50, a straight path at constant speed.</summary>
+    private static void SetDragMotion(DragFollowCurve drag)
+    {
+        drag.speed = 5f;
+        drag.distance = 50f;
+        drag.curveOverTime = AnimationCurve.Linear(0f, 0f, 1f, 0f);
+        drag.speedOverTime = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+    }
+
+    /// <summary>An inactive minigame root under a new canvas, for the test to link before the scene wakes it.</summary>
+    private static GameObject MinigameRoot(string name)
+    {
+        GameObject root = Kit.Rect(name, Kit.Canvas(), Vector3.zero).gameObject;
+        root.SetActive(false);
+        return root;
     }
 
     private static PointerEventData Hit(GameObject target)
@@ -136,9 +150,7 @@ public class MinigameTests : IDisposable
     [Fact]
     public void GioTarotWritesAttemptsAndEndsWhenTheCardIsPlaced()
     {
-        Transform canvas = Kit.Canvas();
-        GameObject root = Kit.Rect("MinigameGio", canvas, Vector3.zero).gameObject;
-        root.SetActive(false);
+        GameObject root = MinigameRoot("MinigameGio");
         var gio = root.AddComponent<MinigameGioController>();
         gio.VarAttemptsName = "Minigame.gio_TentativiPosizionamentoTarocco";
         gio.locker = Kit.Go("Locker", root.transform);
@@ -222,9 +234,7 @@ public class MinigameTests : IDisposable
     [Fact]
     public void BagnoNailFileFailsOnTimeoutThenSucceedsAndSetsItsVariable()
     {
-        Transform canvas = Kit.Canvas();
-        GameObject root = Kit.Rect("MinigameBagno", canvas, Vector3.zero).gameObject;
-        root.SetActive(false);
+        GameObject root = MinigameRoot("MinigameBagno");
         var bagno = root.AddComponent<MinigameBagnoController>();
         bagno.VarName = "Minigame.dea_limettaPassata";
         bagno.locker = Kit.Go("Locker", root.transform);
@@ -278,9 +288,7 @@ public class MinigameTests : IDisposable
     [Fact]
     public void BeaTattoosFollowTheVariableAndEndAfterTheLast()
     {
-        Transform canvas = Kit.Canvas();
-        GameObject root = Kit.Rect("MinigameBeatriceTatuaggi", canvas, Vector3.zero).gameObject;
-        root.SetActive(false);
+        GameObject root = MinigameRoot("MinigameBeatriceTatuaggi");
         var bea = root.AddComponent<MinigameBeaTatuaggiController>();
         bea.VarName = "Minigame.bea_raccoglilacrima";
         bea.tutorialPanel = Kit.Go("Tutorial", root.transform);
@@ -350,9 +358,7 @@ public class MinigameTests : IDisposable
     [Fact]
     public void BeaChatOpensThePhoneAfterTheIntroAndExitsAfterEnoughChats()
     {
-        Transform canvas = Kit.Canvas();
-        GameObject root = Kit.Rect("MinigameBeaChat", canvas, Vector3.zero).gameObject;
-        root.SetActive(false);
+        GameObject root = MinigameRoot("MinigameBeaChat");
         PlayableDirector Timeline(string name)
         {
             PlayableDirector d = Kit.Go(name, root.transform).AddComponent<PlayableDirector>();
@@ -406,9 +412,7 @@ public class MinigameTests : IDisposable
     [Fact]
     public void MorganCostumeThenMakeUpWipeThenEnd()
     {
-        Transform canvas = Kit.Canvas();
-        GameObject root = Kit.Rect("MinigameMorgan", canvas, Vector3.zero).gameObject;
-        root.SetActive(false);
+        GameObject root = MinigameRoot("MinigameMorgan");
         var morgan = root.AddComponent<MinigameMorganController>();
         morgan.CountMinigame = 2;
         morgan.VarName = "Minigame.morgan_andreaCapisceMorgan";
@@ -484,9 +488,7 @@ public class MinigameTests : IDisposable
     [Fact]
     public void BendeResultFollowsTruthAgainstChoiceAndResumesTheTimeline()
     {
-        Transform canvas = Kit.Canvas();
-        GameObject root = Kit.Rect("MinigameBende", canvas, Vector3.zero).gameObject;
-        root.SetActive(false);
+        GameObject root = MinigameRoot("MinigameBende");
         var bende = root.AddComponent<MinigameBendeController>();
         bende.VariabileVeroPaolo = "Minigame.paolo_FraseVera";
         bende.variabileSceltaAndrea = "Minigame.paolo_AndreaRispostaCredo";
@@ -507,10 +509,7 @@ public class MinigameTests : IDisposable
         }
         GameObject prefab = Engine.MakePrefab(new GameObject("Benda", typeof(RectTransform)));
         DragFollowCurve bandage = prefab.AddComponent<DragFollowCurve>();
-        bandage.speed = 5f;
-        bandage.distance = 50f;
-        bandage.curveOverTime = AnimationCurve.Linear(0f, 0f, 1f, 0f);
-        bandage.speedOverTime = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+        SetDragMotion(bandage);
         bende.bandage = bandage;
         bende.director = PausedTimeline("TimelinePaolo");
         Fragment("MinigameBende", root, bende.PlayMinigame);
@@ -544,9 +543,7 @@ public class MinigameTests : IDisposable
     [Fact]
     public void ScalpelloThreeHitsFreeTheMaskThenThePlasterResumesTheTimeline()
     {
-        Transform canvas = Kit.Canvas();
-        GameObject root = Kit.Rect("MinigameScalpello", canvas, Vector3.zero).gameObject;
-        root.SetActive(false);
+        GameObject root = MinigameRoot("MinigameScalpello");
         var scalpello = root.AddComponent<MinigameScalpelloController>();
         scalpello.variabileDeaCrede = "Minigame.dea_CredeAdAndrea";
         scalpello.tutorialPanel = Kit.Go("Tutorial", root.transform);
@@ -571,10 +568,7 @@ public class MinigameTests : IDisposable
         scalpello.targets = new[] { target };
         GameObject prefab = Engine.MakePrefab(new GameObject("CerottoDrag", typeof(RectTransform)));
         DragFollowCurve plaster = prefab.AddComponent<DragFollowCurve>();
-        plaster.speed = 5f;
-        plaster.distance = 50f;
-        plaster.curveOverTime = AnimationCurve.Linear(0f, 0f, 1f, 0f);
-        plaster.speedOverTime = AnimationCurve.Linear(0f, 1f, 1f, 1f);
+        SetDragMotion(plaster);
         scalpello.cerotto = plaster;
         scalpello.director = PausedTimeline("TimelineDea");
         Fragment("MinigameScalpello", root, scalpello.PlayMinigame);

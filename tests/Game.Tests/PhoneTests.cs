@@ -11,7 +11,7 @@ using Xunit;
 
 /// <summary>
 /// Jobs 19, 20, 24, 25 and 26: the phone of MainScene (MainScene.Phone.cs), its apps and the
-/// skills, on small data files written by <see cref="Data"/>. Handler ids are those of the
+/// skills, on small data files written by <see cref="ArticyData"/>. Handler ids are those of the
 /// generated ArticyScriptFragments: condition 3 = Chat.sam_ConversazioneAttiva, instruction
 /// 394 = Chat.sam_ChatLetta = 2.
 /// </summary>
@@ -19,33 +19,19 @@ public class PhoneTests : IDisposable
 {
     private const uint CondSamAttiva = 3, InstrSamLetta2 = 394;
 
-    private readonly Recorder recorder = new Recorder();
-
-    /// <summary>Records the messages it is subscribed to.</summary>
-    private class Recorder : ISubscriber
-    {
-        public readonly List<IMessage> messages = new List<IMessage>();
-        public void OnPublish(IMessage message) => messages.Add(message);
-    }
+    private readonly MessageRecorder recorder = new MessageRecorder();
 
     /// <summary>Loads MainScene on the data file, with the HUD shown as in a location.</summary>
     private void Boot(string json)
     {
-        Kit.Shutdown();
-        Kit.UseData(json);
-        Kit.RegisterMainScene();
-        SceneManager.LoadScene("MainScene");
-        Engine.RunFor(0.5f);
-        PubSub.Publish(PSMShowHidePlayerUI.Create(true));
-        Engine.RunFor(0.1f);
-        PubSub.Subscribe(recorder, typeof(PhoneNotificationChange));
-        PubSub.Subscribe(recorder, typeof(SelectSkillPubSubMessage));
+        Kit.Boot(json);
+        Kit.ShowHud();
+        recorder.Listen(typeof(PhoneNotificationChange), typeof(SelectSkillPubSubMessage));
     }
 
     public void Dispose()
     {
-        PubSub.Unsubscribe(recorder, typeof(PhoneNotificationChange));
-        PubSub.Unsubscribe(recorder, typeof(SelectSkillPubSubMessage));
+        recorder.StopListening();
         Kit.Shutdown();
     }
 
@@ -72,7 +58,7 @@ public class PhoneTests : IDisposable
     [Fact]
     public void PhoneOpensAndClosesOpensNamedAppsAndCountsBadges()
     {
-        Boot(new Data().Json());
+        Boot(new ArticyData().Json());
         int opened = 0, closed = 0;
         Phone.onOpen.AddListener(() => opened++);
         Phone.onClose.AddListener(() => closed++);
@@ -121,20 +107,20 @@ public class PhoneTests : IDisposable
     [Fact]
     public void ChatConversationShowsOldMessagesAtOnceTypesNewOnesAndLocksLeavingUntilTheLastBlock()
     {
-        Boot(new Data()
+        Boot(new ArticyData()
             .Speaker("Andrea", "Andrea")
             .Speaker("Sam", "Sam")
-            .Raw("Articy.LanveNor.ChatConversation", "Chat_Sam", "\"mTemplate\":{\"mVariableBinding\":{\"mVariableName\":{\"handlerId\":" + CondSamAttiva
-                + ",\"rawScript\":\"Chat.sam_ConversazioneAttiva\"}},\"mChatConversationProperties\":{\"mSpeakerName\":\"Sam\"}}," + Data.Pins("Chat_Sam", "D1", new string[0]))
+            .Node("Articy.LanveNor.ChatConversation", "Chat_Sam", "\"mTemplate\":{\"mVariableBinding\":{\"mVariableName\":{\"handlerId\":" + CondSamAttiva
+                + ",\"rawScript\":\"Chat.sam_ConversazioneAttiva\"}},\"mChatConversationProperties\":{\"mSpeakerName\":\"Sam\"}},", "D1")
             .Block("D1", 1, "M1", "D2")
             .Line("M1", "Sam", "Ciao Andrea!", "M2")
             .Line("M2", "Sam", "Tutto bene?", "E1")
-            .Raw("Articy.LanveNor.EmptyDialog", "E1", Data.Pins("E1", null, new[] { "^D1" }))
+            .Node("Articy.LanveNor.EmptyDialog", "E1", "", null, "^D1")
             .Block("D2", 2, "M3", "^Chat_Sam")
             .Line("M3", "Sam", "Vieni alla festa?", "C1", "C2")
-            .Choice("C1", "Andrea", "Si", "Certo che vengo!", "E2", InstrSamLetta2)
-            .Choice("C2", "Andrea", "No", "Non posso.", "E2", InstrSamLetta2)
-            .Raw("Articy.LanveNor.EmptyDialog", "E2", Data.Pins("E2", null, new[] { "^D2" }))
+            .Choice("C1", "Andrea", "Choice_Default", "Si", "Certo che vengo!", new[] { "E2" }, instr: InstrSamLetta2)
+            .Choice("C2", "Andrea", "Choice_Default", "No", "Non posso.", new[] { "E2" }, instr: InstrSamLetta2)
+            .Node("Articy.LanveNor.EmptyDialog", "E2", "", null, "^D2")
             .Json());
         var vars = ArticyDatabase.DefaultGlobalVariables;
         vars.SetVariableByString("Chat.sam_ChatLetta", 1);
@@ -183,10 +169,10 @@ public class PhoneTests : IDisposable
     [Fact]
     public void MapShowsCurrentPlaceAndUnlockedTilesAndATileClickTravels()
     {
-        Boot(new Data()
+        Boot(new ArticyData()
             .Raw("Articy.LanveNor.Location", "Loc_Corridoio", "\"mLocaKey_DisplayName\":\"Corridoio\"")
             .Raw("Articy.LanveNor.Location", "Loc_AulaScienze", "\"mLocaKey_DisplayName\":\"Aula di scienze\"")
-            .Raw("Articy.LanveNor.Conditional_Zone", "Zone_MappaAulaScienze", "\"mTemplate\":{\"mZoneCondition\":{\"mIfConditionTrue\":{\"ref\":\"Loc_AulaScienze\"}}}")
+            .Zone("Zone_MappaAulaScienze", "\"mIfConditionTrue\":{\"ref\":\"Loc_AulaScienze\"}")
             .Json());
         SceneManager.RegisterScene("Loc_Corridoio", () => new GameObject("CorridoioRoot"));
         SceneManager.RegisterScene("Loc_AulaScienze", () => new GameObject("AulaScienzeRoot"));
@@ -218,7 +204,7 @@ public class PhoneTests : IDisposable
     [Fact]
     public void VertebraUnlockShowsItsSkillsAndAChoiceActivatesTheSkill()
     {
-        Boot(new Data()
+        Boot(new ArticyData()
             .Skill("Skill01_Cicatrici", "Skills.Vertebra01_ORO", "Skills.Vertebra01_ORO_LeCicatrici", "Le cicatrici")
             .Skill("Skill02_Specchiati", "Skills.Vertebra01_ORO", "Skills.Vertebra01_ORO_Skill_Specchiati", "Specchiati")
             .Skill("Skill01_Veleno", "Skills.Vertebra01_NERA", "Skills.Vertebra01_NERA_Skill_VelenodiPaura", "Veleno di paura")
@@ -257,7 +243,7 @@ public class PhoneTests : IDisposable
     [Fact]
     public void IndicatorChangesUnlockTheSkillOfAMatchingRecord()
     {
-        Boot(new Data().Json());
+        Boot(new ArticyData().Json());
         var unlocked = new List<string>();
         UnityEngine.Events.UnityAction<string> onUnlock = unlocked.Add;
         GameProgression.OnSkillUnlocked += onUnlock;
@@ -282,84 +268,5 @@ public class PhoneTests : IDisposable
             GameProgression.OnSkillUnlocked -= onUnlock;
         }
         Assert.Empty(Engine.Exceptions);
-    }
-
-    /// <summary>
-    /// Writes a small articy data file: objects get ids by name (pins: id+1 in, id+2 out); a
-    /// connection target "X" enters X's input pin, "^X" leaves by container X's output pin.
-    /// </summary>
-    private sealed class Data
-    {
-        private readonly List<string> objects = new List<string>();
-        private readonly Dictionary<string, string> texts = new Dictionary<string, string>();
-        private static readonly Dictionary<string, ulong> ids = new Dictionary<string, ulong>();
-
-        private static ulong Id(string name)
-        {
-            lock (ids)
-            {
-                if (!ids.TryGetValue(name, out ulong id)) ids[name] = id = (ulong)(ids.Count + 1) << 4;
-                return id;
-            }
-        }
-
-        private static string Hex(ulong v) => "\"0x" + v.ToString("X") + "\"";
-
-        private static string Q(string s) => System.Text.Json.JsonSerializer.Serialize(s);
-
-        public Data Raw(string type, string name, string fields = "")
-        {
-            objects.Add("{\"type\":" + Q(type) + ",\"id\":" + Hex(Id(name)) + ",\"technicalName\":" + Q(name) + ",\"fields\":{" + fields + "}}");
-            return this;
-        }
-
-        public Data Speaker(string name, string displayName) => Raw("Articy.LanveNor.Entity", name, "\"mLocaKey_DisplayName\":" + Q(displayName));
-
-        /// <summary>A chat block: a ChatFragment with its number, entering first, leaving to next.</summary>
-        public Data Block(string name, int number, string first, string next)
-            => Raw("Articy.LanveNor.ChatFragment", name, "\"mTemplate\":{\"mChatFragmentProperties\":{\"mProgressivoChat\":" + number + "}},"
-                + Pins(name, first, new[] { next }));
-
-        public Data Line(string name, string speaker, string text, params string[] to) => Line(name, speaker, text, to, 0);
-
-        public Data Line(string name, string speaker, string text, string[] to, uint instr, string type = "Articy.LanveNor.DialogueFragment", string extra = "")
-        {
-            texts[name + ".Text"] = text;
-            return Raw(type, name, "\"mSpeaker\":{\"ref\":" + Q(speaker) + "},\"mLocaKey_Text\":\"" + name + ".Text\"," + extra + Pins(name, null, to, instr));
-        }
-
-        public Data Choice(string name, string speaker, string menu, string text, string to, uint instr)
-        {
-            texts[name + ".Menu"] = menu;
-            return Line(name, speaker, text, new[] { to }, instr, "Articy.LanveNor.DialogChoice",
-                "\"mLocaKey_MenuText\":\"" + name + ".Menu\",\"mTemplate\":{\"mDialogChoice\":{\"mDialogChoiceType\":\"Choice_Default\"}},");
-        }
-
-        public Data Skill(string name, string ala, string variable, string nome)
-            => Raw("Articy.LanveNor.SkillTemplate", name, "\"mLocaKey_DisplayName\":" + Q(name) + ",\"mTemplate\":{\"mSkillData\":{\"mNomeSkill\":" + Q(nome)
-                + ",\"mDescrizioneSkill\":\"\",\"mVariabileAla\":{\"rawScript\":" + Q(ala) + "},\"mVariabileSkill\":{\"rawScript\":" + Q(variable) + "}}}");
-
-        /// <summary>Input pin (entering aInside for a container) and output pin leading to aTo.</summary>
-        public static string Pins(string name, string inside, string[] to, uint instr = 0)
-        {
-            string owner = Hex(Id(name));
-            string inner = inside == null ? "" : ",\"mConnections\":[" + Connection(inside) + "]";
-            return "\"mInputPins\":[{\"mId\":" + Hex(Id(name) + 1) + ",\"mOwner\":" + owner + ",\"mText\":{\"handlerId\":0}" + inner + "}],"
-                + "\"mOutputPins\":[{\"mId\":" + Hex(Id(name) + 2) + ",\"mOwner\":" + owner + ",\"mText\":{\"handlerId\":" + instr + "},"
-                + "\"mConnections\":[" + string.Join(",", (to ?? new string[0]).Select(Connection)) + "]}]";
-        }
-
-        private static string Connection(string target)
-        {
-            bool up = target.StartsWith("^");
-            string name = up ? target.Substring(1) : target;
-            return "{\"mTarget\":{\"ref\":" + Q(name) + "},\"mTargetPin\":" + Hex(Id(name) + (up ? 2UL : 1UL)) + "}";
-        }
-
-        public string Json()
-        {
-            return "{\"localization\":{" + string.Join(",", texts.Select(t => Q(t.Key) + ":" + Q(t.Value))) + "},\"objects\":[\n"
-                + string.Join(",\n", objects) + "]}";
-        }
     }
 }

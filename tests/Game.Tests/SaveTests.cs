@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using Articy.Unity;
 using PubSubSystem;
@@ -14,15 +13,7 @@ using Xunit;
 /// </summary>
 public class SaveTests : IDisposable
 {
-    private readonly string dataPath = Path.Combine(Path.GetTempPath(), "save-test-" + Guid.NewGuid().ToString("N"));
-    private readonly Recorder recorder = new Recorder();
-
-    /// <summary>Records the published messages of the subscribed types.</summary>
-    private class Recorder : ISubscriber
-    {
-        public readonly List<IMessage> messages = new List<IMessage>();
-        public void OnPublish(IMessage message) => messages.Add(message);
-    }
+    private readonly MessageRecorder recorder = new MessageRecorder();
 
     /// <summary>A second ISaveable whose SaveListener takes DataManager's key.</summary>
     private class DoppioSaveable : MonoBehaviour, ISaveable
@@ -33,27 +24,20 @@ public class SaveTests : IDisposable
 
     public SaveTests()
     {
-        Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
-        Environment.SetEnvironmentVariable("ARTICY_DATA", null);
+        Kit.NewInstall();
     }
 
     public void Dispose()
     {
-        PubSub.Unsubscribe(recorder, typeof(DataOPMessage));
-        PubSub.Unsubscribe(recorder, typeof(SendRestData));
-        Engine.Reset(true);
-        Environment.SetEnvironmentVariable("GAME_DATA_PATH", null);
-        if (Directory.Exists(dataPath)) Directory.Delete(dataPath, true);
+        recorder.StopListening();
+        Kit.Shutdown();
     }
 
     /// <summary>A (re)start of the program on the same save folder, through the login to the main menu.</summary>
     private void Start()
     {
-        Engine.Reset(true);
-        ArticyDatabase.Reset();
-        Program.RegisterScenes();
-        SceneManager.LoadScene("MainScene");
-        Engine.RunFor(1f);
+        Kit.Restart();
+        Engine.RunFor(0.5f);
         MainScene.Login.OnCompleted();
         Engine.Frame();
     }
@@ -120,7 +104,7 @@ public class SaveTests : IDisposable
         Assert.Equal(Utils.TimeFormatter(slot.time), MainScene.DataUI.transform.Find("DataPanel").Find("DataTime").GetComponent<TMPro.TextMeshProUGUI>().text);
 
         // GameManagerSaveData.cs:49-51 now read the variables under their registered names.
-        PubSub.Subscribe(recorder, typeof(SendRestData));
+        recorder.Listen(typeof(SendRestData));
         DataManager.Instance.gameAlreadyCompleted = true; // answered at once, without an upload
         Vars.SetVariableByString("Indicatori.bullismoattivo", 4);
         Vars.SetVariableByString("Indicatori.bullismopassivo", 2);
@@ -148,7 +132,7 @@ public class SaveTests : IDisposable
 
         Start();
         Assert.Equal(0, Vars.GetVariableByString<int>("Indicatori.alcol"));
-        PubSub.Subscribe(recorder, typeof(DataOPMessage));
+        recorder.Listen(typeof(DataOPMessage));
         Assert.True(Engine.Click("Continua"));
         Assert.True(Engine.RunUntil(() => Loaded("Loc_Corridoio") && !GameManager.Instance.IsChangingScene(), 5f));
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using Articy.Unity;
 using MoreMountains.Tools;
@@ -14,41 +13,25 @@ using Xunit;
 /// </summary>
 public class StartTests : IDisposable
 {
-    private readonly string dataPath = Path.Combine(Path.GetTempPath(), "start-test-" + Guid.NewGuid().ToString("N"));
-    private readonly Recorder recorder = new Recorder();
-
-    /// <summary>Records the scene-change messages.</summary>
-    private class Recorder : ISubscriber
-    {
-        public readonly List<IMessage> messages = new List<IMessage>();
-        public void OnPublish(IMessage message) => messages.Add(message);
-    }
+    private readonly MessageRecorder recorder = new MessageRecorder();
 
     public StartTests()
     {
-        Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
-        Environment.SetEnvironmentVariable("ARTICY_DATA", null);
+        Kit.NewInstall();
     }
 
     public void Dispose()
     {
-        PubSub.Unsubscribe(recorder, typeof(PSMChangeSceneStart));
-        PubSub.Unsubscribe(recorder, typeof(PSMChangeSceneEnd));
-        Engine.Reset(true);
-        Environment.SetEnvironmentVariable("GAME_DATA_PATH", null);
-        if (Directory.Exists(dataPath)) Directory.Delete(dataPath, true);
+        recorder.StopListening();
+        Kit.Shutdown();
     }
 
-    /// <summary>A fresh start as the program does it: scenes registered, MainScene loaded, the boot run.</summary>
+    /// <summary>A (re)start as the program does it on the test's save folder: scenes registered, MainScene loaded, one second run.</summary>
     private void Start()
     {
-        Engine.Reset(true);
-        ArticyDatabase.Reset();
-        PubSub.Subscribe(recorder, typeof(PSMChangeSceneStart));
-        PubSub.Subscribe(recorder, typeof(PSMChangeSceneEnd));
-        Program.RegisterScenes();
-        SceneManager.LoadScene("MainScene");
-        Engine.RunFor(1f);
+        recorder.Listen(typeof(PSMChangeSceneStart), typeof(PSMChangeSceneEnd));
+        Kit.Restart();
+        Engine.RunFor(0.5f);
     }
 
     private static bool Loaded(string scene) => SceneManager.GetSceneByName(scene).IsValid();
@@ -206,9 +189,6 @@ public class StartTests : IDisposable
     [Fact]
     public void ProgramRunsTypedCommandsUntilQuit()
     {
-        Engine.Reset(true);
-        ArticyDatabase.Reset();
-
         int code = Program.Run(new StringReader("type MailField player@mail.example\nkey Escape\nquit\nclick Login\n"), false);
 
         Assert.Equal(0, code);

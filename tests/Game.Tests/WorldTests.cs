@@ -24,108 +24,67 @@ using Xunit;
 /// </summary>
 public class WorldTests : IDisposable
 {
-    private static readonly string Data = BuildData();
+    private static readonly string Data = new ArticyData()
+        .Raw("Articy.Unity.Asset", "Img_Limetta", "\"mAssetRef\":\"Items/limetta\"")
+        .Raw("Articy.Unity.Asset", "Img_Libri", "\"mAssetRef\":\"Items/libri\"")
+        .Raw("Articy.Unity.Asset", "Img_Telefono", "\"mAssetRef\":\"Items/telefono\"")
+        .Raw("Articy.Unity.Asset", "Img_Cuffie", "\"mAssetRef\":\"Items/cuffie\"")
+        .Raw("Articy.Unity.Asset", "Img_Andrea", "\"mAssetRef\":\"Characters/Andrea\"")
+        .Item("Itm_Limetta", "Img_Limetta", "Inventory", false, 415, "Inventario.limetta")
+        .Item("Itm_Libri", "Img_Libri", "Inventory", false, 412, "Inventario.libri")
+        .Item("Itm_Telefono", "Img_Telefono", "PrimarySlot", true, 0, "")
+        .Item("Itm_Cuffie", "Img_Cuffie", "SecondarySlot", false, 413, "Inventario.cuffie")
+        .Raw("Articy.LanveNor.Actor", "Chr_Andrea", "\"mLocaKey_DisplayName\":\"Andrea\",\"mTemplate\":{\"mActorData\":{"
+            + "\"mNeutralActorImage\":{\"ref\":\"Img_Andrea\"},\"mPrimaryItem\":{\"ref\":\"Itm_Telefono\"},\"mSecondaryItem\":{\"ref\":\"Itm_Cuffie\"}}}")
+        .Raw("Articy.LanveNor.NPC", "NPC_Gio", "\"mLocaKey_DisplayName\":\"Gio\"")
+        .Raw("Articy.LanveNor.NPC", "NPC_Bea", "\"mLocaKey_DisplayName\":\"Bea\"")
+
+        .Line("DF_Zona", null, "Una porta chiusa.")
+        .Line("DF_False", null, null)
+        .Line("DF_Valid", null, null)
+        .Line("DF_Invalid", null, null)
+        .Line("DF_Doc", null, null)
+        .Line("DF_AppOpen", null, null)
+        .Line("DF_AppClose", null, null)
+        .Line("DF_Gio", "NPC_Gio", "Ciao Andrea!")
+        .Line("DF_Bea", "NPC_Bea", null)
+        .Dialogue("Dlg_True", "DF_True")
+        .Line("DF_True", null, null, "^Dlg_True")
+        .Dialogue("Dlg_Lavagna", "DF_Lavagna")
+        .Line("DF_Lavagna", null, "Compiti per domani", "^Dlg_Lavagna")
+        .Dialogue("Dlg_Chiacchiere", "DF_C1")
+        .Line("DF_C1", "NPC_Bea", "Hai visto Gio?", "DF_C2")
+        .Line("DF_C2", "NPC_Gio", "No.", "^Dlg_Chiacchiere")
+
+        .Zone("Zone_Porta", "\"mClickCondition\":{\"handlerId\":72},\"mOnClickInstruction\":{\"handlerId\":1},"
+            + "\"mIfConditionTrue\":{\"ref\":\"DF_Zona\"},\"mItemToInteractWith\":{\"ref\":\"Itm_Limetta\"},"
+            + "\"mInstructionIfItemValid\":{\"handlerId\":2},\"mCursorIfConditionTrue\":\"Auto\",\"mCursorIfConditionFalse\":\"Use\"")
+        .Zone("Zone_Mappa", "\"mClickCondition\":{\"handlerId\":72},\"mOnClickInstruction\":{\"handlerId\":1},"
+            + "\"mIfConditionTrue\":{\"ref\":\"Dlg_True\"},\"mIfConditionFalse\":{\"ref\":\"DF_False\"},"
+            + "\"mItemToInteractWith\":{\"ref\":\"Itm_Limetta\"},\"mInstructionIfItemValid\":{\"handlerId\":2},"
+            + "\"mLinkIfItemValid\":{\"ref\":\"DF_Valid\"},\"mLinkIfItemInvalid\":{\"ref\":\"DF_Invalid\"},"
+            + "\"mCursorIfConditionTrue\":\"Auto\",\"mCursorIfConditionFalse\":\"Auto\"")
+        .Zone("Zone_Limetta", "\"mIfConditionTrue\":{\"ref\":\"Itm_Limetta\"}")
+
+        .Raw("Articy.LanveNor.NPCClickableDialogTemplate", "NPCT_Gio", "\"mTemplate\":{"
+            + "\"mDisplayCondition\":{\"mShowMeIf\":{\"handlerId\":572,\"rawScript\":\"!Inventario.cuffie\"}},"
+            + "\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"DF_Gio\"}}}")
+        .Raw("Articy.LanveNor.NPCClickableDialogTemplate", "NPCT_Bea", "\"mTemplate\":{"
+            + "\"mDisplayCondition\":{\"mShowMeIf\":{\"handlerId\":72,\"rawScript\":\"Minigame.dea_limettaPassata\"}},"
+            + "\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"DF_Bea\"}}}")
+        .Raw("Articy.LanveNor.DialogZone", "DZ_Corridoio", "\"mTemplate\":{\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"Dlg_Chiacchiere\"}}}")
+        .Raw("Articy.LanveNor.NPCDialogActor", "NDA_Bea", "\"mTemplate\":{\"mNPCDialogActorProperties\":{\"mSpeakerEntity\":{\"ref\":\"NPC_Bea\"},\"mChatBubbleDirection\":\"Left\"}}")
+        .Raw("Articy.LanveNor.NPCDialogActor", "NDA_Gio", "\"mTemplate\":{\"mNPCDialogActorProperties\":{\"mSpeakerEntity\":{\"ref\":\"NPC_Gio\"},\"mChatBubbleDirection\":\"Right\"}}")
+        .Json();
 
     public WorldTests()
     {
-        Kit.Shutdown();
-        Kit.UseData(Data);
-        Kit.RegisterMainScene();
-        SceneManager.LoadScene("MainScene");
-        Engine.RunFor(0.5f);
+        Kit.Boot(Data);
     }
 
     public void Dispose()
     {
         Kit.Shutdown();
-    }
-
-    // ------------------------------------------------------------------ data
-
-    private static string BuildData()
-    {
-        var o = new List<string>
-        {
-            Obj("Articy.Unity.Asset", 0x101, "Img_Limetta", "\"mAssetRef\":\"Items/limetta\""),
-            Obj("Articy.Unity.Asset", 0x102, "Img_Libri", "\"mAssetRef\":\"Items/libri\""),
-            Obj("Articy.Unity.Asset", 0x103, "Img_Telefono", "\"mAssetRef\":\"Items/telefono\""),
-            Obj("Articy.Unity.Asset", 0x104, "Img_Cuffie", "\"mAssetRef\":\"Items/cuffie\""),
-            Obj("Articy.Unity.Asset", 0x105, "Img_Andrea", "\"mAssetRef\":\"Characters/Andrea\""),
-            Item(0x111, "Itm_Limetta", "Img_Limetta", "Inventory", false, 415, "Inventario.limetta"),
-            Item(0x112, "Itm_Libri", "Img_Libri", "Inventory", false, 412, "Inventario.libri"),
-            Item(0x113, "Itm_Telefono", "Img_Telefono", "PrimarySlot", true, 0, ""),
-            Item(0x114, "Itm_Cuffie", "Img_Cuffie", "SecondarySlot", false, 413, "Inventario.cuffie"),
-            Obj("Articy.LanveNor.Actor", 0x120, "Chr_Andrea", "\"mLocaKey_DisplayName\":\"Andrea\",\"mTemplate\":{\"mActorData\":{"
-                + "\"mNeutralActorImage\":{\"ref\":\"Img_Andrea\"},\"mPrimaryItem\":{\"ref\":\"Itm_Telefono\"},\"mSecondaryItem\":{\"ref\":\"Itm_Cuffie\"}}}"),
-            Obj("Articy.LanveNor.NPC", 0x121, "NPC_Gio", "\"mLocaKey_DisplayName\":\"Gio\""),
-            Obj("Articy.LanveNor.NPC", 0x122, "NPC_Bea", "\"mLocaKey_DisplayName\":\"Bea\""),
-
-            Frag(0x201, "DF_Zona", "zona.1"),
-            Frag(0x202, "DF_False", "false.1"),
-            Frag(0x203, "DF_Valid", "valid.1"),
-            Frag(0x204, "DF_Invalid", "invalid.1"),
-            Frag(0x205, "DF_Doc", "doc.1"),
-            Frag(0x206, "DF_AppOpen", "app.open"),
-            Frag(0x207, "DF_AppClose", "app.close"),
-            Frag(0x208, "DF_Gio", "gio.1", "NPC_Gio"),
-            Frag(0x209, "DF_Bea", "bea.1", "NPC_Bea"),
-            Dialogue(0x300, "Dlg_True", Frag(0x310, "DF_True", "true.1", null, 0x302)),
-            Dialogue(0x400, "Dlg_Lavagna", Frag(0x410, "DF_Lavagna", "lavagna.1", null, 0x402)),
-            Dialogue(0x500, "Dlg_Chiacchiere", Frag(0x510, "DF_C1", "c.1", "NPC_Bea", 0x521), Frag(0x520, "DF_C2", "c.2", "NPC_Gio", 0x502)),
-
-            Zone(0x601, "Zone_Porta", "\"mClickCondition\":{\"handlerId\":72},\"mOnClickInstruction\":{\"handlerId\":1},"
-                + "\"mIfConditionTrue\":{\"ref\":\"DF_Zona\"},\"mItemToInteractWith\":{\"ref\":\"Itm_Limetta\"},"
-                + "\"mInstructionIfItemValid\":{\"handlerId\":2},\"mCursorIfConditionTrue\":\"Auto\",\"mCursorIfConditionFalse\":\"Use\""),
-            Zone(0x602, "Zone_Mappa", "\"mClickCondition\":{\"handlerId\":72},\"mOnClickInstruction\":{\"handlerId\":1},"
-                + "\"mIfConditionTrue\":{\"ref\":\"Dlg_True\"},\"mIfConditionFalse\":{\"ref\":\"DF_False\"},"
-                + "\"mItemToInteractWith\":{\"ref\":\"Itm_Limetta\"},\"mInstructionIfItemValid\":{\"handlerId\":2},"
-                + "\"mLinkIfItemValid\":{\"ref\":\"DF_Valid\"},\"mLinkIfItemInvalid\":{\"ref\":\"DF_Invalid\"},"
-                + "\"mCursorIfConditionTrue\":\"Auto\",\"mCursorIfConditionFalse\":\"Auto\""),
-            Zone(0x603, "Zone_Limetta", "\"mIfConditionTrue\":{\"ref\":\"Itm_Limetta\"}"),
-
-            Obj("Articy.LanveNor.NPCClickableDialogTemplate", 0x701, "NPCT_Gio", "\"mTemplate\":{"
-                + "\"mDisplayCondition\":{\"mShowMeIf\":{\"handlerId\":572,\"rawScript\":\"!Inventario.cuffie\"}},"
-                + "\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"DF_Gio\"}}}"),
-            Obj("Articy.LanveNor.NPCClickableDialogTemplate", 0x702, "NPCT_Bea", "\"mTemplate\":{"
-                + "\"mDisplayCondition\":{\"mShowMeIf\":{\"handlerId\":72,\"rawScript\":\"Minigame.dea_limettaPassata\"}},"
-                + "\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"DF_Bea\"}}}"),
-            Obj("Articy.LanveNor.DialogZone", 0x801, "DZ_Corridoio", "\"mTemplate\":{\"mDialogZoneProperties\":{\"mDialogToPlay\":{\"ref\":\"Dlg_Chiacchiere\"}}}"),
-            Obj("Articy.LanveNor.NPCDialogActor", 0x802, "NDA_Bea", "\"mTemplate\":{\"mNPCDialogActorProperties\":{\"mSpeakerEntity\":{\"ref\":\"NPC_Bea\"},\"mChatBubbleDirection\":\"Left\"}}"),
-            Obj("Articy.LanveNor.NPCDialogActor", 0x803, "NDA_Gio", "\"mTemplate\":{\"mNPCDialogActorProperties\":{\"mSpeakerEntity\":{\"ref\":\"NPC_Gio\"},\"mChatBubbleDirection\":\"Right\"}}"),
-        };
-        const string loc = "\"localization\":{\"zona.1\":\"Una porta chiusa.\",\"gio.1\":\"Ciao Andrea!\",\"lavagna.1\":\"Compiti per domani\","
-            + "\"c.1\":\"Hai visto Gio?\",\"c.2\":\"No.\"}";
-        return "{" + loc + ",\"objects\":[\n" + string.Join(",\n", o) + "\n]}";
-    }
-
-    private static string Obj(string type, int id, string name, string fields)
-        => "{\"type\":\"" + type + "\",\"id\":" + id + ",\"technicalName\":\"" + name + "\",\"fields\":{" + fields + "}}";
-
-    private static string Item(int id, string name, string image, string type, bool equipped, int handler, string variable)
-        => Obj("Articy.LanveNor.Item", id, name, "\"mPreviewImage\":{\"mAsset\":{\"ref\":\"" + image + "\"}},\"mTemplate\":{"
-            + "\"mItemProperties\":{\"mItemType\":\"" + type + "\",\"mEquippedByDefault\":" + (equipped ? "true" : "false") + "},"
-            + "\"mVariableBinding\":{\"mVariableName\":{\"handlerId\":" + handler + ",\"rawScript\":\"" + variable + "\"}}}");
-
-    private static string Zone(int id, string name, string condition)
-        => Obj("Articy.LanveNor.Conditional_Zone", id, name, "\"mTemplate\":{\"mZoneCondition\":{" + condition + "}}");
-
-    /// <summary>A dialogue fragment with an input pin (id+1) and an output pin (id+2) going to the pin <paramref name="next"/>, if any.</summary>
-    private static string Frag(int id, string name, string key, string speaker = null, int next = 0)
-    {
-        string connections = next == 0 ? "" : ",\"mConnections\":[{\"mTarget\":{\"ref\":\"0x" + (next & ~0xF).ToString("X") + "\"},\"mTargetPin\":" + next + "}]";
-        return Obj("Articy.LanveNor.DialogueFragment", id, name, "\"mLocaKey_Text\":\"" + key + "\","
-            + (speaker == null ? "" : "\"mSpeaker\":{\"ref\":\"" + speaker + "\"},")
-            + "\"mInputPins\":[{\"mId\":" + (id + 1) + ",\"mOwner\":" + id + "}],"
-            + "\"mOutputPins\":[{\"mId\":" + (id + 2) + ",\"mOwner\":" + id + connections + "}]");
-    }
-
-    /// <summary>A dialogue (input pin id+1 to the first fragment's input, output pin id+2) with its fragments.</summary>
-    private static string Dialogue(int id, string name, params string[] fragments)
-    {
-        int first = id + 0x11;
-        return Obj("Articy.LanveNor.Dialogue", id, name,
-            "\"mInputPins\":[{\"mId\":" + (id + 1) + ",\"mOwner\":" + id + ",\"mConnections\":[{\"mTarget\":{\"ref\":\"0x" + (first - 1).ToString("X") + "\"},\"mTargetPin\":" + first + "}]}],"
-            + "\"mOutputPins\":[{\"mId\":" + (id + 2) + ",\"mOwner\":" + id + "}]") + ",\n" + string.Join(",\n", fragments);
     }
 
     // ------------------------------------------------------------------ helpers
