@@ -112,12 +112,9 @@ public class PlayerUIController : MonoBehaviour
         var textmesh = aTargetComponent as TextMeshProUGUI;
         if (!string.IsNullOrEmpty(aLocalizedText))
         {
-            // Mended: the line was only written to the label, so nothing published
-            // PSMTextAnimationState for actor lines and the choices and step button never showed
-            // (jobs.md 11); a typewriter (TextAnimatorBase) on the label now types it and reports it.
-            var typewriter = textmesh.GetComponent<TextAnimatorBase>();
-            if (typewriter != null) typewriter.ChangeText(aLocalizedText); else
-            textmesh.SetText(aLocalizedText);
+            // The label's typewriter types the line and publishes PSMTextAnimationState, which
+            // shows the choices and the step button.
+            textmesh.GetComponent<TextAnimatorBase>().ChangeText(aLocalizedText);
         }
     }
 

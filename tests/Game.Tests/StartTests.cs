@@ -125,6 +125,13 @@ public class StartTests : IDisposable
         Engine.RunFor(1f);
         Assert.True(DataManager.Instance.currentTime > clock);
 
+        GameManager.Instance.ChangeScene("Loc_TestStanza", "Loc_Vuota");
+        Engine.PressKey(KeyCode.Escape);
+        Engine.Frame();
+        Assert.False(pausePanel.activeSelf);
+        Assert.True(Engine.RunUntil(() => !GameManager.Instance.IsChangingScene(), 5f));
+        Engine.RunFor(0.5f);
+
         Engine.PressKey(KeyCode.Escape);
         Engine.Frame();
         Assert.True(Engine.Click("OptionsButton"));
