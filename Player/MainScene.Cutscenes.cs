@@ -11,12 +11,6 @@ using UnityEngine.UI;
 /// </summary>
 public static partial class MainScene
 {
-    /// <summary>The background music player (MMF_Player with an MMF_Playlist).</summary>
-    public static BackgroundMusicHandler BackgroundMusic;
-
-    /// <summary>The headphones toggle of the HUD.</summary>
-    public static CuffieManager Cuffie;
-
     /// <summary>
     /// Builds the background music, the headphone music handler and, in the HUD, the headphones
     /// toggle.
@@ -26,22 +20,22 @@ public static partial class MainScene
         GameObject music = Obj("BackgroundMusic");
         MMF_Player player = music.AddComponent<MMF_Player>();
         player.FeedbacksList.Add(new MMF_Playlist());
-        BackgroundMusic = music.AddComponent<BackgroundMusicHandler>();
-        Listen(music, BackgroundMusic.PlayBackgroundMusic, nameof(PlayBackgroundMusic));
+        BackgroundMusicHandler backgroundMusic = music.AddComponent<BackgroundMusicHandler>();
+        Listen(music, backgroundMusic.PlayBackgroundMusic, nameof(PlayBackgroundMusic));
 
         GameObject voices = Obj("MusicaCuffie");
         MusicaCuffieHandler musicaCuffie = voices.AddComponent<MusicaCuffieHandler>();
-        musicaCuffie.backgroundMusicHandler = BackgroundMusic;
+        musicaCuffie.backgroundMusicHandler = backgroundMusic;
         musicaCuffie.piantoDeaFeedback = Obj("PiantoDea", voices.transform).AddComponent<MMF_Player>();
         musicaCuffie.beatriceFeedback = Obj("Beatrice", voices.transform).AddComponent<MMF_Player>();
         Listen(voices, musicaCuffie.HandleMusic, nameof(CuffieInterazione));
 
         GameObject cuffie = Ui("Cuffie", Hud);
-        Cuffie = cuffie.AddComponent<CuffieManager>();
-        Cuffie.notificaCuffie = Obj("NotificaCuffie", cuffie.transform).AddComponent<MMF_Player>();
-        Cuffie.sfxSorgenteAudio = Obj("SorgenteAudio", cuffie.transform).AddComponent<MMF_Player>();
-        Cuffie.withoutHeadphoneSFX = new AudioMixerSnapshot() { name = "SenzaCuffie" };
-        Cuffie.withHeadphoneSFX = new AudioMixerSnapshot() { name = "ConCuffie" };
+        CuffieManager cuffieManager = cuffie.AddComponent<CuffieManager>();
+        cuffieManager.notificaCuffie = Obj("NotificaCuffie", cuffie.transform).AddComponent<MMF_Player>();
+        cuffieManager.sfxSorgenteAudio = Obj("SorgenteAudio", cuffie.transform).AddComponent<MMF_Player>();
+        cuffieManager.withoutHeadphoneSFX = new AudioMixerSnapshot() { name = "SenzaCuffie" };
+        cuffieManager.withHeadphoneSFX = new AudioMixerSnapshot() { name = "ConCuffie" };
     }
 
     /// <summary>

@@ -19,9 +19,6 @@ using UnityEngine.UI;
 /// </summary>
 public static partial class MainScene
 {
-    /// <summary>The dialogue HUD's root (child of the HUD canvas).</summary>
-    public static GameObject DialogueUI;
-
     /// <summary>The actor text box controller.</summary>
     public static PlayerUIController PlayerUI;
 
@@ -65,7 +62,6 @@ public static partial class MainScene
         SceneHandler aSceneHandler = SceneHandler;
         GameObject root = Ui("DialogueUI", hud);
         root.SetActive(false);
-        DialogueUI = root;
         aSceneHandler.playerDialogUI = root.AddComponent<Canvas>();
         aSceneHandler.playerBlockingInputUI = Ui("PlayerBlockingInput", root.transform).AddComponent<Image>();
         aSceneHandler.playerBlockingInputUI.raycastTarget = false;

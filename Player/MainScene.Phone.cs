@@ -24,9 +24,6 @@ public static partial class MainScene
     /// <summary>The phone.</summary>
     public static UITelefono Telefono;
 
-    /// <summary>The automatic skill unlocks from the indicators.</summary>
-    public static GameProgression Progression;
-
     /// <summary>
     /// The map tiles: tile name, unlock variable, location technical name and the Conditional_Zone
     /// (technical name) whose click leads there.
@@ -73,7 +70,7 @@ public static partial class MainScene
         });
         Listen(root, Telefono.OpenClose, nameof(OpenTelephoneUI), nameof(OpenTelephoneAppUI));
 
-        Progression = Obj("GameProgression").AddComponent<GameProgression>();
+        Obj("GameProgression").AddComponent<GameProgression>();
         root.SetActive(true);
     }
 

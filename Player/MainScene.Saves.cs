@@ -25,9 +25,6 @@ public static partial class MainScene
     /// <summary>The main menu's Continue button (DataOPMessage Load).</summary>
     public static Button ContinueButton;
 
-    /// <summary>The main menu's delete button (DataOPMessage Delete).</summary>
-    public static Button DeleteButton;
-
     static partial void BuildMenuSaves(Transform menuPanel);
 
     static partial void BuildSaveUI(Transform canvas)
@@ -74,8 +71,7 @@ public static partial class MainScene
     {
         ContinueButton = Button("Continua", menuPanel, () => Publish(DataOPMessage.DataOp.Load));
         EnableIfSaved(ContinueButton);
-        DeleteButton = Button("CancellaDati", menuPanel, () => Publish(DataOPMessage.DataOp.Delete));
-        EnableIfSaved(DeleteButton);
+        EnableIfSaved(Button("CancellaDati", menuPanel, () => Publish(DataOPMessage.DataOp.Delete)));
     }
 
     private static void AddSaveListener(GameObject go, string key, DataManager.SaveLoadPhase phase)

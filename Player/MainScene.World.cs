@@ -32,9 +32,6 @@ public static partial class MainScene
     /// <summary>The cursor images, on the SceneHandler's object.</summary>
     public static MouseCursorResources CursorResources;
 
-    /// <summary>The prefabs code instantiates (chat bubbles).</summary>
-    public static GameAssets GameAssets;
-
     static partial void BuildWorld()
     {
         GameObject camera = Obj("Main Camera");
@@ -65,9 +62,9 @@ public static partial class MainScene
         Listen(SceneHandler.gameObject, message => SceneHandler.LoadSceneNpc(), nameof(PSMChangeSceneEnd));
 
         GameObject assets = Obj("GameAssets");
-        GameAssets = assets.AddComponent<GameAssets>();
-        GameAssets.pfChatBubbleLeft = ChatBubblePrefab("pfChatBubbleLeft");
-        GameAssets.pfChatBubbleRight = ChatBubblePrefab("pfChatBubbleRight");
+        GameAssets gameAssets = assets.AddComponent<GameAssets>();
+        gameAssets.pfChatBubbleLeft = ChatBubblePrefab("pfChatBubbleLeft");
+        gameAssets.pfChatBubbleRight = ChatBubblePrefab("pfChatBubbleRight");
 
         BuildWorldBackpack(Hud);
     }

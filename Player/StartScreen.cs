@@ -9,9 +9,6 @@ using UnityEngine.UI;
 /// </summary>
 public static partial class MainScene
 {
-    /// <summary>The start screen's canvas (object "StartCanvas").</summary>
-    public static Canvas StartCanvas;
-
     /// <summary>The LoginScreen (its forms: LoginForm, ConnectionForm, ErrorForm).</summary>
     public static LoginScreen Login;
 
@@ -25,7 +22,7 @@ public static partial class MainScene
     public static void BuildStartScreen()
     {
         GameObject canvas = Ui("StartCanvas", null);
-        StartCanvas = canvas.AddComponent<Canvas>();
+        canvas.AddComponent<Canvas>();
 
         BuildMainMenu(canvas.transform);
         BuildLoginScreen(canvas.transform);

@@ -2,23 +2,16 @@
 using System.Collections;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Events;
 
 namespace Febucci.UI
 {
     /// <summary>
     /// Typewriter for the TMP text on the same GameObject: shows the text one character at a time
-    /// (one every 0.03 s of scaled time) and raises its events.
+    /// (one every 0.03 s of scaled time).
     /// </summary>
     public class TextAnimatorPlayer : MonoBehaviour
     {
         private const float SecondsPerCharacter = 0.03f;
-
-        /// <summary>Raised when typing starts.</summary>
-        public UnityEvent onTypewriterStart = new UnityEvent();
-
-        /// <summary>Raised when the whole text is shown.</summary>
-        public UnityEvent onTextShowed = new UnityEvent();
 
         private string fullText = "";
         private Coroutine typing;
@@ -44,12 +37,10 @@ namespace Febucci.UI
             StopCoroutine(typing);
             typing = null;
             SetShown(fullText);
-            onTextShowed.Invoke();
         }
 
         private IEnumerator Type()
         {
-            onTypewriterStart.Invoke();
             float elapsed = 0f;
             int shown = 0;
             SetShown("");
@@ -61,7 +52,6 @@ namespace Febucci.UI
                 SetShown(fullText.Substring(0, shown));
             }
             typing = null;
-            onTextShowed.Invoke();
         }
 
         private void SetShown(string text)

@@ -183,7 +183,7 @@ namespace Proyecto26
         {
             if (IsCodeBackend(request.Uri))
             {
-                return (null, new RequestException("Cannot resolve destination host", false, true, 0, ""));
+                return (null, new RequestException("Cannot resolve destination host", true, ""));
             }
             try
             {
@@ -206,17 +206,17 @@ namespace Proyecto26
                 long status = (long)answer.StatusCode;
                 if (status >= 400)
                 {
-                    return (null, new RequestException("HTTP/1.1 " + status + " " + answer.ReasonPhrase, true, false, status, text));
+                    return (null, new RequestException("HTTP/1.1 " + status + " " + answer.ReasonPhrase, false, text));
                 }
                 return (new ResponseHelper(status, text), null);
             }
             catch (HttpRequestException networkError)
             {
-                return (null, new RequestException(networkError.Message, false, true, 0, ""));
+                return (null, new RequestException(networkError.Message, true, ""));
             }
             catch (OperationCanceledException)
             {
-                return (null, new RequestException("Request timeout", false, true, 0, ""));
+                return (null, new RequestException("Request timeout", true, ""));
             }
             catch (Exception otherError)
             {

@@ -35,10 +35,6 @@ namespace UnityEngine
             return new AnimationCurve(new Keyframe(t0, v0, 0f, s), new Keyframe(t1, v1, s, 0f));
         }
 
-        /// <summary>An ease-in-out between two points.</summary>
-        public static AnimationCurve EaseInOut(float t0, float v0, float t1, float v1)
-            => new AnimationCurve(new Keyframe(t0, v0), new Keyframe(t1, v1));
-
         /// <summary>The curve's value at the time (clamped to the first and last key).</summary>
         public float Evaluate(float time)
         {

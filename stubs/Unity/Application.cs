@@ -10,9 +10,6 @@ namespace UnityEngine
         /// <summary>The game's version (a player setting).</summary>
         public static string version { get; set; } = "1.0";
 
-        /// <summary>True in the player.</summary>
-        public static bool isPlaying => true;
-
         /// <summary>Folder for saved data: GAME_DATA_PATH, else a folder under the local app data.</summary>
         public static string persistentDataPath
         {

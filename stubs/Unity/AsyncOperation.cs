@@ -6,7 +6,6 @@ namespace UnityEngine
     /// <summary>An operation (scene load/unload) finishing over a few frames.</summary>
     public class AsyncOperation : YieldInstruction
     {
-        internal int startFrame;
         internal Action work;
 
         /// <summary>True once the operation has finished.</summary>

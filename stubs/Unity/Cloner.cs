@@ -42,7 +42,6 @@ namespace UnityEngine
         {
             var g = src.transform is RectTransform ? new GameObject(src.name, typeof(RectTransform)) : new GameObject(src.name);
             g.tag = src.tag;
-            g.layer = src.layer;
             g.SetActive(src.activeSelf);
             map[src] = g;
             map[src.transform] = g.transform;

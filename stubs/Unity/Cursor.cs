@@ -20,7 +20,6 @@ namespace UnityEngine
         public static void SetCursor(Texture2D texture, Vector2 hotspot, CursorMode cursorMode)
         {
             Engine.CursorTexture = texture;
-            Engine.CursorHotspot = hotspot;
         }
     }
 }

@@ -36,9 +36,6 @@ namespace UnityEngine
         /// <summary>The texture last given to Cursor.SetCursor.</summary>
         public static Texture2D CursorTexture { get; internal set; }
 
-        /// <summary>The hotspot last given to Cursor.SetCursor.</summary>
-        public static Vector2 CursorHotspot { get; internal set; }
-
         /// <summary>The snapshot last transitioned to with AudioMixerSnapshot.TransitionTo.</summary>
         public static AudioMixerSnapshot AudioSnapshot { get; internal set; }
 
@@ -54,8 +51,6 @@ namespace UnityEngine
             try
             {
                 Time.frameCount++;
-                Time.unscaledDeltaTime = deltaTime;
-                Time.unscaledTime += deltaTime;
                 Time.deltaTime = deltaTime * Time.timeScale;
                 Time.time += Time.deltaTime;
                 Input.BeginFrame();
@@ -159,7 +154,6 @@ namespace UnityEngine
             MousePosition = Vector3.zero;
             Cursor.visible = true;
             CursorTexture = null;
-            CursorHotspot = Vector2.zero;
             AudioSnapshot = null;
             IsQuitting = false;
             Exceptions.Clear();

@@ -41,9 +41,6 @@ namespace UnityEngine
         /// <summary>The tag ("Untagged" by default).</summary>
         public string tag { get; set; } = "Untagged";
 
-        /// <summary>The layer index.</summary>
-        public int layer { get; set; }
-
         /// <summary>The scene the object belongs to.</summary>
         public Scene scene => new Scene(Root.sceneData);
 

@@ -42,7 +42,5 @@ namespace UnityEngine
         public static float Min(float a, float b) => a < b ? a : b;
         /// <summary>Smaller value.</summary>
         public static int Min(int a, int b) => a < b ? a : b;
-        /// <summary>True when the two floats are nearly equal.</summary>
-        public static bool Approximately(float a, float b) => Math.Abs(b - a) < Math.Max(1e-6f * Math.Max(Math.Abs(a), Math.Abs(b)), 1e-45f * 8f);
     }
 }

@@ -47,19 +47,12 @@ namespace UnityEngine
         /// <summary>Stores a float.</summary>
         public static void SetFloat(string key, float value) => Set(key, value);
 
-        /// <summary>Stores an int.</summary>
-        public static void SetInt(string key, int value) => Set(key, value);
-
         /// <summary>Stores a string.</summary>
         public static void SetString(string key, string value) => Set(key, value ?? "");
 
         /// <summary>The stored float, or the default (0) when missing.</summary>
         public static float GetFloat(string key, float defaultValue = 0f)
             => Values.TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.Number ? e.GetSingle() : defaultValue;
-
-        /// <summary>The stored int, or the default (0) when missing.</summary>
-        public static int GetInt(string key, int defaultValue = 0)
-            => Values.TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.Number && e.TryGetInt32(out int i) ? i : defaultValue;
 
         /// <summary>The stored string, or the default ("") when missing.</summary>
         public static string GetString(string key, string defaultValue = "")

@@ -19,14 +19,6 @@ namespace UnityEngine
         public Vector2 size => new Vector2(width, height);
         /// <summary>Centre.</summary>
         public Vector2 center => new Vector2(x + width / 2f, y + height / 2f);
-        /// <summary>Left edge.</summary>
-        public float xMin => x;
-        /// <summary>Bottom edge.</summary>
-        public float yMin => y;
-        /// <summary>Right edge.</summary>
-        public float xMax => x + width;
-        /// <summary>Top edge.</summary>
-        public float yMax => y + height;
     }
 
     /// <summary>An axis-aligned box.</summary>

@@ -16,13 +16,6 @@ namespace UnityEngine
         /// <summary>Pivot in normalized coordinates.</summary>
         public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
 
-        /// <summary>Position of the pivot relative to the anchors.</summary>
-        public Vector2 anchoredPosition
-        {
-            get => localPosition;
-            set => localPosition = new Vector3(value.x, value.y, localPosition.z);
-        }
-
         /// <summary>The rectangle in local space around the pivot.</summary>
         public Rect rect => new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y);
     }

@@ -10,12 +10,6 @@ namespace UnityEngine
         /// <summary>Scaled seconds since the start.</summary>
         public static float time { get; internal set; }
 
-        /// <summary>Unscaled seconds the last frame took.</summary>
-        public static float unscaledDeltaTime { get; internal set; }
-
-        /// <summary>Unscaled seconds since the start.</summary>
-        public static float unscaledTime { get; internal set; }
-
         /// <summary>Speed of game time (1 = real time).</summary>
         public static float timeScale { get; set; } = 1f;
 
@@ -24,7 +18,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            deltaTime = time = unscaledDeltaTime = unscaledTime = 0f;
+            deltaTime = time = 0f;
             timeScale = 1f;
             frameCount = 0;
         }

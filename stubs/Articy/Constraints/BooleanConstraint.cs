@@ -4,13 +4,9 @@ namespace Articy.Unity.Constraints
     /// <summary>The constraints articy:draft puts on a boolean property (read-only data).</summary>
     public class BooleanConstraint
     {
-        /// <summary>Creates the constraint.</summary>
+        /// <summary>Creates the constraint (its values are not read here).</summary>
         public BooleanConstraint(bool aDefaultValue)
         {
-            DefaultValue = aDefaultValue;
         }
-
-        /// <summary>The constraint's DefaultValue.</summary>
-        public bool DefaultValue { get; private set; }
     }
 }

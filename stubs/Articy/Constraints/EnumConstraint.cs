@@ -4,17 +4,9 @@ namespace Articy.Unity.Constraints
     /// <summary>The constraints articy:draft puts on an enum property (read-only data).</summary>
     public class EnumConstraint
     {
-        /// <summary>Creates the constraint.</summary>
+        /// <summary>Creates the constraint (its values are not read here).</summary>
         public EnumConstraint(bool aAllowsMultipleValues, string aSortOrder)
         {
-            AllowsMultipleValues = aAllowsMultipleValues;
-            SortOrder = aSortOrder;
         }
-
-        /// <summary>The constraint's AllowsMultipleValues.</summary>
-        public bool AllowsMultipleValues { get; private set; }
-
-        /// <summary>The constraint's SortOrder.</summary>
-        public string SortOrder { get; private set; }
     }
 }

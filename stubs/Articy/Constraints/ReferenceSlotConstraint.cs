@@ -4,25 +4,9 @@ namespace Articy.Unity.Constraints
     /// <summary>The constraints articy:draft puts on a reference slot (read-only data).</summary>
     public class ReferenceSlotConstraint
     {
-        /// <summary>Creates the constraint.</summary>
+        /// <summary>Creates the constraint (its values are not read here).</summary>
         public ReferenceSlotConstraint(string aAllowedTypes, string aAllowedTemplates, string aAllowedAssetCategories, string aAllowedSpeakerTemplates)
         {
-            AllowedTypes = aAllowedTypes;
-            AllowedTemplates = aAllowedTemplates;
-            AllowedAssetCategories = aAllowedAssetCategories;
-            AllowedSpeakerTemplates = aAllowedSpeakerTemplates;
         }
-
-        /// <summary>The constraint's AllowedTypes.</summary>
-        public string AllowedTypes { get; private set; }
-
-        /// <summary>The constraint's AllowedTemplates.</summary>
-        public string AllowedTemplates { get; private set; }
-
-        /// <summary>The constraint's AllowedAssetCategories.</summary>
-        public string AllowedAssetCategories { get; private set; }
-
-        /// <summary>The constraint's AllowedSpeakerTemplates.</summary>
-        public string AllowedSpeakerTemplates { get; private set; }
     }
 }

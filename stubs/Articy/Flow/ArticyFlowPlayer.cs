@@ -52,12 +52,6 @@ namespace Articy.Unity
             get { return new ArticyRef(current as ArticyObject); }
         }
 
-        /// <summary>The branches last reported.</summary>
-        public IList<Branch> AvailableBranches
-        {
-            get { return branches.AsReadOnly(); }
-        }
-
         /// <summary>Plays the branch with index aBranchIndex of the reported list (nothing when there is none).</summary>
         public void Play(int aBranchIndex = 0)
         {
@@ -173,7 +167,6 @@ namespace Articy.Unity
             {
                 if (branch.IsValid || !ignoreInvalidBranches)
                 {
-                    branch.BranchId = reported.Count;
                     reported.Add(branch);
                 }
             }

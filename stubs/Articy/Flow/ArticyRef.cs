@@ -62,13 +62,6 @@ namespace Articy.Unity
             id = ReferenceEquals(aObject, null) ? 0 : aObject.Id;
         }
 
-        /// <summary>Points the reference at the object with id aId.</summary>
-        public void SetId(ulong aId)
-        {
-            reference = null;
-            id = aId;
-        }
-
         /// <summary>The referenced object.</summary>
         public static implicit operator ArticyObject(ArticyRef aRef)
         {

@@ -16,9 +16,6 @@ namespace Articy.Unity
         /// <summary>True when every input pin condition on the way held (forecast, without side effects).</summary>
         public bool IsValid { get; internal set; }
 
-        /// <summary>The branch's index in the list reported to OnBranchesUpdated.</summary>
-        public int BranchId { get; internal set; }
-
         /// <summary>What runs when the branch is played: output pins and instruction nodes, in order.</summary>
         internal List<object> Path { get; set; }
     }

@@ -12,7 +12,7 @@ namespace Articy.Unity.Interfaces
     /// <summary>A spoken line.</summary>
     public interface IDialogueFragment : IFlowObject, IObjectWithColor, IObjectWithText, IObjectWithLocalizableText,
         IObjectWithUnresolvedText, IObjectWithExternalId, IObjectWithShortId, IObjectWithPosition, IObjectWithZIndex, IObjectWithSize,
-        IInputPinsOwner, IOutputPinsOwner, IPropertyProvider, IObjectWithMenuText, IObjectWithStageDirections, IObjectWithSpeaker
+        IInputPinsOwner, IOutputPinsOwner, IPropertyProvider, IObjectWithMenuText, IObjectWithSpeaker
     {
     }
 

@@ -36,10 +36,6 @@ namespace Articy.Unity.Interfaces
     public interface IObjectWithMenuText { /// <summary>The menu text.</summary>
         string MenuText { get; } }
 
-    /// <summary>Has stage directions.</summary>
-    public interface IObjectWithStageDirections { /// <summary>The stage directions.</summary>
-        string StageDirections { get; } }
-
     /// <summary>Has a speaker.</summary>
     public interface IObjectWithSpeaker { /// <summary>The speaking entity.</summary>
         ArticyObject Speaker { get; } }

@@ -7,13 +7,9 @@ namespace Articy.Unity
     [AttributeUsage(AttributeTargets.Field)]
     public class ArticyTypeConstraintAttribute : Attribute
     {
-        /// <summary>Records the allowed type.</summary>
+        /// <summary>Takes the allowed type (only the inspector uses it).</summary>
         public ArticyTypeConstraintAttribute(Type aType)
         {
-            AllowedType = aType;
         }
-
-        /// <summary>The allowed type.</summary>
-        public Type AllowedType { get; private set; }
     }
 }

@@ -4,14 +4,12 @@ using UnityEngine;
 
 namespace Articy.Unity
 {
-    /// <summary>An imported articy asset; its file is looked up under Resources by AssetRef.</summary>
+    /// <summary>An imported articy asset; its file is looked up under Resources by its asset path (mAssetRef).</summary>
     public class Asset : ArticyObject, IAsset
     {
+        // The Resources path of the file (without extension), set from the articy data.
         [SerializeField]
         private string mAssetRef = "";
-
-        /// <summary>The Resources path of the asset's file (without extension).</summary>
-        public string AssetRef { get { return mAssetRef; } set { mAssetRef = value; } }
 
         /// <summary>Loads the asset's file as a sprite through Resources.</summary>
         public Sprite LoadAssetAsSprite()

@@ -4,13 +4,9 @@ namespace UnityEngine.Audio
     /// <summary>A saved state of an audio mixer.</summary>
     public class AudioMixerSnapshot : Object
     {
-        /// <summary>Seconds the last transition to this snapshot takes.</summary>
-        public float lastTransitionTime { get; private set; }
-
         /// <summary>Makes this the current snapshot (Engine.AudioSnapshot).</summary>
         public void TransitionTo(float timeToReach)
         {
-            lastTransitionTime = timeToReach;
             Engine.AudioSnapshot = this;
         }
     }

@@ -20,9 +20,6 @@ namespace UnityEngine.Events
 
         internal Delegate[] Snapshot() => listeners.ToArray();
 
-        /// <summary>Removes every listener.</summary>
-        public void RemoveAllListeners() => listeners.Clear();
-
         void ISerializationCallbackReceiver.OnBeforeSerialize() { }
         void ISerializationCallbackReceiver.OnAfterDeserialize() { }
     }

@@ -29,9 +29,6 @@ namespace UnityEngine.Playables
         /// <summary>Playing or paused.</summary>
         public PlayState state => playing ? PlayState.Playing : PlayState.Paused;
 
-        /// <summary>Raised when playback starts.</summary>
-        public event Action<PlayableDirector> played;
-
         /// <summary>Raised when playback is paused.</summary>
         public event Action<PlayableDirector> paused;
 
@@ -39,11 +36,7 @@ namespace UnityEngine.Playables
         public event Action<PlayableDirector> stopped;
 
         /// <summary>Starts (or resumes) playing.</summary>
-        public void Play()
-        {
-            playing = true;
-            played?.Invoke(this);
-        }
+        public void Play() => playing = true;
 
         /// <summary>Plays the asset from the start.</summary>
         public void Play(PlayableAsset asset)
@@ -59,9 +52,6 @@ namespace UnityEngine.Playables
             playing = false;
             paused?.Invoke(this);
         }
-
-        /// <summary>Resumes after Pause.</summary>
-        public void Resume() => playing = true;
 
         /// <summary>Stops and rewinds; raises stopped.</summary>
         public void Stop()

@@ -41,12 +41,6 @@ namespace UnityEngine.Pool
             this.maxSize = maxSize;
         }
 
-        /// <summary>Objects created and not destroyed.</summary>
-        public int CountAll { get; private set; }
-
-        /// <summary>Objects handed out.</summary>
-        public int CountActive => CountAll - CountInactive;
-
         /// <summary>Objects waiting in the pool.</summary>
         public int CountInactive => stack.Count;
 
@@ -54,11 +48,7 @@ namespace UnityEngine.Pool
         public T Get()
         {
             T element;
-            if (stack.Count == 0)
-            {
-                element = create();
-                CountAll++;
-            }
+            if (stack.Count == 0) element = create();
             else element = stack.Pop();
             onGet?.Invoke(element);
             return element;
@@ -73,11 +63,7 @@ namespace UnityEngine.Pool
                         throw new InvalidOperationException("Trying to release an object that has already been released to the pool.");
             onRelease?.Invoke(element);
             if (CountInactive < maxSize) stack.Push(element);
-            else
-            {
-                CountAll--;
-                onDestroy?.Invoke(element);
-            }
+            else onDestroy?.Invoke(element);
         }
 
         /// <summary>Destroys the pooled objects with actionOnDestroy.</summary>
@@ -85,7 +71,6 @@ namespace UnityEngine.Pool
         {
             foreach (T t in stack) onDestroy?.Invoke(t);
             stack.Clear();
-            CountAll = 0;
         }
 
         /// <summary>Clears the pool.</summary>

@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.SceneManagement's Scene (Unity engine, not available here).
-using System.Linq;
 
 namespace UnityEngine.SceneManagement
 {
@@ -24,13 +23,6 @@ namespace UnityEngine.SceneManagement
 
         /// <summary>True for a scene that exists.</summary>
         public bool IsValid() => data != null;
-
-        /// <summary>The scene's root GameObjects.</summary>
-        public GameObject[] GetRootGameObjects()
-        {
-            SceneData d = data;
-            return Engine.LiveObjects().Where(g => g.transform.parent == null && g.sceneData == d).ToArray();
-        }
 
         /// <summary>Same scene.</summary>
         public static bool operator ==(Scene a, Scene b) => a.data == b.data;

@@ -27,8 +27,6 @@ namespace UnityEngine.UI
         /// <summary>The graphic's RectTransform.</summary>
         public RectTransform rectTransform => transform as RectTransform;
 
-        /// <summary>Marks the layout, vertices and material for rebuilding (nothing to rebuild here).</summary>
-        public virtual void SetAllDirty() { }
     }
 
     /// <summary>A Graphic that masks can clip.</summary>

@@ -24,8 +24,5 @@ namespace UnityEngine.UI
     {
         /// <summary>Preferred width (-1: unset).</summary>
         public virtual float preferredWidth { get; set; } = -1f;
-
-        /// <summary>Preferred height (-1: unset).</summary>
-        public virtual float preferredHeight { get; set; } = -1f;
     }
 }

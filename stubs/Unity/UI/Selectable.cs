@@ -17,9 +17,6 @@ namespace UnityEngine.UI
             set => isInteractable = value;
         }
 
-        /// <summary>Explicit target of down navigation (automatic navigation when null).</summary>
-        public Selectable selectOnDown { get; set; }
-
         /// <summary>Interactable itself and not blocked by a parent CanvasGroup.</summary>
         public virtual bool IsInteractable()
         {
@@ -32,10 +29,9 @@ namespace UnityEngine.UI
             return true;
         }
 
-        /// <summary>The selectable below this one: the explicit one, else the nearest active interactable one lower on screen.</summary>
+        /// <summary>The selectable below this one: the nearest active interactable one lower on screen.</summary>
         public virtual Selectable FindSelectableOnDown()
         {
-            if (selectOnDown != null) return selectOnDown;
             Vector3 here = transform.position;
             return FindObjectsByType<Selectable>(FindObjectsSortMode.None)
                 .Where(s => s != this && s.isActiveAndEnabled && s.IsInteractable() && s.transform.position.y < here.y)

@@ -4,29 +4,19 @@ using UnityEngine.Events;
 
 namespace UnityEngine.UI
 {
-    /// <summary>A value between minValue and maxValue.</summary>
+    /// <summary>A value between 0 and maxValue.</summary>
     public class Slider : Selectable
     {
         /// <summary>The event type of onValueChanged.</summary>
         [Serializable]
         public class SliderEvent : UnityEvent<float> { }
 
-        private float min, max = 1f, current;
+        private float max = 1f, current;
 
         /// <summary>Raised when the value changes.</summary>
         public SliderEvent onValueChanged = new SliderEvent();
 
-        /// <summary>Whether the value is rounded to integers.</summary>
-        public bool wholeNumbers { get; set; }
-
-        /// <summary>Lowest value (re-clamps the value).</summary>
-        public float minValue
-        {
-            get => min;
-            set { min = value; Set(current, true); }
-        }
-
-        /// <summary>Highest value (re-clamps the value).</summary>
+        /// <summary>Highest value (re-clamps the value; the lowest is 0).</summary>
         public float maxValue
         {
             get => max;
@@ -45,8 +35,7 @@ namespace UnityEngine.UI
 
         private void Set(float input, bool notify)
         {
-            float v = Mathf.Clamp(input, min, max);
-            if (wholeNumbers) v = MathF.Round(v);
+            float v = Mathf.Clamp(input, 0f, max);
             if (v == current) return;
             current = v;
             if (notify) onValueChanged.Invoke(v);

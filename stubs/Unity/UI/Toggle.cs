@@ -29,9 +29,6 @@ namespace UnityEngine.UI
             }
         }
 
-        /// <summary>Sets the state without raising onValueChanged.</summary>
-        public void SetIsOnWithoutNotify(bool value) => on = value;
-
         /// <summary>Flips the state when active and interactable.</summary>
         public virtual void OnPointerClick(PointerEventData eventData)
         {
