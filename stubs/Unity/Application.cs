@@ -17,7 +17,7 @@ namespace UnityEngine
             {
                 string path = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
                 if (string.IsNullOrEmpty(path))
-                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "LanveNor");
+                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Game");
                 Directory.CreateDirectory(path);
                 return path;
             }
