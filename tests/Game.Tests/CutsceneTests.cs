@@ -40,6 +40,7 @@ public class CutsceneTests : IDisposable
         Kit.Shutdown();
     }
 
+    /// <summary>A feedback that counts the plays of the player it is in.</summary>
     [Fact]
     public void OpeningCutscenePlaysItsDialogueThenHandsBackToTheSceneAtTheEndDialogue()
     {
@@ -116,6 +117,8 @@ public class CutsceneTests : IDisposable
         MMF_Playlist playlist = music.mainMusic.GetFeedbackOfType<MMF_Playlist>();
         MusicaCuffieHandler voices = UnityEngine.Object.FindObjectOfType<MusicaCuffieHandler>(true);
         cuffie.SetCanInteract(true);
+        var sorgente = new PlayCounter();
+        cuffie.sfxSorgenteAudio.FeedbacksList.Add(sorgente);
         // Paolo's part of the story: QST_05 done, QST_06 not started.
         ArticyDatabase.DefaultGlobalVariables.SetVariableByString("Quest.QST_05_TrovaSgabuzzino", 2);
         ArticyDatabase.DefaultGlobalVariables.SetVariableByString("Quest.QST_06_TrovaLaBenda", 0);
@@ -124,6 +127,7 @@ public class CutsceneTests : IDisposable
         Assert.True(Kit.Var<bool>("GameState.cuffieIndossate"));
         Assert.Same(sprites.assetList[SpriteLibraryName.CuffieOn], library.spriteLibraryAsset);
         Assert.Same(cuffie.withHeadphoneSFX, Engine.AudioSnapshot);
+        Assert.Equal(1, sorgente.plays);                    // the source's sound starts with the headphones on
         Assert.Equal(3, playlist.PlayedSongs[playlist.PlayedSongs.Count - 1]);
 
         cuffie.Interact();

@@ -271,6 +271,8 @@ public class MinigameTests : IDisposable
 
         bagno.time = 30f;
         Signal("MinigameBagno");    // retry
+        bagno.CheckEnd();           // the file can't reach the nail before the four are placed
+        Assert.False(Kit.Var<bool>(bagno.VarName));
         for (int i = 0; i < 4; i++)
         {
             bagno.ItemStartDrag(Hit(items[i].gameObject));
@@ -584,6 +586,7 @@ public class MinigameTests : IDisposable
         {
             scalpello.ClickMaschera();
             Engine.RunFor(0.3f);
+            Assert.Equal(hit < 2, piece.raycastTarget); // the mask holds until the third hit
         }
         Assert.False(piece.raycastTarget);
         Assert.True(scalpello.draggable);

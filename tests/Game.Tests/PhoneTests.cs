@@ -37,6 +37,7 @@ public class PhoneTests : IDisposable
 
     private static UITelefono Phone => MainScene.Telefono;
 
+    /// <summary>A feedback that counts the plays of the player it is in.</summary>
     private static GameObject Find(string name) => GameObject.Find(name);
 
     private static string Label(GameObject go) => go.GetComponentsInChildren<TMPro.TMP_Text>(true).First(t => t.name.EndsWith("Text")).text;
@@ -95,12 +96,15 @@ public class PhoneTests : IDisposable
         Assert.False(Phone.GetApp("Cynerex").IsOpen);
         Assert.Equal(2, closed);
 
+        var alert = new PlayCounter();
+        Phone.notification.FeedbacksList.Add(alert);
         Phone.GetApp("News").Notifica(true);
         Phone.GetApp("Chat").Notifica(true);
         Assert.True(Find("NewsBadge").activeSelf);
         Phone.GetApp("News").Notifica(false);
         Assert.Null(Find("NewsBadge"));
         Assert.Equal(new[] { 1, 2, 1 }, recorder.messages.OfType<PhoneNotificationChange>().Select(m => m.amount));
+        Assert.Equal(2, alert.plays); // the alert plays when the badge count grows, not when it drops
         Assert.Empty(Engine.Exceptions);
     }
 

@@ -435,6 +435,8 @@ public class WorldTests : IDisposable
         Trigger("OnTriggerExit2D");
         Engine.RunFor(5f);
         Assert.True(BubbleOn(gio) == null || !BubbleOn(gio).gameObject.activeSelf);
+        // After leaving, the closed bubble is not taken down for a next line: it stays, hidden.
+        Assert.False(Assert.Single(bea.GetComponentsInChildren<ChatBubble>(true)).gameObject.activeSelf);
         NoExceptions();
     }
 
