@@ -12,10 +12,13 @@ using UnityEngine.UI;
 /// (PlayerUIController), the choices (ShowChoicesUIController with its BranchChoice prefab), the
 /// step button, the narrator, tutorial and quest panels, the dialogue screens of the phone apps
 /// (target, Cynerex, news), the timetable sheet, the clock and the mental-health bar, each with the
-/// PubSub listener links the scene makes (jobs.md A1).
-/// Names to click: "DialogueStepForwardButton" (next line), "DialogBubble" (next line),
-/// "SoftChoice", "StrongChoice", "SpecialChoice" (soft/strong/special choices) and
-/// "BranchChoice(Clone)" (the first default choice).
+/// PubSub listener links the scene makes.
+/// Names to click: "DialogueStepForwardButton" (next line), "DialogBubble" (the whole line while it
+/// types, then the next line), "SoftChoice", "StrongChoice", "SpecialChoice" (soft/strong/special
+/// choices), "BranchChoice(Clone)" (the first default choice), the narrator, tutorial, quest and
+/// phone app texts ("NarratorText", "TutorialText", "QuestDescription", "TargetText",
+/// "CynerexText", "NewsText": next line), "NewsNext", "NewsPrev", "NewsFine" (the news app's
+/// paging and end) and "QuestUIButton" (shows and hides the quest notice).
 /// </summary>
 public static partial class MainScene
 {
@@ -121,21 +124,37 @@ public static partial class MainScene
         CanvasGroup questGroup = questBox.AddComponent<CanvasGroup>();
         QuestUI.showUIFeedback = DlgFader("QuestShowFeedback", QuestUI.transform, questGroup, MMFeedbacks.Directions.TopToBottom);
         QuestUI.hideUIFeedback = DlgFader("QuestHideFeedback", QuestUI.transform, questGroup, MMFeedbacks.Directions.BottomToTop);
+        Button("QuestUIButton", root.transform, QuestUI.ToggleUI).gameObject.AddComponent<Image>();
 
-        // The phone apps' dialogue screens.
+        // The phone apps' dialogue screens; a click on one steps the dialogue on.
         GameObject apps = Ui("PhoneAppsDialogue", root.transform);
         TargetAppUI = Ui("TargetAppUI", apps.transform).AddComponent<TargetAppUIController>();
+        TargetAppUI.gameObject.AddComponent<AdvanceDialogueOnClick>();
         TargetAppUI.textBox = DlgLabel("TargetText", TargetAppUI.transform);
         CynerexAppUI = Ui("CynerexAppUI", apps.transform).AddComponent<CynerexAppUIController>();
+        CynerexAppUI.gameObject.AddComponent<AdvanceDialogueOnClick>();
         CynerexAppUI.textBox = DlgLabel("CynerexText", CynerexAppUI.transform);
-        CynerexAppUI.showSkilltreeFeedback = DlgFader("CynerexSkilltreeFeedback", CynerexAppUI.transform,
-            Ui("CynerexSkilltree", CynerexAppUI.transform).AddComponent<CanvasGroup>(), MMFeedbacks.Directions.TopToBottom);
+        // The skill tree starts hidden; the story's cynerexShowSkilltree opens and closes it.
+        CanvasGroup skilltree = Ui("CynerexSkilltree", CynerexAppUI.transform).AddComponent<CanvasGroup>();
+        skilltree.alpha = 0f;
+        skilltree.interactable = skilltree.blocksRaycasts = false;
+        CynerexAppUI.showSkilltreeFeedback = DlgFader("CynerexSkilltreeFeedback", CynerexAppUI.transform, skilltree, MMFeedbacks.Directions.TopToBottom);
+        BoolVariableListener skilltreeListener = CynerexAppUI.gameObject.AddComponent<BoolVariableListener>();
+        skilltreeListener.BoolVariable = "VariabiliAppTelefono.cynerexShowSkilltree";
+        skilltreeListener.onTrue = new UnityEvent();
+        skilltreeListener.onTrue.AddListener(CynerexAppUI.ShowSkilltree);
+        skilltreeListener.onFalse = new UnityEvent();
+        skilltreeListener.onFalse.AddListener(CynerexAppUI.HideSkilltree);
         NewsAppUI = Ui("NewsAppUI", apps.transform).AddComponent<NewsAppUIController>();
+        NewsAppUI.gameObject.AddComponent<AdvanceDialogueOnClick>();
         NewsAppUI.image = Ui("NewsImage", NewsAppUI.transform).AddComponent<Image>();
         NewsAppUI.textBox = DlgLabel("NewsText", NewsAppUI.transform);
         NewsAppUI.pagingText = DlgLabel("NewsPaging", NewsAppUI.transform);
-        NewsAppUI.pagingNextButton = Ui("NewsNext", NewsAppUI.transform).AddComponent<Image>();
-        NewsAppUI.pagingPrevButton = Ui("NewsPrev", NewsAppUI.transform).AddComponent<Image>();
+        NewsAppUI.pagingNextButton = Button("NewsNext", NewsAppUI.transform, NewsAppUI.NextNews).gameObject.AddComponent<Image>();
+        NewsAppUI.pagingPrevButton = Button("NewsPrev", NewsAppUI.transform, NewsAppUI.PrevNews).gameObject.AddComponent<Image>();
+        Button("NewsFine", NewsAppUI.transform, NewsAppUI.FinishDialogNews).gameObject.AddComponent<Image>();
+        NewsAppUI.onFinishDialog = new UnityEvent();
+        NewsAppUI.onFinishDialog.AddListener(() => aSceneHandler.DialogStepForward());
         NewsAppUI.newsIndexVariableName = "VariabiliAppTelefono.newsIndiceNotiziaAttuale";
         NewsAppUI.newsCountVariableName = "VariabiliAppTelefono.newsNumeroNotizie";
         NewsAppUI.newsReadedVariableName = "VariabiliAppTelefono.newsNumeroNotizieLette";
@@ -147,6 +166,7 @@ public static partial class MainScene
         FoglioOrarioUI.tutorialPanel.SetActive(false);
         FoglioOrarioUI.screenFader = DlgFader("FoglioFader", FoglioOrarioUI.transform, FoglioOrarioUI.panelFoglio, MMFeedbacks.Directions.TopToBottom);
         FoglioOrarioUI.onOpen = new UnityEvent();
+        FoglioOrarioUI.onOpen.AddListener(FoglioOrarioUI.ShowTutorial);
         FoglioOrarioUI.onClose = new UnityEvent();
 
         Orologio = Ui("Orologio", root.transform).AddComponent<OrologioUI>();
@@ -155,8 +175,8 @@ public static partial class MainScene
         bar.AddComponent<Slider>();
         SaluteMentaleBar = bar.AddComponent<ArticySaluteMentaleBar>();
 
-        // The PubSub listener links, on an object that stays active.
-        GameObject links = Ui("DialogueUIListeners", root.transform);
+        // The PubSub listener links, beside the HUD so that they listen while it is hidden.
+        GameObject links = Ui("DialogueUIListeners", hud.parent);
         Listen(links, aSceneHandler.ShowChoices, "PSMTextAnimationState");
         Listen(links, stepButton.ChangeTextAnimationState, "PSMTextAnimationState");
         Listen(links, baloon.HandleTextAnimationState, "PSMTextAnimationState");
@@ -187,10 +207,11 @@ public static partial class MainScene
         return label;
     }
 
-    /// <summary>A panel controller with a hidden container child.</summary>
+    /// <summary>A panel controller with a hidden container child; a click on the panel steps the dialogue on.</summary>
     private static T DlgPanel<T>(string aName, Transform aParent, out GameObject aContainer) where T : Component
     {
         T controller = Ui(aName, aParent).AddComponent<T>();
+        controller.gameObject.AddComponent<AdvanceDialogueOnClick>();
         aContainer = Ui(aName + "Container", controller.transform);
         aContainer.SetActive(false);
         return controller;

@@ -4,15 +4,18 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 /// <summary>
 /// The start: does the Unity player's part. It registers the scenes, loads MainScene, runs the
 /// engine's frame loop at 60 frames per second of game time and applies the typed commands read
-/// from the input (click, type, key, wait, quit) at frame boundaries, until Application.Quit or
-/// the end of the input.
+/// from the input (click, type, key, wait, look, quit) at frame boundaries, until Application.Quit
+/// or the end of the input. It is the player's screen too: "look" prints what it shows.
 /// </summary>
 public static partial class Program
 {
@@ -137,13 +140,48 @@ public static partial class Program
                     return (int)Math.Ceiling(seconds * 60f);
                 Console.WriteLine("  (wait needs seconds)");
                 return 0;
+            case "look":
+                Look();
+                return 0;
             case "quit":
                 Application.Quit();
                 return 0;
             default:
-                Console.WriteLine("  (commands: click <name>, type <name> <text>, key <KeyCode>, wait <seconds>, quit)");
+                Console.WriteLine("  (commands: click <name>, type <name> <text>, key <KeyCode>, wait <seconds>, look, quit)");
                 return 0;
         }
+    }
+
+    /// <summary>
+    /// Prints what the screen shows now: each visible text (object name and text), then the names
+    /// of the shown objects that take a click themselves.
+    /// </summary>
+    private static void Look()
+    {
+        var clickable = new List<string>();
+        foreach (Transform t in UnityEngine.Object.FindObjectsByType<Transform>(FindObjectsSortMode.None))
+        {
+            GameObject go = t.gameObject;
+            if (!Shown(go)) continue;
+            TMP_Text label = go.GetComponent<TMP_Text>();
+            if (label != null && label.enabled && !string.IsNullOrEmpty(label.text)) Console.WriteLine("  " + go.name + ": " + label.text);
+            bool drawn = go.GetComponent<Selectable>() != null || go.GetComponent<Collider2D>() != null
+                || go.GetComponentsInChildren<Graphic>().Any(g => g.enabled && !(g is TMP_Text text && string.IsNullOrEmpty(text.text)));
+            if (drawn && Engine.ClickTarget(go, out _) == go) clickable.Add(go.name);
+        }
+        Console.WriteLine("  clickable: " + string.Join(", ", clickable.Distinct()));
+    }
+
+    /// <summary>Whether the object is active and not under a faded-out canvas group.</summary>
+    private static bool Shown(GameObject go)
+    {
+        if (!go.activeInHierarchy) return false;
+        for (Transform t = go.transform; t != null; t = t.parent)
+        {
+            CanvasGroup group = t.GetComponent<CanvasGroup>();
+            if (group != null && group.alpha <= 0f) return false;
+        }
+        return true;
     }
 
     private static string LoadedScenes()

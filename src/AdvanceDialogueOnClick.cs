@@ -22,11 +22,21 @@ public class AdvanceDialogueOnClick : MonoBehaviour,IPointerClickHandler
         {
             return;
         }
+        inCooldown = true;
+        StartCoroutine(Cooldown());
 
         if(isActive && GameManager.Instance.GetSceneHandler().DialogStepForward())
         {
             onDialogForwarded?.Invoke();
         }
+    }
+
+    /// <summary>
+    /// A hidden panel stops the cooldown's coroutine, so the cooldown ends with it.
+    /// </summary>
+    void OnDisable()
+    {
+        inCooldown = false;
     }
 
     System.Collections.IEnumerator Cooldown()

@@ -31,6 +31,7 @@ public class DialogueBaloon : MonoBehaviour, IPointerClickHandler
         if (isPlayingTextAnim)
         {
             textAnim.SkipTypewriter();
+            textAnim.GetComponent<ITextAnimation>().CompleteTextAnimation();
         } else
         {
             GameManager.Instance.GetSceneHandler().DialogStepForward();

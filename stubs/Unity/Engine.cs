@@ -171,26 +171,38 @@ namespace UnityEngine
         public static bool Click(string gameObjectName)
         {
             GameObject go = FindActive(gameObjectName);
-            if (go == null || !IsRaycastTarget(go)) return false;
+            GameObject target = ClickTarget(go, out IPointerClickHandler[] handlers);
+            if (target == null) return false;
+            var data = new PointerEventData(EventSystem.current)
+            {
+                position = go.transform.position,
+                pointerCurrentRaycast = new RaycastResult { gameObject = go },
+                pointerPress = target,
+                pointerClick = target,
+                pointerEnter = go
+            };
+            foreach (IPointerClickHandler h in handlers) Safe(() => h.OnPointerClick(data));
+            return true;
+        }
+
+        /// <summary>
+        /// The object a click on the active object reaches now: the first of it and its parents with
+        /// enabled click handlers (null when none, or when its Button is not interactable).
+        /// </summary>
+        public static GameObject ClickTarget(GameObject go, out IPointerClickHandler[] handlers)
+        {
+            handlers = null;
+            if (go == null || !go.activeInHierarchy || !IsRaycastTarget(go)) return null;
             for (GameObject target = go; target != null; target = target.transform.parent?.gameObject)
             {
-                var handlers = target.GetComponents<IPointerClickHandler>()
+                handlers = target.GetComponents<IPointerClickHandler>()
                     .Where(h => !(h is Behaviour b) || b.isActiveAndEnabled).ToArray();
                 if (handlers.Length == 0) continue;
                 Button button = target.GetComponent<Button>();
-                if (button != null && (!button.isActiveAndEnabled || !button.IsInteractable())) return false;
-                var data = new PointerEventData(EventSystem.current)
-                {
-                    position = go.transform.position,
-                    pointerCurrentRaycast = new RaycastResult { gameObject = go },
-                    pointerPress = target,
-                    pointerClick = target,
-                    pointerEnter = go
-                };
-                foreach (IPointerClickHandler h in handlers) Safe(() => h.OnPointerClick(data));
-                return true;
+                if (button != null && (!button.isActiveAndEnabled || !button.IsInteractable())) return null;
+                return target;
             }
-            return false;
+            return null;
         }
 
         /// <summary>Sets the text of the active object's input field (TMP_InputField or InputField), or moves its Slider to the number given (invariant culture).</summary>

@@ -11,6 +11,7 @@ internal sealed class ArticyData
     private readonly List<string> objects = new List<string>();
     private readonly Dictionary<string, string> texts = new Dictionary<string, string>();
     private readonly Dictionary<string, ulong> ids = new Dictionary<string, ulong>();
+    private readonly HashSet<string> defined = new HashSet<string>();
 
     private ulong Id(string name)
     {
@@ -25,6 +26,7 @@ internal sealed class ArticyData
     /// <summary>An object of the type with the given fields (JSON members, without braces).</summary>
     public ArticyData Raw(string type, string name, string fields = "")
     {
+        defined.Add(name);
         objects.Add("{\"type\":" + Quote(type) + ",\"id\":" + Hex(Id(name)) + ",\"technicalName\":" + Quote(name) + ",\"fields\":{" + fields + "}}");
         return this;
     }
@@ -105,8 +107,10 @@ internal sealed class ArticyData
         return "{\"mTarget\":{\"ref\":" + Quote(name) + "},\"mTargetPin\":" + Hex(Id(name) + (up ? 2UL : 1UL)) + "}";
     }
 
+    /// <summary>The file; it holds the player's character, whom the HUD announces at boot, unless the test gave one.</summary>
     public string Json()
     {
+        if (!defined.Contains("Chr_Andrea")) Actor("Chr_Andrea", "Andrea");
         return "{\"localization\":{" + string.Join(",", texts.Select(t => Quote(t.Key) + ":" + Quote(t.Value))) + "},\"objects\":[\n"
             + string.Join(",\n", objects) + "]}";
     }

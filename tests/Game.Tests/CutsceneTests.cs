@@ -27,7 +27,7 @@ public class CutsceneTests : IDisposable
             extra: "\"mTemplate\":{\"mGameEventList\":{\"mGameEvents\":[{\"ref\":\"EV\"}]}},")
         .Line("F2", null, "Poi venne il giorno", "^DlgIntro")
         .Dialogue("DlgFine", "FF")
-        .Line("FF", null, "Fine", "^DlgFine")
+        .Line("FF", "Chr_Andrea", "Fine", "^DlgFine")
         .Json();
 
     public CutsceneTests()
@@ -95,6 +95,13 @@ public class CutsceneTests : IDisposable
         Assert.Null(GameObject.Find("CutsceneIntro"));
         ArticyFlowPlayer sceneFlow = GameManager.Instance.GetSceneHandler().GetComponent<ArticyFlowPlayer>();
         Assert.Equal("FF", ((ArticyObject)sceneFlow.CurrentObject.GetObject()).TechnicalName);
+        // The HUD started at boot, so the actor line is typed and its step button ends the dialogue.
+        Engine.RunFor(1f);
+        Assert.True(MainScene.PlayerUI.dialogBubble.gameObject.activeInHierarchy);
+        Assert.Equal("Fine", MainScene.PlayerUI.textboxDialog.text);
+        Assert.True(Engine.Click("DialogueStepForwardButton"));
+        Engine.Frame();
+        Assert.False(sceneFlow.CurrentObject.HasReference);
         Assert.Empty(Engine.Exceptions);
     }
 

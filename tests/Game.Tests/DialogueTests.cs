@@ -78,8 +78,10 @@ public class DialogueTests : IDisposable
 
         Start("D");
         Assert.Equal("ANDREA", Shown("NameText"));
-        Assert.True(Engine.RunUntil(() => MainScene.ChoicesUI.choiceWidgetSoftStrong.activeSelf, 10f));
+        Assert.NotEqual("Ciao, come stai?", Shown("DialogText"));
+        Assert.True(Engine.Click("DialogBubble"));          // mid-line: shows the whole line
         Assert.Equal("Ciao, come stai?", Shown("DialogText"));
+        Assert.True(MainScene.ChoicesUI.choiceWidgetSoftStrong.activeSelf);
         Assert.Equal("Bene, grazie", Shown("SoftChoiceText"));
         Assert.Equal("Lasciami stare", Shown("StrongChoiceText"));
         Assert.False(MainScene.ChoicesUI.specialBranchChoice.gameObject.activeSelf); // Skills condition false: hidden
@@ -123,7 +125,8 @@ public class DialogueTests : IDisposable
             .Speaker("Narr", "Narratore").Speaker("Tut", "Tutorial").Speaker("Qst", "QuestUI")
             .Speaker("Tgt", "target").Speaker("Cyn", "Cynerex").Speaker("Tel", "Telefono")
             .Dialogue("D", "N1")
-            .Line("N1", "Narr", "Era mattina.", "T1")
+            .Line("N1", "Narr", "Era mattina.", "N2")
+            .Line("N2", "Narr", "Faceva freddo.", "T1")
             .Line("T1", "Tut", "Clicca per muoverti.", "Q1")
             .Line("Q1", "Qst", "Trova Irene in corridoio.", new[] { "A1" }, type: "Articy.LanveNor.DialogoQuest",
                 extra: "\"mLocaKey_MenuText\":\"Q1.Menu\",\"mTemplate\":{\"mQuestDialogProperties\":{\"mQuestState\":\"started\"}},", menu: "Cerca Irene")
@@ -134,27 +137,38 @@ public class DialogueTests : IDisposable
 
         Start("D");
         Assert.Equal("Era mattina.", MainScene.NarratorUI.textBox.text);
-        Assert.True(MainScene.NarratorUI.uiContainer.activeSelf);
-        Assert.True(MainScene.SceneHandler.DialogStepForward());
-        Engine.RunFor(0.1f);
+        Assert.True(Engine.Click("NarratorText"));
+        Assert.True(Engine.Click("NarratorText"));           // a double click steps once
+        Assert.Equal("Faceva freddo.", MainScene.NarratorUI.textBox.text);
+        Engine.RunFor(0.6f);
+        ClickWhenShown("NarratorText");
         Assert.False(MainScene.NarratorUI.uiContainer.activeSelf);
         Assert.Equal("Clicca per muoverti.", MainScene.TutorialUI.textBox.text);
-        Assert.True(MainScene.TutorialUI.uiContainer.activeSelf);
-        MainScene.SceneHandler.DialogStepForward();
-        Engine.RunFor(0.1f);
+        Engine.RunFor(0.6f);
+        ClickWhenShown("TutorialText");
         Assert.Equal("Cerca Irene", MainScene.QuestUI.titleTextBox.text);
         Assert.Equal("Trova Irene in corridoio.", MainScene.QuestUI.descriptionTextBox.text);
-        Assert.True(MainScene.QuestUI.uiContainer.activeSelf);
-        MainScene.SceneHandler.DialogStepForward();
-        Engine.RunFor(0.3f);
+        CanvasGroup notice = MainScene.QuestUI.uiContainer.GetComponent<CanvasGroup>();
+        Engine.RunFor(1f);
+        Assert.Equal(1f, notice.alpha);
+        ClickWhenShown("QuestUIButton");                    // the HUD toggle hides and shows the notice
+        Engine.RunFor(0.5f);
+        Assert.Equal(0f, notice.alpha);
+        ClickWhenShown("QuestUIButton");
+        Engine.RunFor(0.5f);
+        ClickWhenShown("QuestDescription");
         Assert.Equal("Bersaglio trovato.", MainScene.TargetAppUI.textBox.text);
-        MainScene.SceneHandler.DialogStepForward();
-        Engine.RunFor(0.1f);
+        Engine.RunFor(0.6f);
+        ClickWhenShown("TargetText");
         Assert.Equal("Sincronizzazione.", MainScene.CynerexAppUI.textBox.text);
-        MainScene.SceneHandler.DialogStepForward();
-        Engine.RunFor(0.1f);
+        Vars.SetVariableByString("VariabiliAppTelefono.newsNumeroNotizie", 2);
+        Vars.SetVariableByString("VariabiliAppTelefono.newsIndiceNotiziaAttuale", 1);
+        Engine.RunFor(0.6f);
+        ClickWhenShown("CynerexText");
         Assert.Equal("Notizia del giorno.", MainScene.NewsAppUI.textBox.text);
-        MainScene.SceneHandler.DialogStepForward();
+        ClickWhenShown("NewsNext");
+        Assert.Equal("2 / 2", Shown("NewsPaging"));
+        ClickWhenShown("NewsFine");                         // past the news read: the dialogue steps on
         Engine.RunFor(0.6f);
         Assert.False(MainScene.SceneHandler.flowPlayer.CurrentObject.HasReference);
         Assert.Empty(Engine.Exceptions);
@@ -180,6 +194,7 @@ public class DialogueTests : IDisposable
         Engine.RunFor(0.5f);
         Assert.True(sheet.interactable);
         Assert.Equal(1f, sheet.alpha);
+        Assert.True(MainScene.FoglioOrarioUI.tutorialPanel.activeSelf); // the symbol is not found yet
 
         MainScene.SceneHandler.DialogStepForward();
         Engine.RunFor(0.5f);
@@ -195,7 +210,15 @@ public class DialogueTests : IDisposable
             .Raw("Articy.LanveNor.DisplayCondition", "Poster", "\"mTemplate\":{\"mDisplayCondition\":{\"mShowMeIf\":{\"handlerId\":" + CondLimetta + "}}}")
             .Json());
 
-        // Clock and mental-health bar (MainScene's HUD).
+        // The Cynerex skill tree follows its variable; clock and mental-health bar (MainScene's HUD).
+        CanvasGroup skilltree = MainScene.CynerexAppUI.showSkilltreeFeedback.canvasGroupTarget;
+        Assert.Equal(0f, skilltree.alpha);
+        Vars.SetVariableByString("VariabiliAppTelefono.cynerexShowSkilltree", true);
+        Engine.RunFor(1f);
+        Assert.Equal(1f, skilltree.alpha);
+        Vars.SetVariableByString("VariabiliAppTelefono.cynerexShowSkilltree", false);
+        Engine.RunFor(1f);
+        Assert.Equal(0f, skilltree.alpha);
         Vars.SetVariableByString("GameState.orologio", "sera.png");
         Engine.Frame();
         Assert.Equal("sera", MainScene.Orologio.imgOrologio.sprite.name);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Articy.Unity;
 using MoreMountains.Tools;
 using PubSubSystem;
@@ -194,10 +195,26 @@ public class StartTests : IDisposable
     }
 
     [Fact]
-    public void ProgramRunsTypedCommandsUntilQuit()
+    public void ProgramRunsTypedCommandsUntilQuitAndLookShowsTheScreen()
     {
-        int code = Program.Run(new StringReader("type MailField player@mail.example\nkey Escape\nquit\nclick Login\n"), false);
+        var screen = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(screen);
+        int code;
+        try
+        {
+            code = Program.Run(new StringReader("type MailField player@mail.example\nkey Escape\nlook\nquit\nclick Login\n"), false);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
 
+        Assert.Contains("  PassPlaceholder: Password", screen.ToString());
+        Assert.DoesNotContain("MainText", screen.ToString());   // the options are hidden
+        string clickable = screen.ToString().Split('\n').Single(l => l.StartsWith("  clickable: "));
+        Assert.Contains("Login", clickable.Substring(13).Trim().Split(", "));
+        Assert.DoesNotContain("RetryLogin", clickable);         // the error form is hidden
         Assert.Equal(0, code);
         Assert.True(Engine.IsQuitting);
         Assert.True(Loaded("Loc_StartScreen"));

@@ -373,7 +373,6 @@ public class WorldTests : IDisposable
         MainInventorySlot primary = MainScene.PlayerUI.primarySlot;
         MainInventorySlot secondary = MainScene.PlayerUI.secondarySlot;
 
-        MainScene.PlayerActor.ResetActorUIToSelected();
         Assert.Same(A("Itm_Telefono"), primary.RepresentedItem);
         Assert.Equal("ItemUI_Itm_Telefono", primary.gameObject.name);
         Assert.Same(Resources.Load<Sprite>("Items/telefono"), primary.icon.sprite);
