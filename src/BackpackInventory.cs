@@ -161,8 +161,7 @@ public class BackpackInventory : MonoBehaviour
     {
         // Looks up slots under the grid panel, so only slots parented there are cleared. Empty
         // slots are reassigned too, which just resets them.
-        // Mended: without includeInactive nothing was found while the grid is closed (as Start
-        // leaves it), so an item whose variable turned false stayed in the backpack (jobs.md 17).
+        // Inactive slots are included, so the item is cleared while the grid is closed too.
         var allSlots = itemGridPanel.GetComponentsInChildren<BackpackInventorySlot>(true);
         foreach (var slot in allSlots)
         {
@@ -171,6 +170,7 @@ public class BackpackInventory : MonoBehaviour
                 slot.AssignItem(null, this);
             }
         }
+        CheckNotificationIconVisibility();
     }
 
     public void CheckNotificationIconVisibility()

@@ -138,14 +138,14 @@ public class ClickableZone : InteractionSequence, IPointerEnterHandler, IPointer
                 {
                     MonoBehaviourSingletonPersistent<GameManager>.Instance.GetBackpackInventory().StopUsingItem();
                     articyZone.Template.ZoneCondition.InstructionIfItemValid.CallScript();
-                    var outputLink = articyZone.Template.ZoneCondition.LinkIfItemValid;
+                    MonoBehaviourSingletonPersistent<GameManager>.Instance.GetSceneHandler().ContinueFlow(articyZone.Template.ZoneCondition.LinkIfItemValid);
                 }
             }
             else
             {
                 // A non-matching item is always released.
                 MonoBehaviourSingletonPersistent<GameManager>.Instance.GetBackpackInventory().StopUsingItem();
-                _ = articyZone.Template.ZoneCondition.LinkIfItemInvalid;
+                MonoBehaviourSingletonPersistent<GameManager>.Instance.GetSceneHandler().ContinueFlow(articyZone.Template.ZoneCondition.LinkIfItemInvalid);
             }
         }
         else
@@ -159,7 +159,7 @@ public class ClickableZone : InteractionSequence, IPointerEnterHandler, IPointer
             }
             else
             {
-                _ = articyZone.Template.ZoneCondition.IfConditionFalse;
+                MonoBehaviourSingletonPersistent<GameManager>.Instance.GetSceneHandler().ContinueFlow(articyZone.Template.ZoneCondition.IfConditionFalse);
             }
         }
     }

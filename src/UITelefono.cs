@@ -130,6 +130,12 @@ public class UITelefono : MonoBehaviour
         }
         else if (message is OpenTelephoneAppUI appMessage)
         { 
+            // A close event closes only the named app; the phone stays as it is.
+            if (!appMessage.opening)
+            {
+                GetApp(appMessage.appName).Closing();
+                return;
+            }
             this.appToOpen = appMessage.appName;
 
             // Alpha 0 means the phone is hidden, so the fade is queued first and the app opens

@@ -13,7 +13,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 2, 14, 39, 40 and 45: the opening cutscene, headphones, music and button sounds, the test
+/// The opening cutscene, headphones, music and button sounds, the test
 /// scene menu and the location presets, each through the project's classes as MainScene and the
 /// location scenes join them.
 /// </summary>

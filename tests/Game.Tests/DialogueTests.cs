@@ -10,7 +10,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 11, 13, 21-23, 27-30, 41, 47 and the location's opening dialogue: articy dialogues played
+/// Articy dialogues and the location's opening dialogue, played
 /// from SceneHandler into the dialogue HUD of MainScene (MainScene.Dialogue.cs), on small data
 /// files written by <see cref="ArticyData"/>. Handler ids are those of the generated
 /// ArticyScriptFragments: condition 72 = Minigame.dea_limettaPassata, condition 181 =

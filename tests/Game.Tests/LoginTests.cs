@@ -15,7 +15,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// The backend jobs (jobs.md 3, 43, 44): login, upload after every save, send indicators, end of
+/// The backend jobs: login, upload after every save, send indicators, end of
 /// game. Each test runs the scenes the program builds (the real RestAPIHandler and LoginScreen)
 /// against the stand-in server on a free loopback port, with a fresh save folder per install.
 /// </summary>

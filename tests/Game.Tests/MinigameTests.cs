@@ -12,7 +12,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 31-38: the minigame framework and each minigame from its start message to its result. Each
+/// The minigame framework and each minigame from its start message to its result. Each
 /// test builds the minigame's objects as its location scene would (inspector links made by hand),
 /// on top of MainScene (GameManager and SceneHandler). The timeline's minigame signals are the
 /// CutsceneStartedMessage the tests publish.

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 19, 20, 24, 25 and 26: the phone of MainScene (MainScene.Phone.cs), its apps and the
+/// The phone of MainScene (MainScene.Phone.cs), its apps and the
 /// skills, on small data files written by <see cref="ArticyData"/>. Handler ids are those of the
 /// generated ArticyScriptFragments: condition 3 = Chat.sam_ConversazioneAttiva, instruction
 /// 394 = Chat.sam_ChatLetta = 2.
@@ -86,14 +86,17 @@ public class PhoneTests : IDisposable
         Assert.Equal(0f, Phone.panelTelefono.alpha);
         Assert.False(Phone.panelTelefono.interactable);
 
-        // A closed phone opens first, then the named app.
+        // A closed phone opens first, then the named app; the app's close event closes the app alone.
         Publish(OpenTelephoneAppUI.Create(true, "Cynerex"));
         Assert.Equal(2, opened);
         Assert.True(Phone.panelTelefono.interactable);
         Assert.True(Phone.GetApp("Cynerex").IsOpen);
         Assert.Equal(1f, AppGroup("Cynerex").alpha);
-        Publish(OpenTelephoneUI.Create(false));
+        Publish(OpenTelephoneAppUI.Create(false, "Cynerex"));
         Assert.False(Phone.GetApp("Cynerex").IsOpen);
+        Assert.Equal(0f, AppGroup("Cynerex").alpha);
+        Assert.True(Phone.panelTelefono.interactable);
+        Publish(OpenTelephoneUI.Create(false));
         Assert.Equal(2, closed);
 
         var alert = new PlayCounter();

@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// The save jobs (jobs.md 4, 5, 6, 42) on the scenes the program builds: new game, save,
+/// The save jobs on the scenes the program builds: new game, save,
 /// continue after a restart, delete, and a duplicate SaveListener key.
 /// </summary>
 public class SaveTests : IDisposable

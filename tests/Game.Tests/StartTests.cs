@@ -9,7 +9,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// The start's jobs (jobs.md 1, 7, 8, 9, 10), run on the scenes the program builds
+/// The start's jobs, run on the scenes the program builds
 /// (Program.RegisterScenes, MainScene.Build) through the project's own classes.
 /// </summary>
 public class StartTests : IDisposable

@@ -13,7 +13,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The world's jobs (jobs.md 12, 15, 16, 17, 18, 46): zones, UI zones, NPCs, the backpack, the HUD
+/// The world's jobs: zones, UI zones, NPCs, the backpack, the HUD
 /// items, the NPC bubble conversations and the playable character, on MainScene as the start builds
 /// it (MainScene.World.cs) and a location "Loc_Test" whose objects each test makes as the location
 /// scene would, reached through GameManager.ChangeScene.
@@ -147,13 +147,20 @@ public class WorldTests : IDisposable
     [Fact]
     public void ClickOnAZoneWalksThePlayerThereRunsItsInstructionAndContinuesTheFlowAndHeldItemsAreResolved()
     {
-        Location(() => MakeZone("Porta", new Vector3(3, 1, 0), "Zone_Porta", new Vector3(3, 0, 0)));
+        Location(() =>
+        {
+            MakeZone("Porta", new Vector3(3, 1, 0), "Zone_Porta", new Vector3(3, 0, 0));
+            MakeZone("Armadio", new Vector3(-3, 1, 0), "Zone_Mappa", new Vector3(-3, 0, 0));
+        });
         GameObject porta = GameObject.Find("Porta");
 
         // ClickCondition false and no IfConditionFalse: the collider is off, the click goes nowhere.
         Assert.False(Engine.Click("Porta"));
         Hover(porta);
         Assert.Same(MainScene.CursorResources.use, Engine.CursorTexture);
+        // With an IfConditionFalse link the collider stays on and the click plays that line.
+        Assert.True(Engine.Click("Armadio"));
+        Assert.Equal("DF_False", Current());
 
         SetVar("Minigame.dea_limettaPassata", true);
         Engine.Frame();
@@ -166,21 +173,24 @@ public class WorldTests : IDisposable
         Assert.True(Vector2.Distance(PlayerAt, new Vector2(3, 0)) <= 0.41f, "player at " + PlayerAt);
         Assert.Equal("DF_Zona", Current());
 
-        // Held items: the wrong one is released, the right one runs InstructionIfItemValid.
+        // Held items: the wrong one is released and plays LinkIfItemInvalid, the right one runs
+        // InstructionIfItemValid and plays LinkIfItemValid.
         SetVar("Inventario.limetta", true);
         SetVar("Inventario.libri", true);
         Assert.True(Engine.Click("Zaino"));
         Assert.True(Engine.Click("ItemUI_Itm_Libri"));
         Assert.Same(A("Itm_Libri"), MainScene.Backpack.CurrentlyUsedItem);
-        Assert.True(Engine.Click("Porta"));
+        Assert.True(Engine.Click("Armadio"));
         Assert.False(MainScene.Backpack.IsUsingItem);
         Assert.True(Kit.Var<bool>("Inventario.limetta"));
+        Assert.Equal("DF_Invalid", Current());
 
         Assert.True(Engine.Click("ItemUI_Itm_Limetta"));
-        Assert.True(Engine.Click("Porta"));
+        Assert.True(Engine.Click("Armadio"));
         Assert.False(MainScene.Backpack.IsUsingItem);
         Assert.False(Kit.Var<bool>("Inventario.limetta"));
         Assert.True(Kit.Var<bool>("Inventario.scalpello"));
+        Assert.Equal("DF_Valid", Current());
         Engine.Frame();
         NoExceptions();
     }
@@ -351,6 +361,9 @@ public class WorldTests : IDisposable
         Assert.False(backpack.IsUsingItem);
         Assert.False(backpack.mouseDragImage.gameObject.activeSelf);
         Assert.Null(Engine.CursorTexture);
+        // Taking away the item before it was seen puts the badge out.
+        SetVar("Inventario.limetta", false);
+        Assert.False(badge.activeSelf);
         Engine.Frame();
         NoExceptions();
     }
