@@ -5,15 +5,26 @@ using UnityEngine.Audio;
 using UnityEngine.UI;
 
 /// <summary>
-/// MainScene's part for music and headphones (jobs 39, 40), and the start screen's test scene menu
-/// (job 45): the objects and the PubSub listener links their scenes hold. Cutscenes and minigames
-/// (CutsceneFragment, MinigameFragment) belong to the location scenes that play them.
+/// MainScene's part for music, sounds and headphones, and the start screen's test scene menu: the
+/// objects and the PubSub listener links their scenes hold, and the ButtonSounds on the buttons of
+/// both scenes. Cutscenes and minigames (CutsceneFragment, MinigameFragment) belong to the location
+/// scenes that play them.
+/// Names to click: "ApriTestScene" (open the test scene menu), "ChiudiTestScene" (close it).
 /// </summary>
 public static partial class MainScene
 {
+    /// <summary>The sound player of a button click (ClickButtonSound).</summary>
+    public static MMF_Player ClickSound;
+
+    /// <summary>The sound player of the pointer entering a button (HoverButtonSound).</summary>
+    public static MMF_Player HoverSound;
+
+    /// <summary>The sound player of a used clickable zone (ClickInteractionSound).</summary>
+    public static MMF_Player InteractionSound;
+
     /// <summary>
-    /// Builds the background music, the headphone music handler and, in the HUD, the headphones
-    /// toggle.
+    /// Builds the background music, the sound players, the headphone music handler and, in the HUD,
+    /// the headphones toggle; then puts ButtonSounds on every button of the canvas.
     /// </summary>
     static partial void BuildCutscenes(Transform canvas)
     {
@@ -22,6 +33,11 @@ public static partial class MainScene
         player.FeedbacksList.Add(new MMF_Playlist());
         BackgroundMusicHandler backgroundMusic = music.AddComponent<BackgroundMusicHandler>();
         Listen(music, backgroundMusic.PlayBackgroundMusic, nameof(PlayBackgroundMusic));
+
+        GameObject sounds = Obj("Suoni");
+        ClickSound = SoundPlayer(sounds.transform, nameof(ClickButtonSound));
+        HoverSound = SoundPlayer(sounds.transform, nameof(HoverButtonSound));
+        InteractionSound = SoundPlayer(sounds.transform, nameof(ClickInteractionSound));
 
         GameObject voices = Obj("MusicaCuffie");
         MusicaCuffieHandler musicaCuffie = voices.AddComponent<MusicaCuffieHandler>();
@@ -36,11 +52,32 @@ public static partial class MainScene
         cuffieManager.sfxSorgenteAudio = Obj("SorgenteAudio", cuffie.transform).AddComponent<MMF_Player>();
         cuffieManager.withoutHeadphoneSFX = new AudioMixerSnapshot() { name = "SenzaCuffie" };
         cuffieManager.withHeadphoneSFX = new AudioMixerSnapshot() { name = "ConCuffie" };
+
+        AddButtonSounds(canvas);
+    }
+
+    /// <summary>A sound player (object named after its message) that plays when the message is published.</summary>
+    private static MMF_Player SoundPlayer(Transform parent, string messageType)
+    {
+        GameObject go = Obj(messageType, parent);
+        MMF_Player player = go.AddComponent<MMF_Player>();
+        Listen(go, _ => player.PlayFeedbacks(), messageType);
+        return player;
+    }
+
+    /// <summary>ButtonSounds (click and hover) on every button under the root, hidden ones included.</summary>
+    private static void AddButtonSounds(Transform root)
+    {
+        foreach (Button button in root.GetComponentsInChildren<Button>(true))
+        {
+            button.gameObject.AddComponent<ButtonSounds>();
+        }
     }
 
     /// <summary>
-    /// The start screen's test scene menu: the panel (hidden by TestSceneHandler.Start), the button
-    /// prefab (Button → TestSceneButton.TestScene, with its label) and the OpenTestSceneMenu listener.
+    /// The start screen's test scene menu: the panel (hidden by TestSceneHandler.Start) with its close
+    /// button, the button that opens it, the button prefab (Button → TestSceneButton.TestScene, with
+    /// its label) and the OpenTestSceneMenu listener.
     /// </summary>
     static partial void BuildTestSceneMenu(Transform startCanvas)
     {
@@ -48,6 +85,8 @@ public static partial class MainScene
         TestSceneHandler handler = root.AddComponent<TestSceneHandler>();
         handler.testSceneMenuPanel = Ui("TestSceneMenuPanel", root.transform);
         handler.buttonPanel = Ui("TestSceneButtons", handler.testSceneMenuPanel.transform);
+        Button("ChiudiTestScene", handler.testSceneMenuPanel.transform, handler.CloseOptions);
+        Button("ApriTestScene", root.transform, handler.OpenOptions);
 
         GameObject prefab = Engine.MakePrefab(new GameObject("TestSceneButton", typeof(RectTransform)));
         TestSceneButton testButton = prefab.AddComponent<TestSceneButton>();

@@ -13,8 +13,9 @@ using UnityEngine.UI;
 /// Target, News, Cynerex), each with its icon and badge, its own fade and a home button; the chat
 /// app (ChatUIController with its flow player, ChatAppUIControllerLinker with the bubble prefabs),
 /// the map tiles (MapElementUIController, ClickableZoneUI when the data holds the tile's zone),
-/// the skill tree (SkillTree, one SkillButton per vertebra) and GameProgression; and the PubSub
-/// listener of UITelefono.OpenClose (jobs.md 19, 20, 24, 25, 26).
+/// the skill tree (SkillTree, one SkillButton per vertebra) and GameProgression; the PubSub
+/// listener of UITelefono.OpenClose; and one BoolVariableListener per app badge, so the story's
+/// VariabiliAppTelefono.&lt;app&gt;NotificaAttiva shows and clears the app's badge (PhoneApp.Notifica).
 /// Names to click: "&lt;App&gt;Icon(Clone)" (open an app), "&lt;App&gt;Home" (close it), "TelefonoClose",
 /// "ChatConversation(Clone)" (open a chat), "ChatBack", "ChatResponse" (send the typed answer),
 /// "BranchChoice(Clone)" (a chat choice), "Mappa&lt;Place&gt;" (travel), "VertebraNNSkill1"/"Skill2".
@@ -69,6 +70,16 @@ public static partial class MainScene
             PhonePrefabApp("Cynerex", out _),
         });
         Listen(root, Telefono.OpenClose, nameof(OpenTelephoneUI), nameof(OpenTelephoneAppUI));
+
+        // The badge listeners leave sendOnAwake off: an app's Notifica needs the icon its
+        // Initialize makes, so they answer only the story's later changes.
+        GameObject badges = Ui("NotificheApp", root.transform);
+        foreach (string app in new[] { "Chat", "Cynerex", "Mappa", "News", "Target" })
+        {
+            BoolVariableListener badge = badges.AddComponent<BoolVariableListener>();
+            badge.BoolVariable = "VariabiliAppTelefono." + app.ToLowerInvariant() + "NotificaAttiva";
+            badge.response.AddListener((_, value) => Telefono.GetApp(app).Notifica(value));
+        }
 
         Obj("GameProgression").AddComponent<GameProgression>();
         root.SetActive(true);

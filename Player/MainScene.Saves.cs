@@ -4,7 +4,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The save area of the scenes: the SaveListeners of GameManagerSaveData and DataManager, the
-/// DataManagerUI panel, the first-playthrough error canvas, and the main menu's Continua and
+/// DataManagerUI panel, the first-playthrough error canvas, the new game's start date
+/// (PSM_UpdateNewGame → DataManager.NewGame), and the main menu's Continua and
 /// CancellaDati buttons (DataOPMessage Load and Delete, enabled by DataButtonEnabler while a save
 /// exists), linked as the Unity scenes would link them.
 /// </summary>
@@ -58,6 +59,7 @@ public static partial class MainScene
         error.SetActive(false);
         SetField(DataManager, "PartitaIniziata", PartitaIniziata);
         Listen(DataManager.gameObject, _ => DataManager.OnPartitaIniziataError(), nameof(OpenErrorePartitaIniziata));
+        Listen(DataManager.gameObject, _ => DataManager.NewGame(), nameof(PSM_UpdateNewGame));
 
         // The pause menu opens the panel in save mode.
         Transform pausePanel = PauseMenu != null ? PauseMenu.transform.Find("PausePanel") : null;

@@ -10,7 +10,8 @@ using UnityEngine.UI;
 /// tagged "Player" with its CharacterActor2D), the backpack (BackpackInventory, its slot prefab,
 /// grid, drag image and "new" badge), the cursor images of MouseCursorResources, GameAssets with
 /// the chat bubble prefabs, and the links the scene makes: the SceneHandler refreshes its NPC table
-/// when a location has loaded (PSMChangeSceneEnd → LoadSceneNpc), and a click on a backpack item
+/// when a location has loaded (PSMChangeSceneEnd → LoadSceneNpc), a change of the playable character
+/// (PSMChangeActor) redraws the HUD for it (ResetActorUIToSelected), and a click on a backpack item
 /// (ArticyItemClicked) picks it up for use (StartUsingItem).
 /// Names to click: "Zaino" (open/close the backpack), "ItemUI_&lt;item technical name&gt;" (a
 /// backpack item, then a zone to use it on).
@@ -51,6 +52,8 @@ public static partial class MainScene
             data.staticImage = Resources.Load<Sprite>("Characters/" + data.name);
             data.animController = new AnimatorOverrideController { name = data.name };
         }
+        CharacterActor2D actor = PlayerActor;
+        Listen(player, _ => actor.ResetActorUIToSelected(), nameof(PSMChangeActor));
 
         CursorResources = SceneHandler.GetComponent<MouseCursorResources>();
         CursorResources.point = CursorTexture("Cursor_Point");

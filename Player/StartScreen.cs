@@ -4,8 +4,9 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The Loc_StartScreen scene: the login form, and the main menu that LoginScreen.OnCompleted shows.
-/// The options it opens are MainScene's (see <see cref="Options"/>).
+/// The Loc_StartScreen scene: the login form, the main menu that LoginScreen.OnCompleted shows and
+/// the test scene menu, their buttons with ButtonSounds. The options it opens are MainScene's (see
+/// <see cref="Options"/>).
 /// </summary>
 public static partial class MainScene
 {
@@ -28,6 +29,7 @@ public static partial class MainScene
         BuildLoginScreen(canvas.transform);
         BuildLogin(canvas.transform);
         BuildTestSceneMenu(canvas.transform);
+        AddButtonSounds(canvas.transform);
     }
 
     private static void BuildMainMenu(Transform canvas)

@@ -156,7 +156,7 @@ public class CutsceneTests : IDisposable
     }
 
     [Fact]
-    public void BackgroundMusicSelectsThePlaylistTrackAndButtonSoundsPublish()
+    public void BackgroundMusicSelectsThePlaylistTrackAndButtonsPlayTheirSounds()
     {
         BackgroundMusicHandler music = UnityEngine.Object.FindObjectOfType<BackgroundMusicHandler>(true);
         MMF_Playlist playlist = music.mainMusic.GetFeedbackOfType<MMF_Playlist>();
@@ -166,17 +166,17 @@ public class CutsceneTests : IDisposable
         Assert.Equal(6, music.currentMainMusic);
         Assert.Equal(new[] { 6, 6 }, playlist.PlayedSongs.GetRange(playlist.PlayedSongs.Count - 2, 2).ToArray());
 
-        var sounds = new List<string>();
-        Kit.Listen(Kit.Go("Sfx"), "ClickButtonSound", m => sounds.Add("click"));
-        Kit.Listen(Kit.Go("SfxHover"), "HoverButtonSound", m => sounds.Add("hover"));
-        GameObject go = Kit.Go("Pulsante");
-        Button button = go.AddComponent<Button>();
-        ButtonSounds buttonSounds = go.AddComponent<ButtonSounds>();
-        Assert.True(Engine.Click("Pulsante"));
+        // The start screen's buttons carry ButtonSounds; MainScene's players play them.
+        PlayCounter click = new PlayCounter(), hover = new PlayCounter();
+        MainScene.ClickSound.FeedbacksList.Add(click);
+        MainScene.HoverSound.FeedbacksList.Add(hover);
+        Assert.True(Engine.Click("ApriTestScene"));
+        Button button = GameObject.Find("ApriTestScene").GetComponent<Button>();
+        ButtonSounds buttonSounds = button.GetComponent<ButtonSounds>();
         buttonSounds.OnPointerEnter(null);
         button.interactable = false;
         buttonSounds.OnPointerEnter(null);                  // a disabled button stays silent
-        Assert.Equal(new[] { "click", "hover" }, sounds);
+        Assert.Equal((1, 1), (click.plays, hover.plays));
         Assert.Empty(Engine.Exceptions);
     }
 
@@ -194,8 +194,11 @@ public class CutsceneTests : IDisposable
         Assert.Equal(quests, buttons.Length);
         Assert.False(menu.testSceneMenuPanel.activeSelf);
 
-        Kit.Publish(new OpenTestSceneMenu() { opening = true });
+        Assert.True(Engine.Click("ApriTestScene"));
         Assert.True(menu.testSceneMenuPanel.activeSelf);
+        Assert.True(Engine.Click("ChiudiTestScene"));
+        Assert.False(menu.testSceneMenuPanel.activeSelf);
+        Assert.True(Engine.Click("ApriTestScene"));
 
         TestSceneButton segreteria = Array.Find(buttons, b => b.QuestName == "QST_05_TrovaSgabuzzino");
         Assert.Equal("QST_05_TrovaSgabuzzino", segreteria.GetComponentInChildren<TextMeshProUGUI>().text);

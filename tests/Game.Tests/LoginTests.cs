@@ -208,17 +208,26 @@ public class LoginTests : IDisposable
     [Fact]
     public void EndOfGameIsSavedReachesTheServerAndAllowsNewGameAndDeleteAgain()
     {
+        // A new game records its start: the indicators take today's date to the server.
         StartAndLogIn();
-        DataManager.Instance.NewGame();
-        PubSub.Publish(new DataOPMessage { Operation = DataOPMessage.DataOp.Save });
-        Assert.True(WaitFor(() => recorder.Count<SendRestDataSuccess>() == 1));
+        Assert.True(Engine.Click("NuovaPartita"));
+        Assert.True(WaitFor(() => SceneManager.GetSceneByName("Loc_StanzaAndreaGiorno").IsValid() && !GameManager.Instance.IsChangingScene()));
+        WaitFor(() => false, 0.5); // the new game's uploads end
+        int uploads = recorder.Count<SendRestDataSuccess>();
         MainScene.SaveData.SendIndicatoriRequest();
-        Assert.True(WaitFor(() => recorder.Count<SendRestDataSuccess>() == 2));
+        Assert.True(WaitFor(() => recorder.Count<SendRestDataSuccess>() == uploads + 1));
+        Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), ServerIndicatori().GetProperty("dataInizio").GetString());
 
+        // The next login finds the game started: new game and delete are refused.
         StartAndLogIn();
         Assert.True(DataManager.Instance.InFirstPlaythrough);
         Assert.True(Engine.Click("NuovaPartita"));
         Assert.True(MainScene.PartitaIniziata.gameObject.activeSelf);
+        Assert.True(Engine.Click("ChiudiPartitaIniziata"));
+        Engine.Frame();
+        Assert.True(Engine.Click("CancellaDati"));
+        Assert.True(MainScene.PartitaIniziata.gameObject.activeSelf);
+        Assert.True(DataSerializer.HasKey(DataManager.SaveVersion));
         Assert.True(Engine.Click("ChiudiPartitaIniziata"));
 
         // The end of the story, as its event is linked: the indicators are sent, then EndGame

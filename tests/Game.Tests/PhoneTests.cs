@@ -101,13 +101,20 @@ public class PhoneTests : IDisposable
 
         var alert = new PlayCounter();
         Phone.notification.FeedbacksList.Add(alert);
-        Phone.GetApp("News").Notifica(true);
-        Phone.GetApp("Chat").Notifica(true);
+        // The story's variables light and clear the badges.
+        var vars = ArticyDatabase.DefaultGlobalVariables;
+        vars.SetVariableByString("VariabiliAppTelefono.newsNotificaAttiva", true);
+        vars.SetVariableByString("VariabiliAppTelefono.chatNotificaAttiva", true);
         Assert.True(Find("NewsBadge").activeSelf);
-        Phone.GetApp("News").Notifica(false);
+        vars.SetVariableByString("VariabiliAppTelefono.newsNotificaAttiva", false);
         Assert.Null(Find("NewsBadge"));
         Assert.Equal(new[] { 1, 2, 1 }, recorder.messages.OfType<PhoneNotificationChange>().Select(m => m.amount));
         Assert.Equal(2, alert.plays); // the alert plays when the badge count grows, not when it drops
+        foreach (string app in new[] { "Cynerex", "Mappa", "Target" })
+        {
+            vars.SetVariableByString("VariabiliAppTelefono." + app.ToLowerInvariant() + "NotificaAttiva", true);
+            Assert.NotNull(Find(app + "Badge"));
+        }
         Assert.Empty(Engine.Exceptions);
     }
 

@@ -36,6 +36,7 @@ public class WorldTests : IDisposable
         .Item("Itm_Cuffie", "Img_Cuffie", "SecondarySlot", false, 413, "Inventario.cuffie")
         .Raw("Articy.LanveNor.Actor", "Chr_Andrea", "\"mLocaKey_DisplayName\":\"Andrea\",\"mTemplate\":{\"mActorData\":{"
             + "\"mNeutralActorImage\":{\"ref\":\"Img_Andrea\"},\"mPrimaryItem\":{\"ref\":\"Itm_Telefono\"},\"mSecondaryItem\":{\"ref\":\"Itm_Cuffie\"}}}")
+        .Raw("Articy.LanveNor.Actor", "Chr_Gio", "\"mLocaKey_DisplayName\":\"Gio\",\"mTemplate\":{\"mActorData\":{\"mNeutralActorImage\":{\"ref\":\"Img_Andrea\"}}}")
         .Raw("Articy.LanveNor.NPC", "NPC_Gio", "\"mLocaKey_DisplayName\":\"Gio\"")
         .Raw("Articy.LanveNor.NPC", "NPC_Bea", "\"mLocaKey_DisplayName\":\"Bea\"")
 
@@ -153,6 +154,8 @@ public class WorldTests : IDisposable
             MakeZone("Armadio", new Vector3(-3, 1, 0), "Zone_Mappa", new Vector3(-3, 0, 0));
         });
         GameObject porta = GameObject.Find("Porta");
+        var sound = new PlayCounter();
+        MainScene.InteractionSound.FeedbacksList.Add(sound);
 
         // ClickCondition false and no IfConditionFalse: the collider is off, the click goes nowhere.
         Assert.False(Engine.Click("Porta"));
@@ -172,6 +175,7 @@ public class WorldTests : IDisposable
         Assert.True(Engine.RunUntil(() => Kit.Var<string>("GameState.orologio") == "pomeriggio.png", 5f));
         Assert.True(Vector2.Distance(PlayerAt, new Vector2(3, 0)) <= 0.41f, "player at " + PlayerAt);
         Assert.Equal("DF_Zona", Current());
+        Assert.Equal(1, sound.plays);
 
         // Held items: the wrong one is released and plays LinkIfItemInvalid, the right one runs
         // InstructionIfItemValid and plays LinkIfItemValid.
@@ -453,8 +457,9 @@ public class WorldTests : IDisposable
     }
 
     [Fact]
-    public void ChangeActorSwapsAnimatorAndSpriteAndAnnouncesIt()
+    public void ChangeActorSwapsAnimatorAndSpriteAndShowsTheNewCharacterInTheHud()
     {
+        Kit.ShowHud();
         var seen = new List<IMessage>();
         Kit.Listen(MainScene.PlayerActor.gameObject, nameof(PSMChangeActor), seen.Add);
         CharacterActor2D actor = MainScene.PlayerActor;
@@ -465,6 +470,7 @@ public class WorldTests : IDisposable
         Assert.Same(gio.animController, actor.animator.runtimeAnimatorController);
         Assert.Same(gio.staticImage, actor.actorSprite.sprite);
         Assert.True(Assert.Single(seen) is PSMChangeActor { opening: true });
+        Assert.Equal("GIO", MainScene.PlayerUI.nameText.text);
 
         actor.ChangeActor("Chr_Nessuno");
         Assert.Equal("Chr_Gio", actor.selectedActor);
