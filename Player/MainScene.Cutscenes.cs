@@ -6,9 +6,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// MainScene's part for music, sounds and headphones, and the start screen's test scene menu: the
-/// objects and the PubSub listener links their scenes hold, and the ButtonSounds on the buttons of
-/// both scenes. Cutscenes and minigames (CutsceneFragment, MinigameFragment) belong to the location
-/// scenes that play them.
+/// objects and the PubSub listener links their scenes hold. Cutscenes and minigames
+/// (CutsceneFragment, MinigameFragment) belong to the location scenes that play them.
 /// Names to click: "ApriTestScene" (open the test scene menu), "ChiudiTestScene" (close it).
 /// </summary>
 public static partial class MainScene
@@ -24,7 +23,7 @@ public static partial class MainScene
 
     /// <summary>
     /// Builds the background music, the sound players, the headphone music handler and, in the HUD,
-    /// the headphones toggle; then puts ButtonSounds on every button of the canvas.
+    /// the headphones toggle.
     /// </summary>
     static partial void BuildCutscenes(Transform canvas)
     {
@@ -52,8 +51,6 @@ public static partial class MainScene
         cuffieManager.sfxSorgenteAudio = Obj("SorgenteAudio", cuffie.transform).AddComponent<MMF_Player>();
         cuffieManager.withoutHeadphoneSFX = new AudioMixerSnapshot() { name = "SenzaCuffie" };
         cuffieManager.withHeadphoneSFX = new AudioMixerSnapshot() { name = "ConCuffie" };
-
-        AddButtonSounds(canvas);
     }
 
     /// <summary>A sound player (object named after its message) that plays when the message is published.</summary>
@@ -63,15 +60,6 @@ public static partial class MainScene
         MMF_Player player = go.AddComponent<MMF_Player>();
         Listen(go, _ => player.PlayFeedbacks(), messageType);
         return player;
-    }
-
-    /// <summary>ButtonSounds (click and hover) on every button under the root, hidden ones included.</summary>
-    private static void AddButtonSounds(Transform root)
-    {
-        foreach (Button button in root.GetComponentsInChildren<Button>(true))
-        {
-            button.gameObject.AddComponent<ButtonSounds>();
-        }
     }
 
     /// <summary>

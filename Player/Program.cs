@@ -126,7 +126,8 @@ public static partial class Program
         switch (verb)
         {
             case "click":
-                if (!Engine.Click(arg)) Console.WriteLine("  (nothing clickable named '" + arg + "' is active)");
+                string words = command.Substring(parts[0].Length).Trim();
+                if (!Engine.Click(arg) && !ClickText(words)) Console.WriteLine("  (nothing clickable named or reading '" + words + "' is shown)");
                 return FramesAfterCommand;
             case "type":
                 if (!Engine.Type(arg, parts.Length > 2 ? parts[2] : "")) Console.WriteLine("  (no active input field or slider named '" + arg + "')");
@@ -170,6 +171,16 @@ public static partial class Program
             if (drawn && Engine.ClickTarget(go, out _) == go) clickable.Add(go.name);
         }
         Console.WriteLine("  clickable: " + string.Join(", ", clickable.Distinct()));
+    }
+
+    /// <summary>Clicks the shown text that reads the words (a button's label), as a pointer on it does.</summary>
+    private static bool ClickText(string words)
+    {
+        foreach (TMP_Text label in UnityEngine.Object.FindObjectsByType<TMP_Text>(FindObjectsSortMode.None))
+        {
+            if (label.text == words && Shown(label.gameObject)) return Engine.Click(label.gameObject);
+        }
+        return false;
     }
 
     /// <summary>Whether the object is active and not under a faded-out canvas group.</summary>

@@ -5,8 +5,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The Loc_StartScreen scene: the login form, the main menu that LoginScreen.OnCompleted shows and
-/// the test scene menu, their buttons with ButtonSounds. The options it opens are MainScene's (see
-/// <see cref="Options"/>).
+/// the test scene menu. The options it opens are MainScene's (see <see cref="Options"/>).
 /// </summary>
 public static partial class MainScene
 {
@@ -29,7 +28,6 @@ public static partial class MainScene
         BuildLoginScreen(canvas.transform);
         BuildLogin(canvas.transform);
         BuildTestSceneMenu(canvas.transform);
-        AddButtonSounds(canvas.transform);
     }
 
     private static void BuildMainMenu(Transform canvas)

@@ -168,9 +168,11 @@ namespace UnityEngine
         }
 
         /// <summary>Clicks the active object with the name: its interactable Button's onClick, else its IPointerClickHandlers and EventTrigger PointerClick entries (bubbling to parents as Unity does).</summary>
-        public static bool Click(string gameObjectName)
+        public static bool Click(string gameObjectName) => Click(FindActive(gameObjectName));
+
+        /// <summary>Clicks the active object (see Click by name).</summary>
+        public static bool Click(GameObject go)
         {
-            GameObject go = FindActive(gameObjectName);
             GameObject target = ClickTarget(go, out IPointerClickHandler[] handlers);
             if (target == null) return false;
             var data = new PointerEventData(EventSystem.current)

@@ -202,8 +202,7 @@ public class CutsceneTests : IDisposable
 
         TestSceneButton segreteria = Array.Find(buttons, b => b.QuestName == "QST_05_TrovaSgabuzzino");
         Assert.Equal("QST_05_TrovaSgabuzzino", segreteria.GetComponentInChildren<TextMeshProUGUI>().text);
-        segreteria.gameObject.name = "TestQST05";
-        Assert.True(Engine.Click("TestQST05"));
+        Assert.True(Engine.Click(segreteria.gameObject));
         Assert.Equal(2, Kit.Var<int>("Quest.QST_04_TornaDaIrene"));
         Assert.Equal(NomiLocation.Segreteria, Kit.Var<string>("GameState.prevLocation"));
         Assert.Equal(NomiLocation.Corridoio, Kit.Var<string>("GameState.currentLocation"));

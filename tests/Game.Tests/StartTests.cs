@@ -203,7 +203,7 @@ public class StartTests : IDisposable
         int code;
         try
         {
-            code = Program.Run(new StringReader("type MailField player@mail.example\nkey Escape\nlook\nquit\nclick Login\n"), false);
+            code = Program.Run(new StringReader("type MailField player@mail.example\nkey Escape\nlook\nclick ApriTestScene\nclick QST_05_TrovaSgabuzzino\nwait 3\nquit\nclick Login\n"), false);
         }
         finally
         {
@@ -217,7 +217,7 @@ public class StartTests : IDisposable
         Assert.DoesNotContain("RetryLogin", clickable);         // the error form is hidden
         Assert.Equal(0, code);
         Assert.True(Engine.IsQuitting);
-        Assert.True(Loaded("Loc_StartScreen"));
+        Assert.True(Loaded(NomiLocation.Corridoio));             // the test menu's QST_05 button, clicked by its label
         Assert.Equal("player@mail.example", MainScene.Login.mailField.text);
         Assert.False(MainScene.Login.connectionForm.gameObject.activeSelf);
     }
