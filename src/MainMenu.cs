@@ -74,7 +74,7 @@ public class MainMenu : MonoBehaviour
 
         PubSubSystem.PubSub.Publish(new PSM_UpdateNewGame());
         // The save is published last, so it stores the reset state; DataManager.NewGame, which
-        // sets dataInizio, is not called here.
+        // sets dataInizio, answers PSM_UpdateNewGame above.
         PubSubSystem.PubSub.Publish(new DataOPMessage { Operation = DataOPMessage.DataOp.Save });
     }
     /// <summary>
