@@ -4,7 +4,6 @@ using MoreMountains.Feedbacks;
 using PubSubSystem;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 
 /// <summary>
@@ -141,9 +140,7 @@ public static partial class MainScene
         CynerexAppUI.showSkilltreeFeedback = DlgFader("CynerexSkilltreeFeedback", CynerexAppUI.transform, skilltree, MMFeedbacks.Directions.TopToBottom);
         BoolVariableListener skilltreeListener = CynerexAppUI.gameObject.AddComponent<BoolVariableListener>();
         skilltreeListener.BoolVariable = "VariabiliAppTelefono.cynerexShowSkilltree";
-        skilltreeListener.onTrue = new UnityEvent();
         skilltreeListener.onTrue.AddListener(CynerexAppUI.ShowSkilltree);
-        skilltreeListener.onFalse = new UnityEvent();
         skilltreeListener.onFalse.AddListener(CynerexAppUI.HideSkilltree);
         NewsAppUI = Ui("NewsAppUI", apps.transform).AddComponent<NewsAppUIController>();
         NewsAppUI.gameObject.AddComponent<AdvanceDialogueOnClick>();
@@ -153,7 +150,6 @@ public static partial class MainScene
         NewsAppUI.pagingNextButton = Button("NewsNext", NewsAppUI.transform, NewsAppUI.NextNews).gameObject.AddComponent<Image>();
         NewsAppUI.pagingPrevButton = Button("NewsPrev", NewsAppUI.transform, NewsAppUI.PrevNews).gameObject.AddComponent<Image>();
         Button("NewsFine", NewsAppUI.transform, NewsAppUI.FinishDialogNews).gameObject.AddComponent<Image>();
-        NewsAppUI.onFinishDialog = new UnityEvent();
         NewsAppUI.onFinishDialog.AddListener(() => aSceneHandler.DialogStepForward());
         NewsAppUI.newsIndexVariableName = "VariabiliAppTelefono.newsIndiceNotiziaAttuale";
         NewsAppUI.newsCountVariableName = "VariabiliAppTelefono.newsNumeroNotizie";
@@ -165,9 +161,7 @@ public static partial class MainScene
         FoglioOrarioUI.tutorialPanel = Ui("FoglioTutorial", FoglioOrarioUI.panelFoglio.transform);
         FoglioOrarioUI.tutorialPanel.SetActive(false);
         FoglioOrarioUI.screenFader = DlgFader("FoglioFader", FoglioOrarioUI.transform, FoglioOrarioUI.panelFoglio, MMFeedbacks.Directions.TopToBottom);
-        FoglioOrarioUI.onOpen = new UnityEvent();
         FoglioOrarioUI.onOpen.AddListener(FoglioOrarioUI.ShowTutorial);
-        FoglioOrarioUI.onClose = new UnityEvent();
 
         Orologio = Ui("Orologio", root.transform).AddComponent<OrologioUI>();
         Orologio.imgOrologio = Orologio.gameObject.AddComponent<Image>();

@@ -52,8 +52,7 @@ public static partial class MainScene
             data.staticImage = Resources.Load<Sprite>("Characters/" + data.name);
             data.animController = new AnimatorOverrideController { name = data.name };
         }
-        CharacterActor2D actor = PlayerActor;
-        Listen(player, _ => actor.ResetActorUIToSelected(), nameof(PSMChangeActor));
+        Listen(player, _ => PlayerActor.ResetActorUIToSelected(), nameof(PSMChangeActor));
 
         CursorResources = SceneHandler.GetComponent<MouseCursorResources>();
         CursorResources.point = CursorTexture("Cursor_Point");
