@@ -1,13 +1,20 @@
+using System.Collections.Generic;
+using Articy.LanveNor;
+using Articy.Unity;
 using MoreMountains.Feedbacks;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Audio;
+using UnityEngine.U2D.Animation;
 using UnityEngine.UI;
 
 /// <summary>
 /// MainScene's part for music, sounds and headphones, and the start screen's test scene menu: the
-/// objects and the PubSub listener links their scenes hold. Cutscenes and minigames
-/// (CutsceneFragment, MinigameFragment) belong to the location scenes that play them.
+/// objects and the PubSub listener links their scenes hold. The story's headphone variables
+/// (GameState.cuffieInteragibili, cuffieNotifica, disequipaggiaCuffie) reach the CuffieManager, a
+/// click on the headphones item in the HUD puts them on or off, and the player's sprite library
+/// follows them. Cutscenes and minigames (CutsceneFragment, MinigameFragment) belong to the
+/// location scenes that play them.
 /// Names to click: "ApriTestScene" (open the test scene menu), "ChiudiTestScene" (close it).
 /// </summary>
 public static partial class MainScene
@@ -51,6 +58,35 @@ public static partial class MainScene
         cuffieManager.sfxSorgenteAudio = Obj("SorgenteAudio", cuffie.transform).AddComponent<MMF_Player>();
         cuffieManager.withoutHeadphoneSFX = new AudioMixerSnapshot() { name = "SenzaCuffie" };
         cuffieManager.withHeadphoneSFX = new AudioMixerSnapshot() { name = "ConCuffie" };
+        VariableListener(cuffie.transform, "GameState.cuffieInteragibili", () => cuffieManager.SetCanInteract(true), () => cuffieManager.SetCanInteract(false));
+        VariableListener(cuffie.transform, "GameState.cuffieNotifica", cuffieManager.AttivaNotificaCuffie, cuffieManager.DisattivaNotificaCuffie);
+        VariableListener(cuffie.transform, "GameState.disequipaggiaCuffie", cuffieManager.DisequipaggiaCuffie);
+
+        // The headphones item is the Item bound to Inventario.cuffie, when the data holds one.
+        Item cuffieItem = ArticyDatabase.GetAllOfType<Item>().Find(item => item.Template.VariableBinding.VariableName.RawScript == "Inventario.cuffie");
+        if (cuffieItem != null)
+        {
+            ArticyItemInteraction interaction = cuffie.AddComponent<ArticyItemInteraction>();
+            interaction.item = new ArticyRef();
+            interaction.item.SetObject(cuffieItem);
+            interaction.onInteract.AddListener(cuffieManager.Interact);
+        }
+
+        GameObject avatar = Player.gameObject;
+        ChangeSpriteLibraryHandler sprites = avatar.AddComponent<ChangeSpriteLibraryHandler>();
+        sprites.library = avatar.AddComponent<SpriteLibrary>();
+        sprites.assetList = new List<SpriteLibraryAsset> { SpriteLibraryAsset("Base"), SpriteLibraryAsset("CuffieOn") };
+        sprites.library.spriteLibraryAsset = sprites.assetList[SpriteLibraryName.Base];
+        ChangeSpriteLibraryHandlerPubSub spriteSwap = avatar.AddComponent<ChangeSpriteLibraryHandlerPubSub>();
+        Listen(avatar, spriteSwap.HandlePubSubMessage, nameof(CuffieInterazione));
+    }
+
+    /// <summary>A blank sprite library asset.</summary>
+    private static SpriteLibraryAsset SpriteLibraryAsset(string name)
+    {
+        SpriteLibraryAsset asset = ScriptableObject.CreateInstance<SpriteLibraryAsset>();
+        asset.name = name;
+        return asset;
     }
 
     /// <summary>A sound player (object named after its message) that plays when the message is published.</summary>

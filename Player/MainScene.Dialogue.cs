@@ -142,6 +142,7 @@ public static partial class MainScene
         skilltreeListener.BoolVariable = "VariabiliAppTelefono.cynerexShowSkilltree";
         skilltreeListener.onTrue.AddListener(CynerexAppUI.ShowSkilltree);
         skilltreeListener.onFalse.AddListener(CynerexAppUI.HideSkilltree);
+        VariableListener(CynerexAppUI.transform, "GameState.EndGame", CynerexAppUI.HandleEndGame);
         NewsAppUI = Ui("NewsAppUI", apps.transform).AddComponent<NewsAppUIController>();
         NewsAppUI.gameObject.AddComponent<AdvanceDialogueOnClick>();
         NewsAppUI.image = Ui("NewsImage", NewsAppUI.transform).AddComponent<Image>();

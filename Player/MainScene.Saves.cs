@@ -5,7 +5,9 @@ using UnityEngine.UI;
 /// <summary>
 /// The save area of the scenes: the SaveListeners of GameManagerSaveData and DataManager, the
 /// DataManagerUI panel, the first-playthrough error canvas, the new game's start date
-/// (PSM_UpdateNewGame → DataManager.NewGame), and the main menu's Continua and
+/// (PSM_UpdateNewGame → DataManager.NewGame), the indicators sent to the server with the
+/// autosave (onCanSave) and at the story's end (GameState.EndGameShowCredits, which also ends the
+/// game and goes back to the main menu), and the main menu's Continua and
 /// CancellaDati buttons (DataOPMessage Load and Delete, enabled by DataButtonEnabler while a save
 /// exists), linked as the Unity scenes would link them.
 /// </summary>
@@ -39,6 +41,14 @@ public static partial class MainScene
         SaveData.questDescription = QuestUI != null ? QuestUI.descriptionTextBox : Text("QuestDescription", canvas, "");
         // Autosave once a scene change lands in a playable scene.
         SaveData.onCanSave.AddListener(() => Publish(DataOPMessage.DataOp.Save));
+        SaveData.onCanSave.AddListener(SaveData.SendIndicatoriRequest);
+        // The story's end: the indicators go to the server, the game is recorded completed and saved, the main menu is back.
+        VariableListener(GameManager.transform, "GameState.EndGameShowCredits", () =>
+        {
+            SaveData.SendIndicatoriRequest();
+            DataManager.EndGame();
+            GameManager.EndGameBackToMainMenu();
+        });
 
         GameObject root = Ui("DataUI", canvas);
         DataUI = root.AddComponent<DataManagerUI>();

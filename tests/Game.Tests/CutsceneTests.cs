@@ -106,38 +106,47 @@ public class CutsceneTests : IDisposable
     }
 
     [Fact]
-    public void HeadphonesFlipStateVariableMusicAndSprites()
+    public void TheStoryAndTheHudItemPutTheHeadphonesOnAndOffWithMusicSoundsAndSprites()
     {
-        GameObject player = Kit.Go("Andrea");
-        player.SetActive(false);
-        SpriteLibrary library = player.AddComponent<SpriteLibrary>();
-        ChangeSpriteLibraryHandler sprites = player.AddComponent<ChangeSpriteLibraryHandler>();
-        sprites.library = library;
-        sprites.assetList = new List<SpriteLibraryAsset> { ScriptableObject.CreateInstance<SpriteLibraryAsset>(), ScriptableObject.CreateInstance<SpriteLibraryAsset>() };
-        ChangeSpriteLibraryHandlerPubSub swap = player.AddComponent<ChangeSpriteLibraryHandlerPubSub>();
-        Kit.Listen(player, "CuffieInterazione", swap.HandlePubSubMessage);
-        player.SetActive(true);
-        Engine.Frame();
-
+        // Andrea's secondary item is the headphones, bound to Inventario.cuffie (script handler 413).
+        Kit.Boot(new ArticyData()
+            .Raw("Articy.Unity.Asset", "Img_Cuffie", "\"mAssetRef\":\"Items/cuffie\"")
+            .Item("Itm_Cuffie", "Img_Cuffie", "SecondarySlot", false, 413, "Inventario.cuffie")
+            .Raw("Articy.LanveNor.Actor", "Chr_Andrea", "\"mLocaKey_DisplayName\":\"Andrea\",\"mTemplate\":{\"mActorData\":{"
+                + "\"mNeutralActorImage\":{\"ref\":\"Img_Cuffie\"},\"mSecondaryItem\":{\"ref\":\"Itm_Cuffie\"}}}")
+            .Json());
+        Kit.ShowHud();
+        SpriteLibrary library = MainScene.Player.GetComponent<SpriteLibrary>();
+        ChangeSpriteLibraryHandler sprites = MainScene.Player.GetComponent<ChangeSpriteLibraryHandler>();
         CuffieManager cuffie = UnityEngine.Object.FindObjectOfType<CuffieManager>(true);
         BackgroundMusicHandler music = UnityEngine.Object.FindObjectOfType<BackgroundMusicHandler>(true);
         MMF_Playlist playlist = music.mainMusic.GetFeedbackOfType<MMF_Playlist>();
         MusicaCuffieHandler voices = UnityEngine.Object.FindObjectOfType<MusicaCuffieHandler>(true);
-        cuffie.SetCanInteract(true);
-        var sorgente = new PlayCounter();
+        PlayCounter sorgente = new PlayCounter(), notifica = new PlayCounter();
         cuffie.sfxSorgenteAudio.FeedbacksList.Add(sorgente);
+        cuffie.notificaCuffie.FeedbacksList.Add(notifica);
+        ArticyDatabase.DefaultGlobalVariables.SetVariableByString("Inventario.cuffie", true);
+        MainScene.PlayerActor.ResetActorUIToSelected();
         // Paolo's part of the story: QST_05 done, QST_06 not started.
         ArticyDatabase.DefaultGlobalVariables.SetVariableByString("Quest.QST_05_TrovaSgabuzzino", 2);
         ArticyDatabase.DefaultGlobalVariables.SetVariableByString("Quest.QST_06_TrovaLaBenda", 0);
 
-        cuffie.Interact();
+        Assert.True(Engine.Click("ItemUI_Itm_Cuffie"));    // not wearable yet
+        Assert.False(Kit.Var<bool>("GameState.cuffieIndossate"));
+        Assert.Same(sprites.assetList[SpriteLibraryName.Base], library.spriteLibraryAsset);
+
+        ArticyDatabase.DefaultGlobalVariables.SetVariableByString("GameState.cuffieNotifica", true);
+        ArticyDatabase.DefaultGlobalVariables.SetVariableByString("GameState.cuffieInteragibili", true);
+        Engine.Frame();
+        Assert.Equal(1, notifica.plays);
+        Assert.True(Engine.Click("ItemUI_Itm_Cuffie"));
         Assert.True(Kit.Var<bool>("GameState.cuffieIndossate"));
         Assert.Same(sprites.assetList[SpriteLibraryName.CuffieOn], library.spriteLibraryAsset);
         Assert.Same(cuffie.withHeadphoneSFX, Engine.AudioSnapshot);
         Assert.Equal(1, sorgente.plays);                    // the source's sound starts with the headphones on
         Assert.Equal(3, playlist.PlayedSongs[playlist.PlayedSongs.Count - 1]);
 
-        cuffie.Interact();
+        Assert.True(Engine.Click("ItemUI_Itm_Cuffie"));
         Assert.False(Kit.Var<bool>("GameState.cuffieIndossate"));
         Assert.Same(sprites.assetList[SpriteLibraryName.Base], library.spriteLibraryAsset);
         Assert.Same(cuffie.withoutHeadphoneSFX, Engine.AudioSnapshot);
@@ -145,13 +154,19 @@ public class CutsceneTests : IDisposable
         // Dea's part: the inner voice is her crying feedback, not a track.
         ArticyDatabase.DefaultGlobalVariables.SetVariableByString("Quest.QST_05_TrovaSgabuzzino", 0);
         int songs = playlist.PlayedSongs.Count;
-        cuffie.Interact();
+        Assert.True(Engine.Click("ItemUI_Itm_Cuffie"));
         Assert.True(voices.piantoDeaFeedback.IsPlaying);
         Assert.Equal(songs, playlist.PlayedSongs.Count);
 
-        cuffie.SetCanInteract(false);
-        cuffie.Interact();
-        Assert.True(Kit.Var<bool>("GameState.cuffieIndossate"));
+        // The story takes them off.
+        ArticyDatabase.DefaultGlobalVariables.SetVariableByString("GameState.disequipaggiaCuffie", true);
+        Assert.False(Kit.Var<bool>("GameState.cuffieIndossate"));
+        Assert.False(Kit.Var<bool>("GameState.disequipaggiaCuffie"));
+        Assert.Same(sprites.assetList[SpriteLibraryName.Base], library.spriteLibraryAsset);
+
+        ArticyDatabase.DefaultGlobalVariables.SetVariableByString("GameState.cuffieInteragibili", false);
+        Assert.True(Engine.Click("ItemUI_Itm_Cuffie"));
+        Assert.False(Kit.Var<bool>("GameState.cuffieIndossate"));
         Assert.Empty(Engine.Exceptions);
     }
 

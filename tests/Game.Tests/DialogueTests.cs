@@ -219,6 +219,13 @@ public class DialogueTests : IDisposable
         Vars.SetVariableByString("VariabiliAppTelefono.cynerexShowSkilltree", false);
         Engine.RunFor(1f);
         Assert.Equal(0f, skilltree.alpha);
+        // At the story's end the skill tree closes after the final message's five seconds.
+        Vars.SetVariableByString("VariabiliAppTelefono.cynerexShowSkilltree", true);
+        Vars.SetVariableByString("GameState.EndGame", true);
+        Engine.RunFor(4f);
+        Assert.Equal(1f, skilltree.alpha);
+        Engine.RunFor(2f);
+        Assert.Equal(0f, skilltree.alpha);
         Vars.SetVariableByString("GameState.orologio", "sera.png");
         Engine.Frame();
         Assert.Equal("sera", MainScene.Orologio.imgOrologio.sprite.name);

@@ -208,15 +208,22 @@ public class LoginTests : IDisposable
     [Fact]
     public void EndOfGameIsSavedReachesTheServerAndAllowsNewGameAndDeleteAgain()
     {
-        // A new game records its start: the indicators take today's date to the server.
+        // A new game records its start; the bedroom's opening dialogue raises an indicator and
+        // takes the player to the corridor: once there, the indicators reach the server.
+        Kit.UseData(new ArticyData()
+            .Raw("Articy.LanveNor.LocationSettings", "Loc_StanzaAndreaGiorno", "\"mTemplate\":{\"mLocationSettings\":{\"mInitialDialog\":{\"ref\":\"Dlg_Sveglia\"}}}")
+            .Raw("Articy.LanveNor.LocationSettings", "Loc_Corridoio")
+            .Dialogue("Dlg_Sveglia", "AlCorridoio")
+            .Line("AlCorridoio", null, null, new[] { "^Dlg_Sveglia" }, type: "Articy.LanveNor.LocationChangeWithDelay",
+                extra: "\"mTemplate\":{\"mLocationChangeWithDelay\":{\"mLocation\":{\"ref\":\"Loc_Corridoio\"}}},")
+            .Json());
         StartAndLogIn();
         Assert.True(Engine.Click("NuovaPartita"));
         Assert.True(WaitFor(() => SceneManager.GetSceneByName("Loc_StanzaAndreaGiorno").IsValid() && !GameManager.Instance.IsChangingScene()));
-        WaitFor(() => false, 0.5); // the new game's uploads end
-        int uploads = recorder.Count<SendRestDataSuccess>();
-        MainScene.SaveData.SendIndicatoriRequest();
-        Assert.True(WaitFor(() => recorder.Count<SendRestDataSuccess>() == uploads + 1));
+        ArticyDatabase.DefaultGlobalVariables.SetVariableByString("Indicatori.empatia", 3);
+        Assert.True(WaitFor(() => ServerIndicatori().GetProperty("empatia").GetInt32() == 3));
         Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), ServerIndicatori().GetProperty("dataInizio").GetString());
+        Assert.True(SceneManager.GetSceneByName("Loc_Corridoio").IsValid());
 
         // The next login finds the game started: new game and delete are refused.
         StartAndLogIn();
@@ -230,12 +237,14 @@ public class LoginTests : IDisposable
         Assert.True(DataSerializer.HasKey(DataManager.SaveVersion));
         Assert.True(Engine.Click("ChiudiPartitaIniziata"));
 
-        // The end of the story, as its event is linked: the indicators are sent, then EndGame
-        // records the completion and saves (the save is uploaded too).
-        int successes = recorder.Count<SendRestDataSuccess>();
-        MainScene.SaveData.SendIndicatoriRequest();
-        DataManager.Instance.EndGame();
-        Assert.True(WaitFor(() => recorder.Count<SendRestDataSuccess>() == successes + 2 && ServerIndicatori().GetProperty("completato").GetBoolean()));
+        // The story's end: the indicators are sent, EndGame records the completion and saves, the main menu is back.
+        Assert.True(Engine.Click("Continua"));
+        Assert.True(WaitFor(() => SceneManager.GetSceneByName("Loc_Corridoio").IsValid() && !GameManager.Instance.IsChangingScene()));
+        WaitFor(() => false, 0.3); // the scene change's routine ends
+        ArticyDatabase.DefaultGlobalVariables.SetVariableByString("GameState.EndGameShowCredits", true);
+        Assert.True(DataManager.Instance.gameAlreadyCompleted);
+        Assert.True(WaitFor(() => ServerIndicatori().GetProperty("completato").GetBoolean()));
+        Assert.True(WaitFor(() => MainScene.Menu != null && MenuShown && !SceneManager.GetSceneByName("Loc_Corridoio").IsValid()));
         WaitFor(() => false, 0.3);
         DataManager.SaveSlotData slot = DataManager.Instance.GetSlotData();
         Assert.Equal(DataManager.Instance.dataFine, slot.dataFine);

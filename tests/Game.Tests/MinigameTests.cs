@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
 using UnityEngine.Playables;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -121,9 +122,13 @@ public class MinigameTests : IDisposable
     }
 
     [Fact]
-    public void FrameworkStartsByNameMarksSceneBusyAndHandsBack()
+    public void FrameworkStartsByNameMarksSceneBusyBlocksThePauseMenuAndHandsBack()
     {
         int plays = 0;
+        SceneManager.RegisterScene("Loc_Test", () => { });
+        GameManager.Instance.ChangeScene("Loc_StartScreen", "Loc_Test");
+        Assert.True(Engine.RunUntil(() => !GameManager.Instance.IsChangingScene(), 10f));
+        GameObject pausePanel = MainScene.PauseMenu.transform.Find("PausePanel").gameObject;
         MinigameFragment fragment = Fragment("MinigameProva", null, () => plays++);
 
         Signal("AltroMinigame");
@@ -133,6 +138,9 @@ public class MinigameTests : IDisposable
         Signal("MinigameProva");
         Assert.Equal(1, plays);
         Assert.True(Kit.Busy);
+        Engine.PressKey(KeyCode.Escape);
+        Engine.Frame();
+        Assert.False(pausePanel.activeSelf);
 
         fragment.HoldMinigame();
         Assert.Equal(1, holds);
@@ -144,6 +152,9 @@ public class MinigameTests : IDisposable
         fragment.EndMinigame();
         Assert.Equal(1, ends);
         Assert.False(Kit.Busy);
+        Engine.PressKey(KeyCode.Escape);
+        Engine.Frame();
+        Assert.True(pausePanel.activeSelf);
         Assert.Empty(Engine.Exceptions);
     }
 
