@@ -138,10 +138,7 @@ public static partial class MainScene
         skilltree.alpha = 0f;
         skilltree.interactable = skilltree.blocksRaycasts = false;
         CynerexAppUI.showSkilltreeFeedback = DlgFader("CynerexSkilltreeFeedback", CynerexAppUI.transform, skilltree, MMFeedbacks.Directions.TopToBottom);
-        BoolVariableListener skilltreeListener = CynerexAppUI.gameObject.AddComponent<BoolVariableListener>();
-        skilltreeListener.BoolVariable = "VariabiliAppTelefono.cynerexShowSkilltree";
-        skilltreeListener.onTrue.AddListener(CynerexAppUI.ShowSkilltree);
-        skilltreeListener.onFalse.AddListener(CynerexAppUI.HideSkilltree);
+        VariableListener(CynerexAppUI.transform, "VariabiliAppTelefono.cynerexShowSkilltree", CynerexAppUI.ShowSkilltree, CynerexAppUI.HideSkilltree);
         VariableListener(CynerexAppUI.transform, "GameState.EndGame", CynerexAppUI.HandleEndGame);
         NewsAppUI = Ui("NewsAppUI", apps.transform).AddComponent<NewsAppUIController>();
         NewsAppUI.gameObject.AddComponent<AdvanceDialogueOnClick>();

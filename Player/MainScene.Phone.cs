@@ -76,9 +76,8 @@ public static partial class MainScene
         GameObject badges = Ui("NotificheApp", root.transform);
         foreach (string app in new[] { "Chat", "Cynerex", "Mappa", "News", "Target" })
         {
-            BoolVariableListener badge = badges.AddComponent<BoolVariableListener>();
-            badge.BoolVariable = "VariabiliAppTelefono." + app.ToLowerInvariant() + "NotificaAttiva";
-            badge.response.AddListener((_, value) => Telefono.GetApp(app).Notifica(value));
+            VariableListener(badges.transform, "VariabiliAppTelefono." + app.ToLowerInvariant() + "NotificaAttiva",
+                () => Telefono.GetApp(app).Notifica(true), () => Telefono.GetApp(app).Notifica(false));
         }
 
         Obj("GameProgression").AddComponent<GameProgression>();
