@@ -143,8 +143,8 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
         }
     }
     /// <summary>
-    /// An overwrite wins over the key; with no overwrite the key string itself is passed to
-    /// Resolve.
+    /// An overwrite wins over the key; with no overwrite the localized text for the key is passed
+    /// to Resolve.
     /// </summary>
     public string FailureDescription
     {
@@ -156,7 +156,7 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
             
             }
 
-            return this.Resolve(mLocaKey_FailureDescription);
+            return this.Resolve(Articy.Unity.ArticyDatabase.Localization.Localize(mLocaKey_FailureDescription));
         }
         // The old value is taken before the overwrite is replaced, so the report carries the
         // previous text. Setting "" removes the overwrite and brings back the localized text.
@@ -190,7 +190,7 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
         }
     }
     /// <summary>
-    /// Overwrite first, otherwise the key, each passed through Resolve.
+    /// Overwrite first, otherwise the localized text for the key, each passed through Resolve.
     /// </summary>
     public string SuccessDescription
     {
@@ -202,7 +202,7 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
             
             }
 
-            return this.Resolve(mLocaKey_SuccessDescription);
+            return this.Resolve(Articy.Unity.ArticyDatabase.Localization.Localize(mLocaKey_SuccessDescription));
         }
         // Assigning "" drops the overwrite; the report's old value is the text shown before the
         // change.
@@ -271,8 +271,8 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
     }
 
     /// <summary>
-    /// The setter reads originalValue from the same wrapper it then overwrites, so the reported old
-    /// value may already equal the new one.
+    /// The setter reads originalValue from the wrapper before it is overwritten, so the report
+    /// carries the previous dialogue.
     /// </summary>
     public Articy.Unity.ArticyObject EndQuestDialog
     {
@@ -282,9 +282,9 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
         }
         set
         {
-            Articy.Unity.ArticyValueArticyObject originalValue = this.mEndQuestDialog;
+            Articy.Unity.ArticyObject originalValue = this.mEndQuestDialog.GetValue();
             mEndQuestDialog.SetValue(value);
-            Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(OwnerId, OwnerInstanceId, "QuestBaseData.EndQuestDialog", originalValue.GetValue(), mEndQuestDialog.GetValue());
+            Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(OwnerId, OwnerInstanceId, "QuestBaseData.EndQuestDialog", originalValue, mEndQuestDialog.GetValue());
         }
     }
 
@@ -342,15 +342,15 @@ public class QuestBaseDataFeature : Articy.Unity.Interfaces.IArticyBaseObject, A
         return myClone;
     }
     /// <summary>
-    /// Returns true if either description is overwritten, whatever property name is given.
+    /// Returns true if the named description is overwritten.
     /// </summary>
     public virtual bool IsLocalizedPropertyOverwritten(string aProperty)
     {
-        if (mOverwritten_FailureDescription != "")
+        if (aProperty == "FailureDescription" && mOverwritten_FailureDescription != "")
         {
             return true;
         }
-        if (mOverwritten_SuccessDescription != "")
+        if (aProperty == "SuccessDescription" && mOverwritten_SuccessDescription != "")
         {
             return true;
         }
