@@ -49,7 +49,7 @@ namespace Articy.LanveNor
             get {
                 if(mOverwritten_DisplayName != "")
                     return this.Resolve(mOverwritten_DisplayName);
-                return this.Resolve(LocaKey_DisplayName);
+                return this.Resolve(Unresolved_DisplayName);
             }
             // The old value is read before the override is replaced, so the notification carries
             // the previous effective text even when it came from localization.
@@ -82,7 +82,7 @@ namespace Articy.LanveNor
             get {
                 if(mOverwritten_Text != "")
                     return this.Resolve(mOverwritten_Text);
-                return this.Resolve(LocaKey_Text);
+                return this.Resolve(Unresolved_Text);
             }
             // The old value is captured before assignment, so the reported previous value is the
             // unresolved effective text.
@@ -115,13 +115,12 @@ namespace Articy.LanveNor
         }
 
         /// <summary>
-        /// The setter captures the wrapper rather than a copy of the script. Because SetValue runs
-        /// before the report, both values in the notification are read from the same wrapper after
-        /// the update.
+        /// The setter reads the old script from the wrapper before SetValue, so the notification
+        /// carries both the previous and the new script.
         /// </summary>
         public ArticyScriptCondition Expression {
             get { return this.mExpression.GetValue(); }
-            set { var oVal = this.mExpression; this.mExpression.SetValue((ArticyScriptCondition)value); ArticyDatabase.ObjectNotifications.ReportChanged(Id, base.InstanceId, "Expression", oVal.GetValue(), this.mExpression.GetValue()); }
+            set { var oVal = this.mExpression.GetValue(); this.mExpression.SetValue((ArticyScriptCondition)value); ArticyDatabase.ObjectNotifications.ReportChanged(Id, base.InstanceId, "Expression", oVal, this.mExpression.GetValue()); }
         }
 
         public UnityEngine.Color Color {
@@ -135,14 +134,13 @@ namespace Articy.LanveNor
         /// </summary>
         public System.Collections.Generic.List<Articy.LanveNor.InputPin> InputPins {
             get { return this.mInputPins.GetValue(); }
-            // As with Expression, the old value is read through the wrapper after SetValue, so it
-            // matches the new one.
-            set { var oVal = this.mInputPins; this.mInputPins.SetValue(value); ArticyDatabase.ObjectNotifications.ReportChanged(Id, base.InstanceId, "InputPins", oVal.GetValue(), this.mInputPins.GetValue()); }
+            // As with Expression, the old value is read from the wrapper before SetValue.
+            set { var oVal = this.mInputPins.GetValue(); this.mInputPins.SetValue(value); ArticyDatabase.ObjectNotifications.ReportChanged(Id, base.InstanceId, "InputPins", oVal, this.mInputPins.GetValue()); }
         }
 
         public System.Collections.Generic.List<Articy.LanveNor.OutputPin> OutputPins {
             get { return this.mOutputPins.GetValue(); }
-            set { var oVal = this.mOutputPins; this.mOutputPins.SetValue(value); ArticyDatabase.ObjectNotifications.ReportChanged(Id, base.InstanceId, "OutputPins", oVal.GetValue(), this.mOutputPins.GetValue()); }
+            set { var oVal = this.mOutputPins.GetValue(); this.mOutputPins.SetValue(value); ArticyDatabase.ObjectNotifications.ReportChanged(Id, base.InstanceId, "OutputPins", oVal, this.mOutputPins.GetValue()); }
         }
 
         /// <summary>
@@ -237,22 +235,21 @@ namespace Articy.LanveNor
             base.CloneProperties(lCloned, aFirstClassParent);
         }
         /// <summary>
-        /// Returns true for any property name as soon as either the name or the text override is
-        /// non-empty, not just for the property asked about.
+        /// Returns true for DisplayName or Text only when the override of that property is
+        /// non-empty.
         /// </summary>
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if(mOverwritten_DisplayName != "")
+            if(aProperty == "DisplayName" && mOverwritten_DisplayName != "")
                 return true;
-            if(mOverwritten_Text != "")
+            if(aProperty == "Text" && mOverwritten_Text != "")
                 return true;
             return base.IsLocalizedPropertyOverwritten(aProperty);
         }
         /// <summary>
         /// Names are matched exactly and are case-sensitive. Unknown names go to the base class.
-        /// The Position, Size, ShortId, Color and pin-list branches use a hard cast, so a value of
-        /// another type throws; for example an int for ShortId throws because it is not a boxed
-        /// uint.
+        /// The Position, Size, Color and pin-list branches use a hard cast, so a value of another
+        /// type throws; ShortId goes through Convert.ToUInt32 and accepts any convertible number.
         /// </summary>
         public override void setProp(string aProperty, object aValue)
         {
@@ -290,7 +287,7 @@ namespace Articy.LanveNor
             }
             if ((aProperty == "ShortId"))
             {
-                this.ShortId = ((uint)(aValue));
+                this.ShortId = System.Convert.ToUInt32(aValue);
                 return;
             }
             if ((aProperty == "Expression"))
