@@ -42,12 +42,12 @@ namespace Articy.LanveNor
         {
             get 
             {
-                // Unlike Unresolved_DisplayName, this getter passes the overwrite or the loca key
-                // through Resolve instead of calling Localize directly.
+                // The overwrite, or else the localized text from Unresolved_DisplayName, is passed
+                // through Resolve.
                 if (mOverwritten_DisplayName != "")
                     return this.Resolve(mOverwritten_DisplayName);
                 else
-                    return this.Resolve(mLocaKey_DisplayName);
+                    return this.Resolve(Unresolved_DisplayName);
             }
             set 
             {
@@ -100,7 +100,7 @@ namespace Articy.LanveNor
                 if (mOverwritten_Text != "")
                     return this.Resolve(mOverwritten_Text);
                 else
-                    return this.Resolve(mLocaKey_Text);
+                    return this.Resolve(Unresolved_Text);
             }
             set 
             {
@@ -202,15 +202,15 @@ namespace Articy.LanveNor
         }
 
         /// <summary>
-        /// Returns true as soon as either localized property has an overwrite, whichever property
-        /// name is asked about; aProperty is only looked at by the base call.
+        /// Returns true when the localized property named by aProperty has an overwrite; other
+        /// property names are answered by the base call.
         /// </summary>
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if (mOverwritten_DisplayName != "")
+            if (aProperty == "DisplayName" && mOverwritten_DisplayName != "")
                 return true;
         
-            if (mOverwritten_Text != "")
+            if (aProperty == "Text" && mOverwritten_Text != "")
                 return true;
         
             return base.IsLocalizedPropertyOverwritten(aProperty);
@@ -219,10 +219,9 @@ namespace Articy.LanveNor
 
         /// <summary>
         /// Names are compared exactly and case-sensitively; an unknown name falls through to the
-        /// base class. Strings and ZIndex go through Convert, so a number or other convertible
-        /// value is accepted there, while Color, Position, Size and ShortId are unboxed by cast and
-        /// need a value of exactly that type: a boxed int given for ShortId throws
-        /// InvalidCastException.
+        /// base class. Strings, ZIndex and ShortId go through Convert, so a number or other
+        /// convertible value is accepted there, while Color, Position and Size are unboxed by cast
+        /// and need a value of exactly that type.
         /// </summary>
         public override void setProp(string aProperty, object aValue )
         {
@@ -235,7 +234,7 @@ namespace Articy.LanveNor
             if (aProperty == "Position") { this.Position = (Vector2)aValue; return; }
             if (aProperty == "ZIndex") { this.ZIndex = Convert.ToSingle(aValue); return; }
             if (aProperty == "Size") { this.Size = (Vector2)aValue; return; }
-            if (aProperty == "ShortId") { this.ShortId = (uint)aValue; return; }
+            if (aProperty == "ShortId") { this.ShortId = Convert.ToUInt32(aValue); return; }
             base.setProp(aProperty, aValue);
         }
 
@@ -277,12 +276,11 @@ namespace Articy.LanveNor
             get { return mAttachments.GetValue(); }
             set 
             {
-                // This holds the same list wrapper instance whose value SetValue replaces next, so
-                // oldValue.GetValue() after the call may already return the new list; the report
-                // then would not carry the earlier contents.
-                ArticyValueArticyModelList oldValue = mAttachments;
+                // The list is read before SetValue replaces it, so the report carries the earlier
+                // contents.
+                List<ArticyObject> oldValue = mAttachments.GetValue();
                 mAttachments.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(Id, this.InstanceId, "Attachments", oldValue.GetValue(), mAttachments.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(Id, this.InstanceId, "Attachments", oldValue, mAttachments.GetValue());
             }
         }
 
@@ -313,7 +311,7 @@ namespace Articy.LanveNor
                 if (mOverwritten_DisplayName != "")
                     return this.Resolve(mOverwritten_DisplayName);
                 else
-                    return this.Resolve(mLocaKey_DisplayName);
+                    return this.Resolve(Unresolved_DisplayName);
             }
             set 
             {
@@ -363,7 +361,7 @@ namespace Articy.LanveNor
                 if (mOverwritten_Text != "")
                     return this.Resolve(mOverwritten_Text);
                 else
-                    return this.Resolve(mLocaKey_Text);
+                    return this.Resolve(Unresolved_Text);
             }
             set 
             {
@@ -474,9 +472,9 @@ namespace Articy.LanveNor
             typedClone.Position = this.Position;
             typedClone.ZIndex = this.ZIndex;
             typedClone.Size = this.Size;
-            // Assigns the same PreviewImage reference, so the clone and this object share one
-            // instance until either setter replaces it.
-            typedClone.PreviewImage = this.PreviewImage;
+            // The PreviewImage is cloned, so the clone and this object do not share one instance.
+            if (this.PreviewImage != null)
+                typedClone.PreviewImage = (PreviewImage)this.PreviewImage.CloneObject(typedClone, aFirstClassParent);
             typedClone.ShortId = this.ShortId;
 
             base.CloneProperties(typedClone, aFirstClassParent);
@@ -484,11 +482,11 @@ namespace Articy.LanveNor
 
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            // Either overwrite makes this return true for every property name, as in Document.
-            if (mOverwritten_DisplayName != "")
+            // Only the overwrite of the property named by aProperty counts, as in Document.
+            if (aProperty == "DisplayName" && mOverwritten_DisplayName != "")
                 return true;
         
-            if (mOverwritten_Text != "")
+            if (aProperty == "Text" && mOverwritten_Text != "")
                 return true;
         
             return base.IsLocalizedPropertyOverwritten(aProperty);
@@ -510,7 +508,7 @@ namespace Articy.LanveNor
             // A null value passes the cast and replaces the preview image that was created with
             // the field.
             if (aProperty == "PreviewImage") { this.PreviewImage = (PreviewImage)aValue; return; }
-            if (aProperty == "ShortId") { this.ShortId = (uint)aValue; return; }
+            if (aProperty == "ShortId") { this.ShortId = Convert.ToUInt32(aValue); return; }
             base.setProp(aProperty, aValue);
         }
 
