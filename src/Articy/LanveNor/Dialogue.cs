@@ -24,11 +24,11 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                // _old holds the same wrapper object that SetValue mutates, so the "old" value
-                // reported below is read after the change and may already equal the new list.
-                var _old = mAttachments;
+                // _old is the list read before SetValue changes the wrapper, so the report
+                // carries the previous list.
+                var _old = mAttachments.GetValue();
                 mAttachments.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "Attachments",_old.GetValue(),mAttachments.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "Attachments",_old,mAttachments.GetValue());
             }
         }
 
@@ -85,7 +85,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
         }
         /// <summary>
         /// The getter resolves embedded markup through ArticyTextExtension; when not overwritten it
-        /// passes the loca key itself, not the localized string, to Resolve.
+        /// passes the localized string for the loca key to Resolve.
         /// </summary>
         public string DisplayName
         {
@@ -95,7 +95,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_DisplayName);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_DisplayName);
+                return ArticyTextExtension.Resolve(this, Unresolved_DisplayName);
             }
             set
             {
@@ -166,7 +166,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_Text);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_Text);
+                return ArticyTextExtension.Resolve(this, Unresolved_Text);
             }
             set
             {
@@ -279,11 +279,10 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                // As with Attachments, _old is the same wrapper that SetValue updates, so both
-                // reported values come from the list after the change.
-                var _old = mInputPins;
+                // As with Attachments, _old is read before SetValue updates the wrapper.
+                var _old = mInputPins.GetValue();
                 mInputPins.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "InputPins",_old.GetValue(),mInputPins.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "InputPins",_old,mInputPins.GetValue());
             }
         }
         [SerializeField]
@@ -296,9 +295,9 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                var _old = mOutputPins;
+                var _old = mOutputPins.GetValue();
                 mOutputPins.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "OutputPins",_old.GetValue(),mOutputPins.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "OutputPins",_old,mOutputPins.GetValue());
             }
         }
         /// <summary>
@@ -331,8 +330,8 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             clone.mLocaKey_DisplayName = this.mLocaKey_DisplayName;
             clone.mOverwritten_DisplayName = this.mOverwritten_DisplayName;
             // These go through the public setters, so each one sends a change notification for the
-            // clone.
-            clone.PreviewImage = PreviewImage;
+            // clone. PreviewImage is cloned rather than shared.
+            if (PreviewImage != null) clone.PreviewImage = (PreviewImage)PreviewImage.CloneObject(clone, aFirstClassParent);
             clone.Color = Color;
             clone.mLocaKey_Text = this.mLocaKey_Text;
             clone.mOverwritten_Text = this.mOverwritten_Text;
@@ -357,15 +356,15 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
         public
     override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            // Returns true when any localized text here is overwritten, whatever aProperty names;
-            // the argument is only used by the base call.
-            if(this.mOverwritten_DisplayName != "")
+            // Reports whether the localized text that aProperty names is overwritten; other names
+            // go to the base call.
+            if(aProperty == "DisplayName")
             {
-                return true;
+                return this.mOverwritten_DisplayName != "";
             }
-            if(this.mOverwritten_Text != "")
+            if(aProperty == "Text")
             {
-                return true;
+                return this.mOverwritten_Text != "";
             }
             return base.IsLocalizedPropertyOverwritten(aProperty);
         }
@@ -417,7 +416,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             else
             if (aProperty == "ZIndex")
             {
-                // ZIndex accepts any convertible number, unlike ShortId below.
+                // ZIndex accepts any convertible number, as ShortId below does.
                 ZIndex = (System.Convert.ToSingle(aValue));
             }
             else
@@ -428,8 +427,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             else
             if (aProperty == "ShortId")
             {
-                // Unboxing needs an exact uint; a boxed int or long throws InvalidCastException.
-                ShortId = ((uint)aValue);
+                ShortId = (System.Convert.ToUInt32(aValue));
             }
             else
             if (aProperty == "InputPins")
