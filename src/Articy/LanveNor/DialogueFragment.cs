@@ -46,12 +46,12 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
         {
             get
             {
-                // Resolve gets the overwrite when one exists and otherwise the loca key itself.
+                // Resolve gets the overwrite when one exists and otherwise the localized key text.
                 if(this.mOverwritten_MenuText != "")
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_MenuText);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_MenuText);
+                return ArticyTextExtension.Resolve(this, Unresolved_MenuText);
             }
             set
             {
@@ -98,7 +98,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_StageDirections);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_StageDirections);
+                return ArticyTextExtension.Resolve(this, Unresolved_StageDirections);
             }
             set
             {
@@ -120,11 +120,11 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                // _old is the same wrapper SetValue changes, so the reported old value is read
-                // after the update.
-                var _old = mSpeaker;
+                // _old is read before SetValue changes the wrapper, so the report carries the
+                // previous speaker.
+                var _old = mSpeaker.GetValue();
                 mSpeaker.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "Speaker",_old.GetValue(),mSpeaker.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "Speaker",_old,mSpeaker.GetValue());
             }
         }
 
@@ -202,7 +202,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_Text);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_Text);
+                return ArticyTextExtension.Resolve(this, Unresolved_Text);
             }
             set
             {
@@ -316,11 +316,10 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                // Old and new both come from one wrapper after SetValue, so they may be the same
-                // list.
-                var _old = mInputPins;
+                // The old list is read before SetValue, the new one after it.
+                var _old = mInputPins.GetValue();
                 mInputPins.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "InputPins",_old.GetValue(),mInputPins.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "InputPins",_old,mInputPins.GetValue());
             }
         }
         [SerializeField]
@@ -333,9 +332,9 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                var _old = mOutputPins;
+                var _old = mOutputPins.GetValue();
                 mOutputPins.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "OutputPins",_old.GetValue(),mOutputPins.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "OutputPins",_old,mOutputPins.GetValue());
             }
         }
         /// <summary>
@@ -394,17 +393,16 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
         public
     override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            // True if any of the three texts is overwritten, without checking which property
-            // aProperty names.
-            if(this.mOverwritten_MenuText != "")
+            // True if the text named by aProperty is overwritten; other names go to the base class.
+            if(aProperty == "MenuText" && this.mOverwritten_MenuText != "")
             {
                 return true;
             }
-            if(this.mOverwritten_StageDirections != "")
+            if(aProperty == "StageDirections" && this.mOverwritten_StageDirections != "")
             {
                 return true;
             }
-            if(this.mOverwritten_Text != "")
+            if(aProperty == "Text" && this.mOverwritten_Text != "")
             {
                 return true;
             }
@@ -471,8 +469,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             else
             if (aProperty == "ShortId")
             {
-                // Needs a boxed uint exactly; other numeric types fail to unbox.
-                ShortId = ((uint)aValue);
+                ShortId = (System.Convert.ToUInt32(aValue));
             }
             else
             if (aProperty == "InputPins")
