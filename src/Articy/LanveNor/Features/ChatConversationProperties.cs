@@ -41,9 +41,9 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                ArticyValueArticyObject oldArticyValue = this.mSpeakerImage;
+                global::Articy.Unity.ArticyObject oldArticyValue = this.mSpeakerImage.GetValue();
                 this.mSpeakerImage.SetValue(value);
-                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ChatConversationProperties.SpeakerImage", oldArticyValue.GetValue(), this.mSpeakerImage.GetValue());
+                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ChatConversationProperties.SpeakerImage", oldArticyValue, this.mSpeakerImage.GetValue());
             }
         }
 
