@@ -55,15 +55,15 @@ namespace Articy.LanveNor.Features {
         }
 
         /// <summary>
-        /// The read resolves the overwrite or the raw key itself, not the localized text that
-        /// Unresolved_Sequence returns.
+        /// The read resolves the overwrite or else the localized text for the key, the same
+        /// text that Unresolved_Sequence returns.
         /// </summary>
         public string Sequence {
             get {
                 if ((this.mOverwritten_Sequence != "")) {
                     return this.Resolve(this.mOverwritten_Sequence);
                 }
-                return this.Resolve(this.mLocaKey_Sequence);
+                return this.Resolve(ArticyDatabase.Localization.Localize(this.mLocaKey_Sequence));
             }
             set {
                 // The old value is captured before the overwrite field changes, so the
@@ -148,10 +148,10 @@ namespace Articy.LanveNor.Features {
         }
         
         /// <summary>
-        /// The aProperty argument is ignored. The method reports any overwrite on this feature.
+        /// Only Sequence is localized, so the method reports an overwrite for that name alone.
         /// </summary>
         public virtual bool IsLocalizedPropertyOverwritten(string aProperty) {
-            if ((this.mOverwritten_Sequence != "")) {
+            if (((aProperty == "Sequence") && (this.mOverwritten_Sequence != ""))) {
                 return true;
             }
             return false;
