@@ -64,7 +64,7 @@ namespace Articy.LanveNor.Features {
                 if ((this.mOverwritten_Personality != "")) {
                     return this.Resolve(this.mOverwritten_Personality);
                 }
-                return this.Resolve(this.mLocaKey_Personality);
+                return this.Resolve(ArticyDatabase.Localization.Localize(this.mLocaKey_Personality));
             }
             set {
                 // The old value is read before the field changes, so the notification carries the
@@ -95,11 +95,11 @@ namespace Articy.LanveNor.Features {
                 return this.mReferenceStrip.GetValue();
             }
             set {
-                // aOld is the same wrapper instance as the field. The notification's old value is
-                // read after SetValue, so it depends on what GetValue returns after the write.
-                ArticyValueArticyModelList aOld = this.mReferenceStrip;
+                // aOld is the list read before SetValue, so the notification carries the
+                // previous list.
+                System.Collections.Generic.List<ArticyObject> aOld = this.mReferenceStrip.GetValue();
                 this.mReferenceStrip.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "DefaultBasicCharacterFeature_02.ReferenceStrip", aOld.GetValue(), this.mReferenceStrip.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "DefaultBasicCharacterFeature_02.ReferenceStrip", aOld, this.mReferenceStrip.GetValue());
             }
         }
         
@@ -123,7 +123,7 @@ namespace Articy.LanveNor.Features {
                 if ((this.mOverwritten_Instructions != "")) {
                     return this.Resolve(this.mOverwritten_Instructions);
                 }
-                return this.Resolve(this.mLocaKey_Instructions);
+                return this.Resolve(ArticyDatabase.Localization.Localize(this.mLocaKey_Instructions));
             }
             set {
                 string aOld = this.Unresolved_Instructions;
@@ -172,13 +172,13 @@ namespace Articy.LanveNor.Features {
         }
         
         /// <summary>
-        /// aProperty is ignored. The method returns true when either localized text is overwritten.
+        /// Returns true when the localized text named by aProperty is overwritten.
         /// </summary>
         public virtual bool IsLocalizedPropertyOverwritten(string aProperty) {
-            if ((this.mOverwritten_Personality != "")) {
+            if ((aProperty == "Personality") && (this.mOverwritten_Personality != "")) {
                 return true;
             }
-            if ((this.mOverwritten_Instructions != "")) {
+            if ((aProperty == "Instructions") && (this.mOverwritten_Instructions != "")) {
                 return true;
             }
             return false;
