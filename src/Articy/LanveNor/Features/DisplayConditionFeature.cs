@@ -25,14 +25,13 @@ using UnityEngine;
                 return ((ArticyValue<ArticyScriptCondition>)mShowMeIf).GetValue();
             }
             set {
-                // The wrapper is captured before SetValue so the old value can be read for the
-                // change report. If SetValue replaces the value inside this same wrapper, old and
-                // new in the report are the same value.
-                ArticyValueArticyScriptCondition scriptCondition = mShowMeIf;
+                // The old value is read before SetValue so the change report carries both the
+                // previous and the new value.
+                ArticyScriptCondition oldScriptCondition = ((ArticyValue<ArticyScriptCondition>)mShowMeIf).GetValue();
                 ((ArticyValue<ArticyScriptCondition>)mShowMeIf).SetValue(value);
                 // The change key is "DisplayCondition.ShowMeIf", the feature name without the
                 // "Feature" suffix, then the property. Listeners match on this exact string.
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "DisplayCondition.ShowMeIf",((ArticyValue<ArticyScriptCondition>)scriptCondition).GetValue(), ((ArticyValue<ArticyScriptCondition>)mShowMeIf).GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "DisplayCondition.ShowMeIf",oldScriptCondition, ((ArticyValue<ArticyScriptCondition>)mShowMeIf).GetValue());
             }
         }
         /// <summary>
