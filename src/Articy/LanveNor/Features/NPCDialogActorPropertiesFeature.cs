@@ -39,9 +39,9 @@ using Articy.LanveNor;
                 return mSpeakerEntity.GetValue();
             }
             set {
-                ArticyValueArticyObject __curVal__ = this.mSpeakerEntity;
+                ArticyObject __curVal__ = this.mSpeakerEntity.GetValue();
                 mSpeakerEntity.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "NPCDialogActorProperties.SpeakerEntity",__curVal__.GetValue(), mSpeakerEntity.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "NPCDialogActorProperties.SpeakerEntity",__curVal__, mSpeakerEntity.GetValue());
             }
         }
         /// <summary>
