@@ -510,15 +510,15 @@ namespace Articy.LanveNor.GlobalVariables
 
         public Boolean Script_0x10000000000B825Text(Articy.LanveNor.GlobalVariables.ArticyGlobalVariables aGlobalVariablesState, IBaseScriptMethodProvider aMethodProvider)
         {
-            // Unlike the Scelta01 check, this one accepts 0 or 2. Script_0x10000000000B826Text
-            // writes 2, so this check still returns true after that setter has run.
-            return ((aGlobalVariablesState.Chat.sam_Chat01Scelta02 == 0) || (aGlobalVariablesState.Chat.sam_Chat01Scelta02 == 2));
+            // Like the Scelta01 check, this one accepts 0 or 1. Script_0x10000000000B826Text
+            // writes 2, so this check returns false after that setter has run.
+            return ((aGlobalVariablesState.Chat.sam_Chat01Scelta02 == 0) || (aGlobalVariablesState.Chat.sam_Chat01Scelta02 == 1));
         }
 
         public void Script_0x10000000000B826Text(Articy.LanveNor.GlobalVariables.ArticyGlobalVariables aGlobalVariablesState, IBaseScriptMethodProvider aMethodProvider)
         {
-            // Writing 2 keeps the gate in Script_0x10000000000B825Text open, because that check
-            // also accepts 2.
+            // Writing 2 closes the gate in Script_0x10000000000B825Text, which accepts only 0 or
+            // 1.
             aGlobalVariablesState.Chat.sam_Chat01Scelta02 = 2;
         }
 
