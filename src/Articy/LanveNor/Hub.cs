@@ -73,8 +73,8 @@ namespace Articy.LanveNor
         }
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if (this.mOverwritten_DisplayName != "") { return true; }
-            if (this.mOverwritten_Text != "") { return true; }
+            if (aProperty == "DisplayName") { return this.mOverwritten_DisplayName != ""; }
+            if (aProperty == "Text") { return this.mOverwritten_Text != ""; }
             
             return base.IsLocalizedPropertyOverwritten(aProperty);
         }
@@ -82,9 +82,8 @@ namespace Articy.LanveNor
         /// Matches aProperty by exact, case-sensitive name and returns at the first match; unknown
         /// names fall through to base.setProp. Strings pass through Convert.ToString, so a null
         /// value stores "" (no overwrite) and reads fall back to the key. ZIndex uses
-        /// Convert.ToSingle, so a boxed int 3 becomes 3f. Color, Vector2, uint and the lists are
-        /// direct casts and need that exact boxed type: setProp("ShortId", 5) with an int throws
-        /// InvalidCastException, while 5u works.
+        /// Convert.ToSingle, so a boxed int 3 becomes 3f, and ShortId uses Convert.ToUInt32. Color,
+        /// Vector2 and the lists are direct casts and need that exact boxed type.
         /// </summary>
         public override void setProp(string aProperty, object aValue)
         {
@@ -103,7 +102,7 @@ namespace Articy.LanveNor
             //handle property Size...
             if(aProperty == "Size") { Size = (global::UnityEngine.Vector2)aValue; return; }
             //handle property ShortId...
-            if(aProperty == "ShortId") { ShortId = (uint)aValue; return; }
+            if(aProperty == "ShortId") { ShortId = Convert.ToUInt32(aValue); return; }
             //handle property InputPins...
             if(aProperty == "InputPins") { InputPins = (global::System.Collections.Generic.List<InputPin>)aValue; return; }
             //handle property OutputPins...
@@ -178,14 +177,14 @@ namespace Articy.LanveNor
         #region string IObjectWithDisplayName.DisplayName property...
         /// <summary>
         /// Applies Resolve against this object to whichever source is active: the overwrite if
-        /// non-empty, otherwise the key string.
+        /// non-empty, otherwise the text localized from the key.
         /// </summary>
         public string DisplayName 
         { 
             get 
             { 
                 if(mOverwritten_DisplayName != "") { return mOverwritten_DisplayName.Resolve(this); } 
-                return mLocaKey_DisplayName.Resolve(this); 
+                return Articy.Unity.ArticyDatabase.Localization.Localize(mLocaKey_DisplayName).Resolve(this); 
             } 
             set
             {
@@ -259,10 +258,10 @@ namespace Articy.LanveNor
         { 
             get 
             { 
-                // Resolve is applied to the overwrite or to the key string, in that order of
+                // Resolve is applied to the overwrite or to the localized key text, in that order of
                 // preference.
                 if(mOverwritten_Text != "") { return mOverwritten_Text.Resolve(this); } 
-                return mLocaKey_Text.Resolve(this); 
+                return Articy.Unity.ArticyDatabase.Localization.Localize(mLocaKey_Text).Resolve(this); 
             } 
             set
             {
@@ -373,7 +372,7 @@ namespace Articy.LanveNor
         [SerializeField]
         private uint mShortId;
         /// <summary>
-        /// ShortId is a uint, so setProp accepts only a boxed uint for it.
+        /// ShortId is a uint; setProp converts any convertible number to it.
         /// </summary>
         public uint ShortId
         {
@@ -409,11 +408,11 @@ namespace Articy.LanveNor
             }
             set
             {
-                var lOldValue = this.mInputPins;
+                var lOldValue = this.mInputPins.GetValue();
                 
                 this.mInputPins.SetValue(value);
                 
-                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "InputPins", lOldValue.GetValue(), this.mInputPins.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "InputPins", lOldValue, this.mInputPins.GetValue());
             }
         }
         #endregion
@@ -443,11 +442,11 @@ namespace Articy.LanveNor
             }
             set
             {
-                var lOldValue = this.mOutputPins;
+                var lOldValue = this.mOutputPins.GetValue();
                 
                 this.mOutputPins.SetValue(value);
                 
-                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "OutputPins", lOldValue.GetValue(), this.mOutputPins.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "OutputPins", lOldValue, this.mOutputPins.GetValue());
             }
         }
         #endregion
