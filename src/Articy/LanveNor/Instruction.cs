@@ -54,7 +54,7 @@ namespace Articy.LanveNor
                 // the localized value back.
                 if (mOverwritten_DisplayName != "")
                     return this.Resolve(mOverwritten_DisplayName);
-                return this.Resolve(mLocaKey_DisplayName);
+                return this.Resolve(ArticyDatabase.Localization.Localize(mLocaKey_DisplayName));
             }
             // Setting the value only writes the overwrite field, never the key. The old value is
             // read before the write so the notification carries what was shown before.
@@ -97,7 +97,7 @@ namespace Articy.LanveNor
             {
                 if (mOverwritten_Text != "")
                     return this.Resolve(mOverwritten_Text);
-                return this.Resolve(mLocaKey_Text);
+                return this.Resolve(ArticyDatabase.Localization.Localize(mLocaKey_Text));
             }
             // As with DisplayName, this sets the overwrite and keeps LocaKey_Text unchanged.
             set
@@ -205,14 +205,13 @@ namespace Articy.LanveNor
         public ArticyScriptInstruction Expression
         {
             get { return mExpression.GetValue(); }
-            // oldValue holds the same wrapper instance that SetValue then changes, so the
-            // notification reads its value after the change.
+            // oldValue is read from the wrapper before SetValue changes it.
             set
             {
-                var oldValue = mExpression;
+                var oldValue = mExpression.GetValue();
                 mExpression.SetValue(value);
                 ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "Expression",
-                    oldValue.GetValue(), mExpression.GetValue());
+                    oldValue, mExpression.GetValue());
             } 
         }
 
@@ -240,14 +239,13 @@ namespace Articy.LanveNor
         public List<InputPin> InputPins
         {
             get { return mInputPins.GetValue(); }
-            // oldValue refers to the same wrapper as mInputPins, so the value reported as old is
-            // read after SetValue.
+            // oldValue is the list read before SetValue.
             set
             {
-                var oldValue = mInputPins;
+                var oldValue = mInputPins.GetValue();
                 mInputPins.SetValue(value);
                 ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "InputPins",
-                    oldValue.GetValue(), mInputPins.GetValue());
+                    oldValue, mInputPins.GetValue());
             }
         }
 
@@ -259,10 +257,10 @@ namespace Articy.LanveNor
             get { return mOutputPins.GetValue(); }
             set
             {
-                var oldValue = mOutputPins;
+                var oldValue = mOutputPins.GetValue();
                 mOutputPins.SetValue(value);
                 ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "OutputPins",
-                    oldValue.GetValue(), mOutputPins.GetValue());
+                    oldValue, mOutputPins.GetValue());
             }
         }
 
@@ -340,23 +338,23 @@ namespace Articy.LanveNor
         }
 
         /// <summary>
-        /// Returns true when either text has been overwritten, whatever aProperty names. Only when
-        /// neither is set does the base class decide.
+        /// Returns true when the text named by aProperty has been overwritten. Other property
+        /// names go to the base class.
         /// </summary>
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if (mOverwritten_DisplayName != "")
-                return true;
-            if (mOverwritten_Text != "")
-                return true;
+            if (aProperty == "DisplayName")
+                return mOverwritten_DisplayName != "";
+            if (aProperty == "Text")
+                return mOverwritten_Text != "";
             return base.IsLocalizedPropertyOverwritten(aProperty);
         }
 
         /// <summary>
-        /// Sets a property by name for scripts. The string properties go through Convert.ToString
-        /// and ZIndex through Convert.ToSingle. The other cases are direct casts, so a boxed value
-        /// of another type, for example an int for ShortId, throws InvalidCastException. Names not
-        /// listed here go to the base class.
+        /// Sets a property by name for scripts. The string properties go through Convert.ToString,
+        /// ZIndex through Convert.ToSingle and ShortId through Convert.ToUInt32. The other cases
+        /// are direct casts, so a boxed value of another type throws InvalidCastException. Names
+        /// not listed here go to the base class.
         /// </summary>
         public override void setProp(string aProperty, object aValue)
         {
@@ -381,7 +379,7 @@ namespace Articy.LanveNor
                     Size = (UnityEngine.Vector2)aValue;
                     break;
                 case "ShortId":
-                    ShortId = (System.UInt32)aValue;
+                    ShortId = Convert.ToUInt32(aValue);
                     break;
                 case "Expression":
                     Expression = (ArticyScriptInstruction)aValue;
