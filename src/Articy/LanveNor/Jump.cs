@@ -65,7 +65,7 @@ namespace Articy.LanveNor
             {
                 if (mOverwritten_Text != "")
                     return this.Resolve(mOverwritten_Text);
-                return this.Resolve(mLocaKey_Text);
+                return this.Resolve(ArticyDatabase.Localization.Localize(mLocaKey_Text));
             }
             set
             {
@@ -174,14 +174,13 @@ namespace Articy.LanveNor
         public ArticyObject Target
         {
             get { return mTarget.GetValue(); }
-            // oldValue is the same wrapper instance that SetValue changes, so the old value
-            // reported is read after the change.
+            // oldValue is the target read from the wrapper before SetValue changes it.
             set
             {
-                var oldValue = mTarget;
+                var oldValue = mTarget.GetValue();
                 mTarget.SetValue(value);
                 ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "Target",
-                    oldValue.GetValue(), mTarget.GetValue());
+                    oldValue, mTarget.GetValue());
             } 
         }
 
@@ -214,10 +213,10 @@ namespace Articy.LanveNor
             get { return mInputPins.GetValue(); }
             set
             {
-                var oldValue = mInputPins;
+                var oldValue = mInputPins.GetValue();
                 mInputPins.SetValue(value);
                 ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "InputPins",
-                    oldValue.GetValue(), mInputPins.GetValue());
+                    oldValue, mInputPins.GetValue());
             }
         }
 
@@ -229,10 +228,10 @@ namespace Articy.LanveNor
             get { return mOutputPins.GetValue(); }
             set
             {
-                var oldValue = mOutputPins;
+                var oldValue = mOutputPins.GetValue();
                 mOutputPins.SetValue(value);
                 ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "OutputPins",
-                    oldValue.GetValue(), mOutputPins.GetValue());
+                    oldValue, mOutputPins.GetValue());
             }
         }
 
@@ -294,19 +293,19 @@ namespace Articy.LanveNor
         }
 
         /// <summary>
-        /// Any non-empty Text overwrite reports true, whatever aProperty names.
+        /// A non-empty Text overwrite reports true when aProperty names Text.
         /// </summary>
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if (mOverwritten_Text != "")
+            if (aProperty == "Text" && mOverwritten_Text != "")
                 return true;
             return base.IsLocalizedPropertyOverwritten(aProperty);
         }
 
         /// <summary>
         /// Sets a property by name. Target accepts any script value and turns it into a model
-        /// object through ObjectToModelRep. ShortId and TargetPin need boxed values of exactly uint
-        /// and ulong, or the unboxing cast throws.
+        /// object through ObjectToModelRep. ShortId is converted like ZIndex; TargetPin needs a boxed
+        /// value of exactly ulong, or the unboxing cast throws.
         /// </summary>
         public override void setProp(string aProperty, object aValue)
         {
@@ -331,7 +330,7 @@ namespace Articy.LanveNor
                     Size = (UnityEngine.Vector2)aValue;
                     break;
                 case "ShortId":
-                    ShortId = (System.UInt32)aValue;
+                    ShortId = Convert.ToUInt32(aValue);
                     break;
                 case "Target":
                     Target = global::Articy.Unity.Interfaces.BaseScriptFragments.ObjectToModelRep(aValue);
