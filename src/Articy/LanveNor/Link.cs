@@ -75,7 +75,7 @@ namespace Articy.LanveNor
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_Text);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_Text);
+                return ArticyTextExtension.Resolve(this, Unresolved_Text);
             }
             set
             {
@@ -115,9 +115,9 @@ namespace Articy.LanveNor
             }
             set
             {
-                var oldValue = mTarget;
+                var oldValue = mTarget.GetValue();
                 mTarget.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "Target", oldValue.GetValue(), mTarget.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "Target", oldValue, mTarget.GetValue());
             }
         }
 
@@ -310,12 +310,12 @@ namespace Articy.LanveNor
         }
 
         /// <summary>
-        /// Returns true for any aProperty name once the text is overwritten. The name is only
-        /// passed on to the base when nothing is overwritten.
+        /// Returns true when aProperty names Text and the text is overwritten. Other names are
+        /// passed on to the base.
         /// </summary>
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if (mOverwritten_Text != "")
+            if (aProperty == "Text" && mOverwritten_Text != "")
             {
                 return true;
             }
@@ -371,8 +371,7 @@ namespace Articy.LanveNor
             }
             if (aProperty == "ShortId")
             {
-                // Only a boxed uint unboxes here. A boxed int such as 5 throws.
-                ShortId = (uint) aValue;
+                ShortId = Convert.ToUInt32(aValue);
                 return;
             }
             if (aProperty == "Visibility")
