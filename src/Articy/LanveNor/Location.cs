@@ -25,12 +25,12 @@ namespace Articy.LanveNor
             {
                 return mAttachments.GetValue();
             }
-            // The change is reported after SetValue, with both values read from the wrapper.
+            // The old value is read before SetValue, and the change is reported after it.
             set
             {
-                var oldValue = mAttachments;
+                var oldValue = mAttachments.GetValue();
                 mAttachments.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "Attachments", oldValue.GetValue(), mAttachments.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "Attachments", oldValue, mAttachments.GetValue());
             }
         }
 
@@ -73,7 +73,7 @@ namespace Articy.LanveNor
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_DisplayName);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_DisplayName);
+                return ArticyTextExtension.Resolve(this, Unresolved_DisplayName);
             }
             set
             {
@@ -146,7 +146,7 @@ namespace Articy.LanveNor
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_Text);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_Text);
+                return ArticyTextExtension.Resolve(this, Unresolved_Text);
             }
             set
             {
@@ -247,7 +247,7 @@ namespace Articy.LanveNor
             // public setters would report changes and change the overwrite.
             lClone.mLocaKey_DisplayName = mLocaKey_DisplayName;
             lClone.mOverwritten_DisplayName = mOverwritten_DisplayName;
-            lClone.PreviewImage = PreviewImage;
+            if (PreviewImage != null) lClone.PreviewImage = (PreviewImage)PreviewImage.CloneObject(lClone, aFirstClassParent);
             lClone.Color = Color;
             lClone.mLocaKey_Text = mLocaKey_Text;
             lClone.mOverwritten_Text = mOverwritten_Text;
@@ -261,16 +261,15 @@ namespace Articy.LanveNor
         }
 
         /// <summary>
-        /// Returns true for any aProperty name once either the display name or the text is
-        /// overwritten.
+        /// Returns true for "DisplayName" or "Text" when that property's own overwrite is set.
         /// </summary>
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if (mOverwritten_DisplayName != "")
+            if (aProperty == "DisplayName" && mOverwritten_DisplayName != "")
             {
                 return true;
             }
-            if (mOverwritten_Text != "")
+            if (aProperty == "Text" && mOverwritten_Text != "")
             {
                 return true;
             }
@@ -334,8 +333,7 @@ namespace Articy.LanveNor
             }
             if (aProperty == "ShortId")
             {
-                // Only a boxed uint unboxes here. Other numeric types throw.
-                ShortId = (uint) aValue;
+                ShortId = Convert.ToUInt32(aValue);
                 return;
             }
             
