@@ -133,15 +133,15 @@ namespace Articy.LanveNor {
         }
         
         /// <summary>
-        /// The overwritten value and the loca key are both passed through Resolve. The key is
-        /// passed directly, with no Localize call here, unlike Unresolved_DisplayName.
+        /// The overwritten value, or else the localized text of the loca key, is passed through
+        /// Resolve, as Unresolved_DisplayName gives it.
         /// </summary>
         public string DisplayName {
             get {
                 if (this.mOverwritten_DisplayName != "") {
                     return this.Resolve(this.mOverwritten_DisplayName);
                 }
-                return this.Resolve(this.mLocaKey_DisplayName);
+                return this.Resolve(this.Unresolved_DisplayName);
             }
             set {
                 // The old value is read before the field changes, so the notification carries the
@@ -173,12 +173,11 @@ namespace Articy.LanveNor {
                 return this.mAnchors.GetValue();
             }
             set {
-                // oldValue is the same wrapper instance as mAnchors, so oldValue.GetValue() is
-                // read after SetValue and reports the new list as the old value. The same applies
-                // to Vertices and ImageAsset.
-                ArticyValueListLocationAnchor oldValue = this.mAnchors;
+                // oldValue is read before SetValue, so the report carries the previous list. The
+                // same applies to Vertices and ImageAsset.
+                List<LocationAnchor> oldValue = this.mAnchors.GetValue();
                 this.mAnchors.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id, this.InstanceId, "Anchors", oldValue.GetValue(), this.mAnchors.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id, this.InstanceId, "Anchors", oldValue, this.mAnchors.GetValue());
             }
         }
         
@@ -187,9 +186,9 @@ namespace Articy.LanveNor {
                 return this.mVertices.GetValue();
             }
             set {
-                ArticyValueListVector2 oldValue = this.mVertices;
+                List<Vector2> oldValue = this.mVertices.GetValue();
                 this.mVertices.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id, this.InstanceId, "Vertices", oldValue.GetValue(), this.mVertices.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id, this.InstanceId, "Vertices", oldValue, this.mVertices.GetValue());
             }
         }
         
@@ -243,14 +242,14 @@ namespace Articy.LanveNor {
         
         /// <summary>
         /// Works the same way as DisplayName: the overwrite wins whenever it is non-empty, and
-        /// otherwise the loca key is resolved.
+        /// otherwise the localized text of the loca key is resolved.
         /// </summary>
         public string Text {
             get {
                 if (this.mOverwritten_Text != "") {
                     return this.Resolve(this.mOverwritten_Text);
                 }
-                return this.Resolve(this.mLocaKey_Text);
+                return this.Resolve(this.Unresolved_Text);
             }
             set {
                 string oldValue = this.Unresolved_Text;
@@ -396,9 +395,9 @@ namespace Articy.LanveNor {
                 return this.mImageAsset.GetValue();
             }
             set {
-                ArticyValueArticyObject oldValue = this.mImageAsset;
+                ArticyObject oldValue = this.mImageAsset.GetValue();
                 this.mImageAsset.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id, this.InstanceId, "ImageAsset", oldValue.GetValue(), this.mImageAsset.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id, this.InstanceId, "ImageAsset", oldValue, this.mImageAsset.GetValue());
             }
         }
         
@@ -466,9 +465,11 @@ namespace Articy.LanveNor {
             LocationImage aLocationImage = ((LocationImage)(aClone));
             aLocationImage.mLocaKey_DisplayName = this.mLocaKey_DisplayName;
             aLocationImage.mOverwritten_DisplayName = this.mOverwritten_DisplayName;
-            // PreviewImage and Transform are assigned by reference, so the clone shares those
-            // objects with the source.
-            aLocationImage.PreviewImage = this.PreviewImage;
+            // PreviewImage and Transform are cloned, so the clone does not share those objects
+            // with the source.
+            if ((this.PreviewImage != null)) {
+                aLocationImage.PreviewImage = ((PreviewImage)(this.PreviewImage.CloneObject(aLocationImage, aFirstClassParent)));
+            }
             List<LocationAnchor> aAnchorsCopy = new List<LocationAnchor>();
             int i = 0;
             // Each anchor is cloned with the new image as its parent, so the clone does not share
@@ -483,7 +484,9 @@ namespace Articy.LanveNor {
                 aVerticesCopy.Add(this.Vertices[i]);
             }
             aLocationImage.Vertices = aVerticesCopy;
-            aLocationImage.Transform = this.Transform;
+            if ((this.Transform != null)) {
+                aLocationImage.Transform = ((Transformation)(this.Transform.CloneObject(aLocationImage, aFirstClassParent)));
+            }
             aLocationImage.ShapeType = this.ShapeType;
             aLocationImage.Color = this.Color;
             aLocationImage.mLocaKey_Text = this.mLocaKey_Text;
@@ -514,15 +517,15 @@ namespace Articy.LanveNor {
         }
         
         /// <summary>
-        /// Returns true for any property name as soon as either the display name or the text is
-        /// overwritten. aProperty is only consulted by the base class when neither is overwritten.
+        /// Returns whether the named property (display name or text) is overwritten. Other
+        /// property names are passed to the base class.
         /// </summary>
         public override bool IsLocalizedPropertyOverwritten(string aProperty) {
-            if ((this.mOverwritten_DisplayName != "")) {
-                return true;
+            if ((aProperty == "DisplayName")) {
+                return (this.mOverwritten_DisplayName != "");
             }
-            if ((this.mOverwritten_Text != "")) {
-                return true;
+            if ((aProperty == "Text")) {
+                return (this.mOverwritten_Text != "");
             }
             return base.IsLocalizedPropertyOverwritten(aProperty);
         }
@@ -582,9 +585,9 @@ namespace Articy.LanveNor {
                 return;
             }
             if ((aProperty == "ShortId")) {
-                // This is an unbox cast, so it only accepts a boxed uint. A boxed int, for
-                // example, throws instead of being converted.
-                this.ShortId = ((uint)(aValue));
+                // Converted like the other numeric properties, so compatible numeric types are
+                // accepted.
+                this.ShortId = System.Convert.ToUInt32(aValue);
                 return;
             }
             if ((aProperty == "Visibility")) {

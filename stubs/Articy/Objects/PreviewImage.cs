@@ -13,5 +13,11 @@ namespace Articy.Unity
 
         /// <summary>The image asset, or null when the object has no preview image.</summary>
         public Asset Asset { get { return mAsset; } set { mAsset = value; } }
+
+        /// <summary>A new preview image referring to the same asset.</summary>
+        public object CloneObject(object aParent, ArticyObject aFirstClassParent)
+        {
+            return new PreviewImage { Asset = Asset };
+        }
     }
 }

@@ -7,5 +7,10 @@ namespace Articy.Unity
     [Serializable]
     public class Transformation
     {
+        /// <summary>A new transformation of its own.</summary>
+        public object CloneObject(object aParent, ArticyObject aFirstClassParent)
+        {
+            return new Transformation();
+        }
     }
 }
