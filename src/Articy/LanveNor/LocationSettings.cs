@@ -12,7 +12,7 @@ namespace Articy.LanveNor {
     /// A location node whose extra data lives in a settings template with Soundfile and
     /// LocationSettings features.
     /// </summary>
-    [ArticyTypeAttribute(Type=ArticyEntityType.FlowFragment, TechnicalName="LocationSettings")]
+    [ArticyTypeAttribute(Type=ArticyEntityType.Location, TechnicalName="LocationSettings")]
     [SerializableAttribute()]
     public class LocationSettings : Location, ILocation, IPropertyProvider, IObjectWithFeatureSoundfile, IObjectWithFeatureLocationSettings {
         
