@@ -111,7 +111,7 @@ namespace Articy.LanveNor
                 {
                     return this.mOverwritten_DisplayName.Resolve(this);
                 }
-                return this.mLocaKey_DisplayName.Resolve(this);
+                return ArticyDatabase.Localization.Localize(this.mLocaKey_DisplayName).Resolve(this);
             }
             set
             {
@@ -171,7 +171,7 @@ namespace Articy.LanveNor
                 {
                     return this.mOverwritten_Text.Resolve(this);
                 }
-                return this.mLocaKey_Text.Resolve(this);
+                return ArticyDatabase.Localization.Localize(this.mLocaKey_Text).Resolve(this);
             }
             set
             {
@@ -413,8 +413,8 @@ namespace Articy.LanveNor
         /// <summary>
         /// Localization keys and overwrites are copied straight into the fields, so the copy sends
         /// no notification and runs no localization. The other properties go through their setters,
-        /// so each one sends a change report for the clone. PreviewImage is copied by reference, so
-        /// both objects share one instance.
+        /// so each one sends a change report for the clone. PreviewImage is cloned, so the clone
+        /// has an instance of its own.
         /// </summary>
         protected override void CloneProperties(System.Object aClone, ArticyObject aFirstClassParent)
         {
@@ -429,7 +429,10 @@ namespace Articy.LanveNor
             lCast.Position = this.Position;
             lCast.ZIndex = this.ZIndex;
             lCast.Size = this.Size;
-            lCast.PreviewImage = this.PreviewImage;
+            if ((this.PreviewImage != null))
+            {
+                lCast.PreviewImage = ((Articy.Unity.PreviewImage)(this.PreviewImage.CloneObject(lCast, aFirstClassParent)));
+            }
             lCast.ShortId = this.ShortId;
             lCast.Visibility = this.Visibility;
             lCast.ShowDisplayName = this.ShowDisplayName;
@@ -444,16 +447,16 @@ namespace Articy.LanveNor
         }
         
         /// <summary>
-        /// This returns true for any property name once either DisplayName or Text is overwritten.
-        /// aProperty is only checked by the base type.
+        /// Returns true when the property named by aProperty, DisplayName or Text, is overwritten.
+        /// Other names are checked by the base type.
         /// </summary>
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if ((this.mOverwritten_DisplayName != ""))
+            if (((aProperty == "DisplayName") && (this.mOverwritten_DisplayName != "")))
             {
                 return true;
             }
-            if ((this.mOverwritten_Text != ""))
+            if (((aProperty == "Text") && (this.mOverwritten_Text != "")))
             {
                 return true;
             }
@@ -471,9 +474,9 @@ namespace Articy.LanveNor
             }
             if ((aProperty == "Color"))
             {
-                // Unboxing casts need the exact boxed type. For example, a boxed int passed for
-                // ShortId (uint) or a wrong type for Color throws InvalidCastException, unlike the
-                // Convert calls used for strings, numbers and bools.
+                // Unboxing casts need the exact boxed type. For example, a wrong type for Color
+                // throws InvalidCastException, unlike the Convert calls used for strings, numbers
+                // and bools.
                 this.Color = ((UnityEngine.Color)(aValue));
                 return;
             }
@@ -511,9 +514,8 @@ namespace Articy.LanveNor
             }
             if ((aProperty == "ShortId"))
             {
-                // An exact boxed uint is required. A boxed int or long throws even if the value is
-                // in range.
-                this.ShortId = ((uint)(aValue));
+                // Convert.ToUInt32 accepts any convertible numeric value, as ZIndex does.
+                this.ShortId = System.Convert.ToUInt32(aValue);
                 return;
             }
             if ((aProperty == "Visibility"))
