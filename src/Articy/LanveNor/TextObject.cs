@@ -32,7 +32,7 @@ namespace Articy.LanveNor
         {
             // An empty overwrite means "not overwritten", so assigning "" through the setter falls
             // back to the localized key again.
-            get => mOverwritten_DisplayName != "" ? this.Resolve(mOverwritten_DisplayName) : this.Resolve(mLocaKey_DisplayName);
+            get => mOverwritten_DisplayName != "" ? this.Resolve(mOverwritten_DisplayName) : this.Resolve(Unresolved_DisplayName);
             set
             {
                 // The old value must be read before the field changes, and it is the unresolved
@@ -49,11 +49,11 @@ namespace Articy.LanveNor
             get => mAttachments.GetValue();
             set
             {
-                // oldValue is the same list wrapper as mAttachments, so oldValue.GetValue() below
-                // is read after SetValue and may already show the new list.
-                var oldValue = mAttachments;
+                // oldValue is the list as it stood before SetValue, read while it still holds the
+                // old contents.
+                var oldValue = mAttachments.GetValue();
                 mAttachments.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "Attachments", oldValue.GetValue(), mAttachments.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(Id, InstanceId, "Attachments", oldValue, mAttachments.GetValue());
             }
         }
         [SerializeField]
@@ -97,7 +97,7 @@ namespace Articy.LanveNor
         public string Text
         {
             // Both branches go through Resolve, so Text can differ from Unresolved_Text.
-            get => mOverwritten_Text != "" ? this.Resolve(mOverwritten_Text) : this.Resolve(mLocaKey_Text);
+            get => mOverwritten_Text != "" ? this.Resolve(mOverwritten_Text) : this.Resolve(Unresolved_Text);
             set
             {
                 // Captured before assignment; reading it afterwards would report the new value as
@@ -187,7 +187,7 @@ namespace Articy.LanveNor
             mAttachments.CustomClone(clone.mAttachments);
             // Property setters are used here, so each assignment raises a change report with the
             // clone's ids; the localization fields are set directly and raise none.
-            clone.PreviewImage            = PreviewImage;
+            if (PreviewImage != null) clone.PreviewImage = (PreviewImage)PreviewImage.CloneObject(clone, aFirstClassParent);
             clone.Color                   = Color;
             clone.mLocaKey_Text           = mLocaKey_Text;
             clone.mOverwritten_Text       = mOverwritten_Text;
@@ -202,17 +202,16 @@ namespace Articy.LanveNor
 
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            // Either overwrite makes this return true for any property name, even one that names
-            // neither DisplayName nor Text.
-            if (mOverwritten_DisplayName != "") return true;
-            if (mOverwritten_Text != "") return true;
+            // Each overwrite makes this return true only for the property it belongs to.
+            if (aProperty == "DisplayName" && mOverwritten_DisplayName != "") return true;
+            if (aProperty == "Text" && mOverwritten_Text != "") return true;
             return base.IsLocalizedPropertyOverwritten(aProperty);
         }
 
         public override void setProp(string aProperty, object aValue)
         {
-            // Strings and ZIndex go through Convert, so null becomes "" or 0 and numeric strings
-            // are accepted; the other cases are plain casts and throw on a wrong type.
+            // Strings, ZIndex and ShortId go through Convert, so null becomes "" or 0 and numeric
+            // strings are accepted; the other cases are plain casts and throw on a wrong type.
             if (aProperty == "DisplayName") { DisplayName = Convert.ToString(aValue); return; }
             if (aProperty == "Attachments") { Attachments = (List<ArticyObject>)(aValue); return; }
             if (aProperty == "PreviewImage") { PreviewImage = (PreviewImage)(aValue); return; }
@@ -222,8 +221,7 @@ namespace Articy.LanveNor
             if (aProperty == "Position") { Position = (Vector2)(aValue); return; }
             if (aProperty == "ZIndex") { ZIndex = Convert.ToSingle(aValue); return; }
             if (aProperty == "Size") { Size = (Vector2)(aValue); return; }
-            // Unboxing needs an actual uint; a boxed int or long throws InvalidCastException.
-            if (aProperty == "ShortId") { ShortId = (UInt32)(aValue); return; }
+            if (aProperty == "ShortId") { ShortId = Convert.ToUInt32(aValue); return; }
             // Names not matched above fall through to the base class.
             base.setProp(aProperty, aValue);
         }
