@@ -31,7 +31,7 @@ namespace Articy.LanveNor
         {
             // Setting DisplayName to "" clears the overwrite, so later reads return the localized
             // key again.
-            get => mOverwritten_DisplayName != "" ? this.Resolve(mOverwritten_DisplayName) : this.Resolve(mLocaKey_DisplayName);
+            get => mOverwritten_DisplayName != "" ? this.Resolve(mOverwritten_DisplayName) : this.Resolve(Unresolved_DisplayName);
             set
             {
                 // Read before the field changes so the report carries the previous unresolved
@@ -98,8 +98,8 @@ namespace Articy.LanveNor
 
         public override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            // A non-empty overwrite returns true whatever property is asked about.
-            if (mOverwritten_DisplayName != "") return true;
+            // A non-empty overwrite returns true when DisplayName is asked about.
+            if (aProperty == "DisplayName" && mOverwritten_DisplayName != "") return true;
             return base.IsLocalizedPropertyOverwritten(aProperty);
         }
 
@@ -108,8 +108,7 @@ namespace Articy.LanveNor
             // Convert.ToString turns null into "", which clears the overwrite.
             if (aProperty == "DisplayName") { DisplayName = Convert.ToString(aValue); return; }
             if (aProperty == "ExternalId") { ExternalId = Convert.ToString(aValue); return; }
-            // Only a boxed uint unboxes here; other numeric types throw InvalidCastException.
-            if (aProperty == "ShortId") { ShortId = (UInt32)(aValue); return; }
+            if (aProperty == "ShortId") { ShortId = Convert.ToUInt32(aValue); return; }
             // Convert.ToSingle accepts any convertible number or numeric string; null gives 0.
             if (aProperty == "ZIndex") { ZIndex = Convert.ToSingle(aValue); return; }
             base.setProp(aProperty, aValue);
