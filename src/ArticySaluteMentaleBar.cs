@@ -19,6 +19,12 @@ public class ArticySaluteMentaleBar : MonoBehaviour
         InitBar();
     }
 
+    void OnDestroy()
+    {
+        ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener("SaluteMentale.Attuale", OnSaluteMentaleAttualeChanged);
+        ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener("SaluteMentale.Visibile", OnSaluteMentaleVisibileChanged);
+    }
+
     void InitBar()
     {
         saluteMentaleSogliaStress = ArticyDatabase.DefaultGlobalVariables.GetVariableByString<int>("SaluteMentale.SogliaStress", true);
