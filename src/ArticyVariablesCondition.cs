@@ -198,6 +198,11 @@ public class ArticyVariablesCondition : MonoBehaviour
         // grabs call the first time
         OnConditionEvaluated?.Invoke(conditions.Evaluate());
     }
+
+    private void OnDestroy()
+    {
+        ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener("*", OnVarChanged);
+    }
     // Se Articy Database inizia una global variable, esegui l'evento per l'UI
     private void OnVarChanged(string varName, object value)
     {
