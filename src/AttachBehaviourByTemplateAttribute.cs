@@ -12,7 +12,7 @@ public class AttachBehaviourByTemplateAttribute : Attribute
     {
         if(!aTemplateName.EndsWith("Template"))
         {
-            TemplateName = aTemplateName + "Template";
+            aTemplateName = aTemplateName + "Template";
         }
         TemplateName = aTemplateName;
     }
