@@ -29,6 +29,11 @@ public class BoolVariableListener : MonoBehaviour
         }
     }
 
+    void OnDestroy()
+    {
+        ArticyGlobalVariables.Default.Notifications.RemoveListener(BoolVariable, OnVarChanged);
+    }
+
     private void OnVarChanged(string aVariable, object aValue)
     {
         if(asEvent && (bool)aValue == false)
