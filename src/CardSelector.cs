@@ -151,12 +151,16 @@ public class CardSelector : MonoBehaviour
     {
         card.handSize.preferredWidth = normalSize;
         // After a removal, a card that sat after the removed slot goes back one place earlier; one
-        // at or before it is not put back in the list at all.
+        // at or before it goes back to its own slot.
         if (removed != -1)
         {
             if (removed < card.handIndex)
             {
                 cardsInHand.Insert(card.handIndex - 1, card);
+            }
+            else
+            {
+                cardsInHand.Insert(card.handIndex, card);
             }
 
             removed = -1;
