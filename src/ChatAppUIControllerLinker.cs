@@ -97,6 +97,8 @@ public class ChatAppUIControllerLinker : MonoBehaviour
 
     private Coroutine scrollCoroutine;
 
+    private Coroutine typingCoroutine;
+
     private void TestRead()
     {
         chatProvider.ReadNextMessage();
@@ -263,11 +265,11 @@ public class ChatAppUIControllerLinker : MonoBehaviour
         {
             if (isPlayer)
             {
-                StartCoroutine(PlayerTyping(msg));
+                typingCoroutine = StartCoroutine(PlayerTyping(msg));
             }
             else
             {
-                StartCoroutine(NPCTyping(msg));
+                typingCoroutine = StartCoroutine(NPCTyping(msg));
             }
         }
     }
@@ -368,6 +370,16 @@ public class ChatAppUIControllerLinker : MonoBehaviour
         BackButton.gameObject.SetActive(false);
 
         chatButtonGroup.blocksRaycasts = true;
+        if (typingCoroutine != null)
+        {
+            StopCoroutine(typingCoroutine);
+            typingCoroutine = null;
+            waitingInput = false;
+            tooltip.SetText(string.Empty);
+            inputIconScale.StopFeedbacks();
+            responseButton.interactable = false;
+            responseText.SetActive(false);
+        }
         // The pool is chosen by the message's isPlayer flag, so each prefab must set it to match
         // the pool it comes from.
         foreach (var msg in activeMessages)
