@@ -51,6 +51,11 @@ public class ChatUIController : MonoBehaviour, IArticyFlowPlayerCallbacks, IScri
         ArticyDatabase.DefaultGlobalVariables.Notifications.AddListener("Chat.*", OnVarChanged);
     }
 
+    void OnDestroy()
+    {
+        ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener("Chat.*", OnVarChanged);
+    }
+
     private void OnVarChanged(string aVariable, object aValue)
     {
         if (aVariable.Contains("_ConversazioneAttiva") && (bool)aValue)
