@@ -39,6 +39,7 @@ public class CutsceneInizialeDialogHandler : MonoBehaviour, IArticyFlowPlayerCal
         flowPlayer = GetComponent<ArticyFlowPlayer>();
         PubSub.Subscribe(this, typeof(CutscenePausedMessage));
         PubSub.Subscribe(this, typeof(CutsceneEndedMessage));
+        PubSub.Subscribe(this, typeof(PSMTextAnimationState));
     }
 
     private void OnEnable()

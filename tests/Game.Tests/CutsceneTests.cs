@@ -66,9 +66,6 @@ public class CutsceneTests : IDisposable
             text.transform.SetParent(box.transform, false);
             handler.textBox = text.AddComponent<TextMeshProUGUI>();
             text.AddComponent<TextAnimatorTextMeshPro>();
-            // The scene's listener for the text animator's state (the handler only subscribes to
-            // the cutscene messages itself).
-            Kit.Listen(box, "PSMTextAnimationState", handler.OnPublish);
         });
 
         var hud = new List<bool>();
