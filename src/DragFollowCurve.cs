@@ -81,6 +81,7 @@ public class DragFollowCurve : MonoBehaviour
 
     public void ToStarting()
     {
+        if (starting == null) return;
         towardEnding = false;
         StartCoroutine(MoveToTarget(starting));
     }
