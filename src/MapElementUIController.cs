@@ -39,6 +39,12 @@ public class MapElementUIController : MonoBehaviour, IPointerEnterHandler, IPoin
         ArticyDatabase.DefaultGlobalVariables.Notifications.AddListener(currLocationVariableName, OnLocationChanged);
     }
 
+    void OnDestroy()
+    {
+        ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener(variableName, OnVarChanged);
+        ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener(currLocationVariableName, OnLocationChanged);
+    }
+
     private void EnableDisableMapMarkerIcon(string currLocation)
     {
         if (mapMarkerIcon == null) return;
