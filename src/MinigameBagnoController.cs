@@ -174,6 +174,7 @@ public class MinigameBagnoController : MonoBehaviour
       if (index == 4 && !ended)
       {
           ended = true;
+          timer = 0;
        StartCoroutine(SuccessSequence());
       }
      }

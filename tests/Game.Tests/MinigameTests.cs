@@ -291,6 +291,7 @@ public class MinigameTests : IDisposable
             Assert.True(Engine.RunUntil(() => !items[i].moving, 5f));
             Assert.Same(bagno.left[i], items[i].transform.parent);
         }
+        Kit.Set(bagno, "timer", 0.2f);  // the time runs out during the success sequence
         bagno.CheckEnd();           // the file reaches the nail
         Assert.True(Kit.Var<bool>(bagno.VarName));
         Assert.True(Engine.RunUntil(() => ends == 1, 5f));
