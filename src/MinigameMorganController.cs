@@ -237,13 +237,14 @@ public class MinigameMorganController : MonoBehaviour
 
             if (img == null) return;
 
-            // previousDragPoint is never updated, so each event adds the distance from that fixed
-            // point and the sum grows fast.
-            float dragAmount = (pointerEvent.position - previousDragPoint).magnitude;
+            // Each event adds only the distance moved since the previous event.
+            float dragAmount = pointerEvent.delta.magnitude;
+            previousDragPoint = pointerEvent.position;
             currentDragSum += dragAmount;
 
             if (currentDragSum > dragNeeded)
             {
+                currentDragSum = 0;
                 Color imageColor = img.color;
                 imageColor.a -= dragFadeAmount;
 

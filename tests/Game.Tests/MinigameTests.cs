@@ -475,6 +475,10 @@ public class MinigameTests : IDisposable
         {
             var wipe = Hit(mark.gameObject);
             wipe.position = new Vector2(200, 200);
+            wipe.delta = new Vector2(3, 4);
+            morgan.DragTrucco(wipe);
+            Assert.Equal(1f, mark.color.a);     // a short stroke far from the corner still shows it
+            wipe.delta = new Vector2(12, 16);
             morgan.DragTrucco(wipe);
             Assert.Equal(0f, mark.color.a);
         }

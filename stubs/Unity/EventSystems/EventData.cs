@@ -31,6 +31,8 @@ namespace UnityEngine.EventSystems
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
         /// <summary>Screen position of the pointer.</summary>
         public Vector2 position { get; set; }
+        /// <summary>How far the pointer moved since the last event.</summary>
+        public Vector2 delta { get; set; }
         /// <summary>What the pointer is over.</summary>
         public RaycastResult pointerCurrentRaycast { get; set; }
         /// <summary>The object that received the click.</summary>
