@@ -107,7 +107,10 @@ public class NPCDialogController : MonoBehaviour, IArticyFlowPlayerCallbacks, IS
             Destroy(currentActiveBubble.gameObject);
         }
 
-        flowPlayer.Play();
+        if (dialogActive)
+        {
+            flowPlayer.Play();
+        }
     }
 
     public void OnFlowPlayerPaused(IFlowObject aObject)
@@ -127,7 +130,7 @@ public class NPCDialogController : MonoBehaviour, IArticyFlowPlayerCallbacks, IS
         if (speakableFlowObject != null)
         {
             //resolve speaker id into an articyObject
-            speaker = (speakableFlowObject.Speaker as IObjectWithDisplayName).DisplayName;
+            speaker = (speakableFlowObject.Speaker as IObjectWithDisplayName)?.DisplayName ?? string.Empty;
         }
 
 
