@@ -19,6 +19,11 @@ public class OrologioUI : MonoBehaviour
 
     }
 
+    void OnDestroy()
+    {
+        ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener("GameState.orologio", OnOrologioChanged);
+    }
+
     void OnOrologioChanged(string aVariable, object aValue)
     {
         SetOrologioSprite(aValue.ToString());
