@@ -102,7 +102,7 @@ public class QuestUIController : MonoBehaviour
             {
                 show = psm.show;
 
-                PlayShowHideFeedbacks(show);
+                PlayShowHideFeedbacks(!show);
 
                 return;
             }
