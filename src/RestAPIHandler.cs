@@ -65,6 +65,7 @@ public class RestAPIHandler : MonoBehaviour
     /// in anew.
     /// </summary>
     private bool retry = false;
+    private bool loggingIn = false;
 
     /// <summary>
     /// Built here with an empty token; Login later overwrites the x-Token header in place, so every
@@ -124,16 +125,15 @@ public class RestAPIHandler : MonoBehaviour
                     errorText.text = "Connessione assente, controllare la connessione e riprovare";
                 else
                 {
-                    var err = JsonUtility.FromJson<ErrorResponse>(lastException.Response);
-                    errorText.text = err.Response;
+                    errorText.text = ReadErrorText(lastException);
                 }
                 yield return new WaitUntil(() => retry);
                 retry = false;
 
                 // Logging in again after the player asks to retry refreshes the token before the
-                // next attempt. Login does not touch status, so the loop starts over without
-                // waiting for the login to finish.
+                // next attempt. The loop waits for the login to finish before starting over.
                 Login();
+                yield return new WaitWhile(() => loggingIn);
             }
             else if (status == RequestStatus.completed)
                 completed = true;
@@ -161,13 +161,13 @@ public class RestAPIHandler : MonoBehaviour
                         errorText.text = "Connessione assente, controllare la connessione e riprovare";
                     else
                     {
-                        var err = JsonUtility.FromJson<ErrorResponse>(lastException.Response);
-                        errorText.text = err.Response;
+                        errorText.text = ReadErrorText(lastException);
                     }
                     yield return new WaitUntil(() => retry);
                     retry = false;
 
                     Login();
+                    yield return new WaitWhile(() => loggingIn);
                 }
                 else if (status == RequestStatus.completed)
                     completed = true;
@@ -202,6 +202,18 @@ public class RestAPIHandler : MonoBehaviour
         }
 
         return strBuilder.ToString();
+    }
+
+    private static string ReadErrorText(RequestException e)
+    {
+        try
+        {
+            var err = JsonUtility.FromJson<ErrorResponse>(e.Response);
+            if (err != null && !string.IsNullOrEmpty(err.Response))
+                return err.Response;
+        }
+        catch (ArgumentException) { }
+        return e.Message;
     }
 
     
@@ -261,13 +273,13 @@ public class RestAPIHandler : MonoBehaviour
                     errorText.text = "Connessione assente, controllare la connessione e riprovare";
                 else
                 {
-                    var err = JsonUtility.FromJson<ErrorResponse>(lastException.Response);
-                    errorText.text = err.Response;
+                    errorText.text = ReadErrorText(lastException);
                 }
                 yield return new WaitUntil(() => retry);
                 retry = false;
 
                 Login();
+                yield return new WaitWhile(() => loggingIn);
             }
             else if (status == RequestStatus.completed)
                 completed = true;
@@ -346,9 +358,11 @@ public class RestAPIHandler : MonoBehaviour
             EnableDebug = true,
         };
 
+        loggingIn = true;
         RestClient.Post<TokenCreationResponse>(req)
             .Then(res =>
             {
+                loggingIn = false;
                 currentToken = res.token;
                 accountid = res.account_id;
                 Debug.Log($"{accountid}");
@@ -360,6 +374,7 @@ public class RestAPIHandler : MonoBehaviour
             })
             .Catch(err =>
             {
+                loggingIn = false;
                 Debug.LogError((err as RequestException).Response);
                 lastException = err as RequestException;
                 PubSub.Publish(LoginResponse.Create(LoginResponse.Status.error, err as RequestException));

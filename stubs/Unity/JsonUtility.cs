@@ -40,9 +40,14 @@ namespace UnityEngine
         /// <summary>Overwrites the object's serialized fields that the JSON names.</summary>
         public static void FromJsonOverwrite(string json, object objectToOverwrite)
         {
-            using JsonDocument doc = JsonDocument.Parse(json);
-            if (doc.RootElement.ValueKind != JsonValueKind.Object) throw new ArgumentException("JSON must represent an object type.");
-            ReadObject(doc.RootElement, objectToOverwrite);
+            JsonDocument doc;
+            try { doc = JsonDocument.Parse(json); }
+            catch (JsonException e) { throw new ArgumentException("JSON parse error: " + e.Message, e); }
+            using (doc)
+            {
+                if (doc.RootElement.ValueKind != JsonValueKind.Object) throw new ArgumentException("JSON must represent an object type.");
+                ReadObject(doc.RootElement, objectToOverwrite);
+            }
         }
 
         private static void WriteObject(Utf8JsonWriter w, object obj, int depth)

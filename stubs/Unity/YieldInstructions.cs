@@ -40,4 +40,14 @@ namespace UnityEngine
         /// <summary>True while the predicate is false.</summary>
         public override bool keepWaiting => !predicate();
     }
+
+    /// <summary>Waits while the predicate is true (checked once a frame).</summary>
+    public sealed class WaitWhile : CustomYieldInstruction
+    {
+        private readonly Func<bool> predicate;
+        /// <summary>Waits on the predicate.</summary>
+        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
+        /// <summary>True while the predicate is true.</summary>
+        public override bool keepWaiting => predicate();
+    }
 }

@@ -153,6 +153,23 @@ public class LoginTests : IDisposable
         Assert.True(WaitFor(() => recorder.Count<SendRestDataSuccess>() == 1));
         byte[] uploaded = DataSerializer.GetSerializedData();
 
+        // In a location the server restarts and forgets the session: the next upload is refused,
+        // and one retry logs in again and sends it with the new token.
+        SceneManager.RegisterScene("Loc_TestStanza", () => { });
+        GameManager.Instance.ChangeScene("Loc_StartScreen", "Loc_TestStanza");
+        Assert.True(WaitFor(() => SceneManager.GetSceneByName("Loc_TestStanza").IsValid() && !GameManager.Instance.IsChangingScene()));
+        int port = server.Port;
+        server.Dispose();
+        server = BackendServer.Start(port, Accounts);
+        DataManager.Instance.currentTime = 321f;
+        PubSub.Publish(new DataOPMessage { Operation = DataOPMessage.DataOp.Save });
+        RestAPIHandler rest = UnityEngine.Object.FindObjectOfType<RestAPIHandler>();
+        Assert.True(WaitFor(() => rest.retryButton.gameObject.activeInHierarchy, 20));
+        Assert.Equal("Sessione non valida, effettuare di nuovo l'accesso", rest.errorText.text);
+        Assert.True(Engine.Click("RetryConnection"));
+        Assert.True(WaitFor(() => recorder.Count<SendRestDataSuccess>() == 2));
+        uploaded = DataSerializer.GetSerializedData();
+
         Kit.NewInstall(); // a fresh install on another machine
         Start();
         Assert.False(DataSerializer.HasKey(DataManager.SaveVersion));
