@@ -13,8 +13,8 @@ using PubSubSystem;
 public class SceneSettings : MonoBehaviour
 {
     /// <summary>
-    /// Raised by ApplySettings about 0.2 seconds after Start, whether or not MainScene was loaded
-    /// here.
+    /// Raised by ApplySettings about 0.2 seconds after Start, or, when MainScene is loaded here,
+    /// about 0.2 seconds after the location preset is written.
     /// </summary>
     public UnityEvent onSettingsApplied;
 
@@ -26,10 +26,12 @@ public class SceneSettings : MonoBehaviour
         {
             StartCoroutine(LoadMainSceneAsync());
         }
-        
-        // Runs on both paths, in parallel with the load. Its delay is not tied to the load, so
-        // listeners may run before or after MainScene finishes loading and the preset is written.
-        StartCoroutine(ApplySettings());
+        else
+        {
+            // When MainScene is loaded here, LoadMainSceneAsync starts this itself once the preset
+            // is written, so listeners always see the location's story variables.
+            StartCoroutine(ApplySettings());
+        }
     }
     
     /// <summary>
@@ -67,6 +69,7 @@ public class SceneSettings : MonoBehaviour
         // message is sent only on the standalone-location path; when the game starts in MainScene
         // it is never published from here.
         PubSub.Publish(PSMShowHidePlayerUI.Create(true));
+        StartCoroutine(ApplySettings());
     }
 
     /// <summary>
