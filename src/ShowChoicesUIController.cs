@@ -65,10 +65,11 @@ public class ShowChoicesUIController : MonoBehaviour
                 } else
                 {
                     choiceWidgetSoftStrong.SetActive(true);
-                    // The special slot is hidden up front and shown only if a special-type branch
-                    // is present. The soft and strong slots keep their previous branch when this
-                    // set has no branch of that type.
+                    // Each slot is hidden up front and shown only if a branch of its type
+                    // is present.
                     specialBranchChoice.gameObject.SetActive(false);
+                    softBranchChoice.gameObject.SetActive(false);
+                    strongBranchChoice.gameObject.SetActive(false);
 
                     foreach (var branch in branchesToShow)
                     {
@@ -78,10 +79,12 @@ public class ShowChoicesUIController : MonoBehaviour
                             {
                                 if (dlg.Template.DialogChoice.DialogChoiceType == DialogChoiceType.Choice_Soft)
                                 {
+                                    softBranchChoice.gameObject.SetActive(true);
                                     softBranchChoice.AssignBranch(flowPlayerRef, branch);
                                 }
                                 else if (dlg.Template.DialogChoice.DialogChoiceType == DialogChoiceType.Choice_Strong)
                                 {
+                                    strongBranchChoice.gameObject.SetActive(true);
                                     strongBranchChoice.AssignBranch(flowPlayerRef, branch);
                                 }
                                 else if(dlg.Template.DialogChoice.DialogChoiceType == DialogChoiceType.Special_choice)

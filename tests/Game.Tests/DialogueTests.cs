@@ -113,6 +113,8 @@ public class DialogueTests : IDisposable
         Vars.SetVariableByString("Skills.Vertebra01_NERA_Skill_CarezzaPugno", true);
 
         Start("D");
+        Assert.True(Engine.RunUntil(() => MainScene.ChoicesUI.specialBranchChoice.gameObject.activeInHierarchy, 10f));
+        Assert.False(MainScene.ChoicesUI.softBranchChoice.gameObject.activeSelf);   // no soft choice in this set
         ClickWhenShown("SpecialChoice");
         Assert.True(Engine.RunUntil(() => Shown("DialogText") == "Ecco!", 10f));
         Assert.Empty(Engine.Exceptions);
