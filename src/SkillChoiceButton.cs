@@ -83,7 +83,7 @@ public class SkillChoiceButton : MonoBehaviour, IPointerEnterHandler, IPointerEx
         hoverIconTooltip.color = Color.white;
 
         // The tooltip's background image is shown together with the icon.
-        hoverIconTooltip.GetComponentInParent<Image>().color = Color.white;
+        hoverIconTooltip.transform.parent.GetComponentInParent<Image>().color = Color.white;
     }
 
     public void OnPointerExit(PointerEventData eventData)
@@ -101,6 +101,6 @@ public class SkillChoiceButton : MonoBehaviour, IPointerEnterHandler, IPointerEx
         hoverIconTooltip.color = new Color(1f, 1f, 1f, 0f);
 
         // Hides the tooltip's background image as well.
-        hoverIconTooltip.GetComponentInParent<Image>().color = new Color(1f, 1f, 1f, 0f);
+        hoverIconTooltip.transform.parent.GetComponentInParent<Image>().color = new Color(1f, 1f, 1f, 0f);
     }
 }
