@@ -41,6 +41,11 @@ public class SkillTree : MonoBehaviour
         ArticyGlobalVariables.Default.Notifications.AddListener($"{SkillUnlockName}.*", OnVarChanged);
     }
 
+    private void OnDestroy()
+    {
+        ArticyGlobalVariables.Default.Notifications.RemoveListener($"{SkillUnlockName}.*", OnVarChanged);
+    }
+
     /// <summary>
     /// Keeps at most one branch panel open at a time. Passing null closes the open panel.
     /// </summary>
