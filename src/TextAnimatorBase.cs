@@ -43,7 +43,7 @@ using UnityEngine.Events;
 
             // On an inactive object the text is stored but not animated; CompleteTextAnimation can
             // still show it later.
-            if (gameObject.activeSelf)
+            if (gameObject.activeInHierarchy)
             {
                 OnTextAnimationStarted?.Invoke();
                 // Listeners read completed = false as "typing in progress" and use it to gate skip
@@ -64,6 +64,7 @@ using UnityEngine.Events;
 
             StopCoroutine("TextAnimationTick");
             SetText(currentAnimatedText);
+            currentAnimatedText = null;
             OnTextAnimationCompleted?.Invoke();
             PubSub.Publish(PSMTextAnimationState.Create(this, true));
         }
