@@ -67,8 +67,9 @@ public class TutorialUIController : MonoBehaviour, ISubscriber
         {
             //Tutorial Movimento
             GameManager.Instance.EnableCharacterInput(true);
-            // The listener removes itself when it fires; if this step is entered twice before the
-            // player moves, the listener is added twice.
+            // The listener removes itself when it fires; any earlier copy is removed before adding,
+            // so entering this step twice before the player moves keeps a single listener.
+            GameManager.Instance.GetCharacter().onMove.RemoveListener(RegisterPlayerFirstMovement);
             GameManager.Instance.GetCharacter().onMove.AddListener(RegisterPlayerFirstMovement);
         }
         else if (ArticyDatabase.DefaultGlobalVariables.GetVariableByString<int>("Tutorial.openPhoneApp") == 1)
@@ -76,6 +77,7 @@ public class TutorialUIController : MonoBehaviour, ISubscriber
             //Tutorial openPhone
             PubSub.Publish(PSMEnableDisablePlayerUI.Create(true));
             GameManager.Instance.EnableCharacterInput(false);
+            GameManager.Instance.GetTelephone().onOpen.RemoveListener(RegisterPlayerOpeningPhoneFirstTime);
             GameManager.Instance.GetTelephone().onOpen.AddListener(RegisterPlayerOpeningPhoneFirstTime);
         }
         else if (ArticyDatabase.DefaultGlobalVariables.GetVariableByString<int>("Tutorial.utilizzoCuffie") == 1)
@@ -85,6 +87,7 @@ public class TutorialUIController : MonoBehaviour, ISubscriber
             PubSub.Publish(PSMEnableDisablePlayerUI.Create(true));
             // The close listener is attached before the app is opened, so closing the map app is
             // what completes the step.
+            GameManager.Instance.GetTelephone().GetApp("Mappa").onClose.RemoveListener(RegisterPlayerOpeningMapAppForHeadphoneTutorial);
             GameManager.Instance.GetTelephone().GetApp("Mappa").onClose.AddListener(RegisterPlayerOpeningMapAppForHeadphoneTutorial);
             PubSub.Publish(OpenTelephoneAppUI.Create(true, "Mappa"));
         }else if(ArticyDatabase.DefaultGlobalVariables.GetVariableByString<int>("Tutorial.selectFirstSkill") == 1)
@@ -133,6 +136,7 @@ public class TutorialUIController : MonoBehaviour, ISubscriber
     {
         GameManager.Instance.EnableCharacterInput(true);
         ArticyDatabase.DefaultGlobalVariables.SetVariableByString("Tutorial.selectFirstSkill", 2);
+        PubSub.Unsubscribe(this, typeof(SelectSkillPubSubMessage));
     }
 
     #endregion
