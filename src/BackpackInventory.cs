@@ -113,6 +113,11 @@ public class BackpackInventory : MonoBehaviour
         itemGridPanel.gameObject.SetActive(false);
     }
 
+    private void OnDestroy()
+    {
+        Articy.Unity.ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener("Inventario.*", OnVarChanged);
+    }
+
     private void OnVarChanged(string aVariable, object aValue)
     {
         // Throws if an "Inventario." variable is not a bool.
