@@ -55,6 +55,11 @@ public class GameProgression : MonoBehaviour
         OnSkillUnlocked += DebugSkillUnlocked;
     }
 
+    private void OnDestroy()
+    {
+        ArticyDatabase.DefaultGlobalVariables.Notifications.RemoveListener("Indicatori.*", OnIndicatoriChanged);
+    }
+
     void DebugSkillUnlocked(string skillName)
     {
         Debug.Log(string.Format("Skill Unloked! [{0}]", skillName));
