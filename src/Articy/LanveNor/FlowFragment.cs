@@ -28,9 +28,9 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                var _old = mAttachments;
+                var _old = mAttachments.GetValue();
                 mAttachments.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "Attachments",_old.GetValue(),mAttachments.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "Attachments",_old,mAttachments.GetValue());
             }
         }
 
@@ -91,7 +91,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
         }
         /// <summary>
         /// The getter resolves embedded markup through ArticyTextExtension; when not overwritten it
-        /// passes the loca key itself, not the localized string, to Resolve.
+        /// passes the localized string for the loca key to Resolve.
         /// </summary>
         public string DisplayName
         {
@@ -101,7 +101,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_DisplayName);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_DisplayName);
+                return ArticyTextExtension.Resolve(this, Unresolved_DisplayName);
             }
             set
             {
@@ -177,7 +177,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
                 {
                     return ArticyTextExtension.Resolve(this, mOverwritten_Text);
                 }
-                return ArticyTextExtension.Resolve(this, mLocaKey_Text);
+                return ArticyTextExtension.Resolve(this, Unresolved_Text);
             }
             set
             {
@@ -307,9 +307,9 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                var _old = mInputPins;
+                var _old = mInputPins.GetValue();
                 mInputPins.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "InputPins",_old.GetValue(),mInputPins.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "InputPins",_old,mInputPins.GetValue());
             }
         }
         [SerializeField]
@@ -325,9 +325,9 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             }
             set
             {
-                var _old = mOutputPins;
+                var _old = mOutputPins.GetValue();
                 mOutputPins.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "OutputPins",_old.GetValue(),mOutputPins.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.Id,this.InstanceId, "OutputPins",_old,mOutputPins.GetValue());
             }
         }
         /// <summary>
@@ -356,7 +356,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             this.mAttachments.CustomClone(clone.mAttachments);
             clone.mLocaKey_DisplayName = this.mLocaKey_DisplayName;
             clone.mOverwritten_DisplayName = this.mOverwritten_DisplayName;
-            clone.PreviewImage = PreviewImage;
+            if (PreviewImage != null) clone.PreviewImage = (PreviewImage)PreviewImage.CloneObject(clone, aFirstClassParent);
             clone.Color = Color;
             clone.mLocaKey_Text = this.mLocaKey_Text;
             clone.mOverwritten_Text = this.mOverwritten_Text;
@@ -376,16 +376,16 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             base.CloneProperties(clone, aFirstClassParent);
         }
         /// <summary>
-        /// True when the display name or the text is overwritten.
+        /// True when the property named by aProperty, the display name or the text, is overwritten.
         /// </summary>
         public
     override bool IsLocalizedPropertyOverwritten(string aProperty)
         {
-            if(this.mOverwritten_DisplayName != "")
+            if(aProperty == "DisplayName" && this.mOverwritten_DisplayName != "")
             {
                 return true;
             }
-            if(this.mOverwritten_Text != "")
+            if(aProperty == "Text" && this.mOverwritten_Text != "")
             {
                 return true;
             }
@@ -444,7 +444,7 @@ namespace Articy.LanveNor // represents the articy:draw project name in which yo
             else
             if (aProperty == "ShortId")
             {
-                ShortId = ((uint)aValue);
+                ShortId = (System.Convert.ToUInt32(aValue));
             }
             else
             if (aProperty == "InputPins")
