@@ -51,9 +51,9 @@ using Articy.LanveNor;
                 return ((ArticyValue<ArticyScriptCondition>)mClickCondition).GetValue();
             }
             set {
-                ArticyValueArticyScriptCondition script = mClickCondition;
+                ArticyScriptCondition script = ((ArticyValue<ArticyScriptCondition>)mClickCondition).GetValue();
                 ((ArticyValue<ArticyScriptCondition>)mClickCondition).SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.ClickCondition",((ArticyValue<ArticyScriptCondition>)script).GetValue(), ((ArticyValue<ArticyScriptCondition>)mClickCondition).GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.ClickCondition",script, ((ArticyValue<ArticyScriptCondition>)mClickCondition).GetValue());
             }
         }
         /// <summary>
@@ -64,9 +64,9 @@ using Articy.LanveNor;
                 return ((ArticyValue<ArticyScriptInstruction>)mOnClickInstruction).GetValue();
             }
             set {
-                ArticyValueArticyScriptInstruction script = mOnClickInstruction;
+                ArticyScriptInstruction script = ((ArticyValue<ArticyScriptInstruction>)mOnClickInstruction).GetValue();
                 ((ArticyValue<ArticyScriptInstruction>)mOnClickInstruction).SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.OnClickInstruction",((ArticyValue<ArticyScriptInstruction>)script).GetValue(), ((ArticyValue<ArticyScriptInstruction>)mOnClickInstruction).GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.OnClickInstruction",script, ((ArticyValue<ArticyScriptInstruction>)mOnClickInstruction).GetValue());
             }
         }
         /// <summary>
@@ -77,9 +77,9 @@ using Articy.LanveNor;
                 return mIfConditionTrue.GetValue();
             }
             set {
-                ArticyValueArticyObject __curVal__ = this.mIfConditionTrue;
+                ArticyObject __curVal__ = this.mIfConditionTrue.GetValue();
                 mIfConditionTrue.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.IfConditionTrue",__curVal__.GetValue(), mIfConditionTrue.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.IfConditionTrue",__curVal__, mIfConditionTrue.GetValue());
             }
         }
         /// <summary>
@@ -90,9 +90,9 @@ using Articy.LanveNor;
                 return mIfConditionFalse.GetValue();
             }
             set {
-                ArticyValueArticyObject __curVal__ = this.mIfConditionFalse;
+                ArticyObject __curVal__ = this.mIfConditionFalse.GetValue();
                 mIfConditionFalse.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.IfConditionFalse",__curVal__.GetValue(), mIfConditionFalse.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.IfConditionFalse",__curVal__, mIfConditionFalse.GetValue());
             }
         }
         /// <summary>
@@ -129,9 +129,9 @@ using Articy.LanveNor;
                 return mItemToInteractWith.GetValue();
             }
             set {
-                ArticyValueArticyObject __curVal__ = this.mItemToInteractWith;
+                ArticyObject __curVal__ = this.mItemToInteractWith.GetValue();
                 mItemToInteractWith.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.ItemToInteractWith",__curVal__.GetValue(), mItemToInteractWith.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.ItemToInteractWith",__curVal__, mItemToInteractWith.GetValue());
             }
         }
         /// <summary>
@@ -142,9 +142,9 @@ using Articy.LanveNor;
                 return ((ArticyValue<ArticyScriptCondition>)mInteractionCondition).GetValue();
             }
             set {
-                ArticyValueArticyScriptCondition script = mInteractionCondition;
+                ArticyScriptCondition script = ((ArticyValue<ArticyScriptCondition>)mInteractionCondition).GetValue();
                 ((ArticyValue<ArticyScriptCondition>)mInteractionCondition).SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.InteractionCondition",((ArticyValue<ArticyScriptCondition>)script).GetValue(), ((ArticyValue<ArticyScriptCondition>)mInteractionCondition).GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.InteractionCondition",script, ((ArticyValue<ArticyScriptCondition>)mInteractionCondition).GetValue());
             }
         }
         /// <summary>
@@ -155,9 +155,9 @@ using Articy.LanveNor;
                 return mLinkIfItemValid.GetValue();
             }
             set {
-                ArticyValueArticyObject __curVal__ = this.mLinkIfItemValid;
+                ArticyObject __curVal__ = this.mLinkIfItemValid.GetValue();
                 mLinkIfItemValid.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.LinkIfItemValid",__curVal__.GetValue(), mLinkIfItemValid.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.LinkIfItemValid",__curVal__, mLinkIfItemValid.GetValue());
             }
         }
         /// <summary>
@@ -168,9 +168,9 @@ using Articy.LanveNor;
                 return mLinkIfItemInvalid.GetValue();
             }
             set {
-                ArticyValueArticyObject __curVal__ = this.mLinkIfItemInvalid;
+                ArticyObject __curVal__ = this.mLinkIfItemInvalid.GetValue();
                 mLinkIfItemInvalid.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.LinkIfItemInvalid",__curVal__.GetValue(), mLinkIfItemInvalid.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.LinkIfItemInvalid",__curVal__, mLinkIfItemInvalid.GetValue());
             }
         }
         /// <summary>
@@ -181,9 +181,9 @@ using Articy.LanveNor;
                 return ((ArticyValue<ArticyScriptInstruction>)mInstructionIfItemValid).GetValue();
             }
             set {
-                ArticyValueArticyScriptInstruction script = mInstructionIfItemValid;
+                ArticyScriptInstruction script = ((ArticyValue<ArticyScriptInstruction>)mInstructionIfItemValid).GetValue();
                 ((ArticyValue<ArticyScriptInstruction>)mInstructionIfItemValid).SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.InstructionIfItemValid",((ArticyValue<ArticyScriptInstruction>)script).GetValue(), ((ArticyValue<ArticyScriptInstruction>)mInstructionIfItemValid).GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ZoneCondition.InstructionIfItemValid",script, ((ArticyValue<ArticyScriptInstruction>)mInstructionIfItemValid).GetValue());
             }
         }
         /// <summary>
