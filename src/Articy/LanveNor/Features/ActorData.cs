@@ -70,13 +70,12 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                // This keeps a reference to the same wrapper, not a copy, so after SetValue the
-                // "old" value read below can already be the new one.
-                ArticyValueArticyObject oldArticyValue = this.mNeutralActorImage;
+                // The old value is read from the wrapper before SetValue replaces it.
+                global::Articy.Unity.ArticyObject oldArticyValue = this.mNeutralActorImage.GetValue();
                 this.mNeutralActorImage.SetValue(value);
                 // Reports under "ActorData.NeutralActorImage" with the owner ids, so the owner
                 // must have set OwnerId before this fires for the report to reach it.
-                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.NeutralActorImage", oldArticyValue.GetValue(), this.mNeutralActorImage.GetValue());
+                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.NeutralActorImage", oldArticyValue, this.mNeutralActorImage.GetValue());
             }
         }
 
@@ -91,9 +90,9 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                ArticyValueArticyObject oldArticyValue = this.mHappyActorImage;
+                global::Articy.Unity.ArticyObject oldArticyValue = this.mHappyActorImage.GetValue();
                 this.mHappyActorImage.SetValue(value);
-                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.HappyActorImage", oldArticyValue.GetValue(), this.mHappyActorImage.GetValue());
+                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.HappyActorImage", oldArticyValue, this.mHappyActorImage.GetValue());
             }
         }
 
@@ -108,9 +107,9 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                ArticyValueArticyObject oldArticyValue = this.mSadActorImage;
+                global::Articy.Unity.ArticyObject oldArticyValue = this.mSadActorImage.GetValue();
                 this.mSadActorImage.SetValue(value);
-                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.SadActorImage", oldArticyValue.GetValue(), this.mSadActorImage.GetValue());
+                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.SadActorImage", oldArticyValue, this.mSadActorImage.GetValue());
             }
         }
 
@@ -125,9 +124,9 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                ArticyValueArticyObject oldArticyValue = this.mAngryActorImage;
+                global::Articy.Unity.ArticyObject oldArticyValue = this.mAngryActorImage.GetValue();
                 this.mAngryActorImage.SetValue(value);
-                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.AngryActorImage", oldArticyValue.GetValue(), this.mAngryActorImage.GetValue());
+                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.AngryActorImage", oldArticyValue, this.mAngryActorImage.GetValue());
             }
         }
 
@@ -142,9 +141,9 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                ArticyValueArticyObject oldArticyValue = this.mPrimaryItem;
+                global::Articy.Unity.ArticyObject oldArticyValue = this.mPrimaryItem.GetValue();
                 this.mPrimaryItem.SetValue(value);
-                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.PrimaryItem", oldArticyValue.GetValue(), this.mPrimaryItem.GetValue());
+                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.PrimaryItem", oldArticyValue, this.mPrimaryItem.GetValue());
             }
         }
 
@@ -159,9 +158,9 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                ArticyValueArticyObject oldArticyValue = this.mSecondaryItem;
+                global::Articy.Unity.ArticyObject oldArticyValue = this.mSecondaryItem.GetValue();
                 this.mSecondaryItem.SetValue(value);
-                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.SecondaryItem", oldArticyValue.GetValue(), this.mSecondaryItem.GetValue());
+                Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "ActorData.SecondaryItem", oldArticyValue, this.mSecondaryItem.GetValue());
             }
         }
         #endregion
