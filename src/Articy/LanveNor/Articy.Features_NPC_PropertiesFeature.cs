@@ -63,8 +63,8 @@ public class NPC_PropertiesFeature : Articy.Unity.Interfaces.IArticyBaseObject, 
     }
 
     /// <summary>
-    /// The setter reads originalValue from the same wrapper it then overwrites, so the reported old
-    /// value may already equal the new one.
+    /// The setter reads originalValue from the wrapper before it is overwritten, so the report
+    /// carries the previous list.
     /// </summary>
     public System.Collections.Generic.List<Articy.Unity.ArticyObject> ReferenceStrip
     {
@@ -74,9 +74,9 @@ public class NPC_PropertiesFeature : Articy.Unity.Interfaces.IArticyBaseObject, 
         }
         set
         {
-            Articy.Unity.ArticyValueArticyModelList originalValue = this.mReferenceStrip;
+            System.Collections.Generic.List<Articy.Unity.ArticyObject> originalValue = this.mReferenceStrip.GetValue();
             mReferenceStrip.SetValue(value);
-            Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(OwnerId, OwnerInstanceId, "NPC_Properties.ReferenceStrip", originalValue.GetValue(), mReferenceStrip.GetValue());
+            Articy.Unity.ArticyDatabase.ObjectNotifications.ReportChanged(OwnerId, OwnerInstanceId, "NPC_Properties.ReferenceStrip", originalValue, mReferenceStrip.GetValue());
         }
     }
 
