@@ -29,11 +29,11 @@ namespace Articy.LanveNor.Features {
                 return this.mDialogToPlay.GetValue();
             }
             set {
-                // aOld is the same wrapper as the field, so the reported old value is read after
-                // SetValue.
-                ArticyValueArticyObject aOld = this.mDialogToPlay;
+                // aOld is read from the field before SetValue, so the report carries the previous
+                // value.
+                ArticyObject aOld = this.mDialogToPlay.GetValue();
                 this.mDialogToPlay.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "DialogZoneProperties.DialogToPlay", aOld.GetValue(), this.mDialogToPlay.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "DialogZoneProperties.DialogToPlay", aOld, this.mDialogToPlay.GetValue());
             }
         }
         
@@ -42,9 +42,9 @@ namespace Articy.LanveNor.Features {
                 return this.mStartDialogueCondition.GetValue();
             }
             set {
-                ArticyValueArticyScriptCondition aOld = this.mStartDialogueCondition;
+                ArticyScriptCondition aOld = this.mStartDialogueCondition.GetValue();
                 this.mStartDialogueCondition.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "DialogZoneProperties.StartDialogueCondition", aOld.GetValue(), this.mStartDialogueCondition.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "DialogZoneProperties.StartDialogueCondition", aOld, this.mStartDialogueCondition.GetValue());
             }
         }
         
