@@ -30,11 +30,11 @@ namespace Articy.LanveNor.Features {
                 return this.mTestataGiornale.GetValue();
             }
             set {
-                // aOld refers to the same wrapper as the field, so the old value passed to the
-                // notification is read after SetValue.
-                ArticyValueArticyObject aOld = this.mTestataGiornale;
+                // aOld is read from the field before SetValue, so the notification carries the
+                // previous value.
+                ArticyObject aOld = this.mTestataGiornale.GetValue();
                 this.mTestataGiornale.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "Dialogo_Giornale_Properties.TestataGiornale", aOld.GetValue(), this.mTestataGiornale.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "Dialogo_Giornale_Properties.TestataGiornale", aOld, this.mTestataGiornale.GetValue());
             }
         }
         
@@ -43,9 +43,9 @@ namespace Articy.LanveNor.Features {
                 return this.mImmagineNotizia.GetValue();
             }
             set {
-                ArticyValueArticyObject aOld = this.mImmagineNotizia;
+                ArticyObject aOld = this.mImmagineNotizia.GetValue();
                 this.mImmagineNotizia.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "Dialogo_Giornale_Properties.ImmagineNotizia", aOld.GetValue(), this.mImmagineNotizia.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "Dialogo_Giornale_Properties.ImmagineNotizia", aOld, this.mImmagineNotizia.GetValue());
             }
         }
         
