@@ -25,11 +25,10 @@ using UnityEngine;
                 return mGameEvents.GetValue();
             }
             set {
-                // Only the wrapper reference is captured. If SetValue changes the list inside this
-                // same wrapper, the old value in the report may equal the new one.
-                ArticyValueArticyModelList __curVal__ = this.mGameEvents;
+                // The list is read before SetValue, so the report carries the previous list.
+                System.Collections.Generic.List<ArticyObject> __curVal__ = this.mGameEvents.GetValue();
                 mGameEvents.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "GameEventList.GameEvents",__curVal__.GetValue(), mGameEvents.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "GameEventList.GameEvents",__curVal__, mGameEvents.GetValue());
             }
         }
         /// <summary>
