@@ -36,11 +36,10 @@ using UnityEngine;
                 return mLocation.GetValue();
             }
             set {
-                // The wrapper is captured as the old value before SetValue. Because SetValue may
-                // change this same wrapper, the old and new values in the report can match.
-                ArticyValueArticyObject __curVal__ = this.mLocation;
+                // The old value is read from the wrapper before SetValue changes it.
+                ArticyObject __curVal__ = this.mLocation.GetValue();
                 mLocation.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "LocationChangeWithDelay.Location",__curVal__.GetValue(), mLocation.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "LocationChangeWithDelay.Location",__curVal__, mLocation.GetValue());
             }
         }
         /// <summary>
