@@ -44,11 +44,11 @@ using UnityEngine;
                 return ((ArticyValue<ArticyScriptCondition>)mInitialDialogCondition).GetValue();
             }
             set {
-                // The old condition is read from the same wrapper after SetValue replaces its
-                // value, so the report may show the new value as both old and new.
-                ArticyValueArticyScriptCondition scriptCondition = mInitialDialogCondition;
+                // The old condition is read before SetValue replaces it, so the report carries
+                // both the old and the new condition.
+                ArticyScriptCondition scriptCondition = ((ArticyValue<ArticyScriptCondition>)mInitialDialogCondition).GetValue();
                 ((ArticyValue<ArticyScriptCondition>)mInitialDialogCondition).SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "LocationSettings.InitialDialogCondition",((ArticyValue<ArticyScriptCondition>)scriptCondition).GetValue(), ((ArticyValue<ArticyScriptCondition>)mInitialDialogCondition).GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "LocationSettings.InitialDialogCondition",scriptCondition, ((ArticyValue<ArticyScriptCondition>)mInitialDialogCondition).GetValue());
             }
         }
         public ArticyObject InitialDialog {
@@ -56,9 +56,9 @@ using UnityEngine;
                 return mInitialDialog.GetValue();
             }
             set {
-                ArticyValueArticyObject __curVal__ = this.mInitialDialog;
+                ArticyObject __curVal__ = this.mInitialDialog.GetValue();
                 mInitialDialog.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "LocationSettings.InitialDialog",__curVal__.GetValue(), mInitialDialog.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "LocationSettings.InitialDialog",__curVal__, mInitialDialog.GetValue());
             }
         }
         public System.Collections.Generic.List<ArticyObject> Backgrounds {
@@ -66,9 +66,9 @@ using UnityEngine;
                 return mBackgrounds.GetValue();
             }
             set {
-                ArticyValueArticyModelList __curVal__ = this.mBackgrounds;
+                System.Collections.Generic.List<ArticyObject> __curVal__ = this.mBackgrounds.GetValue();
                 mBackgrounds.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "LocationSettings.Backgrounds",__curVal__.GetValue(), mBackgrounds.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "LocationSettings.Backgrounds",__curVal__, mBackgrounds.GetValue());
             }
         }
         public float StartDialogDelay {
