@@ -33,11 +33,11 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                // oldValue refers to the same wrapper that SetValue modifies, not a snapshot. The
-                // "old" list in the report is read after the change, so it can equal the new one.
-                var oldValue = this.mObjectsList;
+                // oldValue is the list read before SetValue, so the report carries the previous
+                // list.
+                var oldValue = this.mObjectsList.GetValue();
                 this.mObjectsList.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "QuestObjectSingleData.ObjectsList", oldValue.GetValue(), this.mObjectsList.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "QuestObjectSingleData.ObjectsList", oldValue, this.mObjectsList.GetValue());
             }
         }
         
