@@ -91,12 +91,10 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                // oldValue is the same wrapper instance that SetValue updates, so
-                // oldValue.GetValue() is read after the change and reports the new value on both
-                // sides.
-                var oldValue = this.mImmagineSkill;
+                // oldValue is read from the wrapper before SetValue updates it.
+                var oldValue = this.mImmagineSkill.GetValue();
                 this.mImmagineSkill.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "SkillData.ImmagineSkill", oldValue.GetValue(), this.mImmagineSkill.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "SkillData.ImmagineSkill", oldValue, this.mImmagineSkill.GetValue());
             }
         }
         
@@ -108,9 +106,9 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                var oldValue = this.mVariabileAla;
+                var oldValue = this.mVariabileAla.GetValue();
                 this.mVariabileAla.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "SkillData.VariabileAla", oldValue.GetValue(), this.mVariabileAla.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "SkillData.VariabileAla", oldValue, this.mVariabileAla.GetValue());
             }
         }
         
@@ -122,9 +120,9 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                var oldValue = this.mVariabileSkill;
+                var oldValue = this.mVariabileSkill.GetValue();
                 this.mVariabileSkill.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "SkillData.VariabileSkill", oldValue.GetValue(), this.mVariabileSkill.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "SkillData.VariabileSkill", oldValue, this.mVariabileSkill.GetValue());
             }
         }
         
