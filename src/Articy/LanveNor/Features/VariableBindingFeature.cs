@@ -30,11 +30,10 @@ namespace Articy.LanveNor.Features
             }
             set
             {
-                // oldValue aliases the same wrapper that SetValue changes, so both values in the
-                // report are read after the change.
-                var oldValue = this.mVariableName;
+                // oldValue is read from the wrapper before SetValue changes it.
+                var oldValue = this.mVariableName.GetValue();
                 this.mVariableName.SetValue(value);
-                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "VariableBinding.VariableName", oldValue.GetValue(), this.mVariableName.GetValue());
+                ArticyDatabase.ObjectNotifications.ReportChanged(this.OwnerId, this.OwnerInstanceId, "VariableBinding.VariableName", oldValue, this.mVariableName.GetValue());
             }
         }
         
