@@ -239,7 +239,6 @@ public class MinigameMorganController : MonoBehaviour
 
             // Each event adds only the distance moved since the previous event.
             float dragAmount = pointerEvent.delta.magnitude;
-            previousDragPoint = pointerEvent.position;
             currentDragSum += dragAmount;
 
             if (currentDragSum > dragNeeded)

@@ -28,8 +28,8 @@ public class SceneSettings : MonoBehaviour
         }
         else
         {
-            // When MainScene is loaded here, LoadMainSceneAsync starts this itself once the preset
-            // is written, so listeners always see the location's story variables.
+            // Opened in MainScene no preset is written; on the other path LoadMainSceneAsync starts
+            // this itself once the preset is written, so listeners see the location's variables.
             StartCoroutine(ApplySettings());
         }
     }
