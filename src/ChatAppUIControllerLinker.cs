@@ -294,10 +294,7 @@ public class ChatAppUIControllerLinker : MonoBehaviour
         inputIconScale.PlayFeedbacks();
         yield return new WaitUntil(() => waitingInput == false);
 
-        tooltip.SetText(string.Empty);
-        inputIconScale.StopFeedbacks();
-        responseButton.interactable = false;
-        responseText.SetActive(false);
+        HideResponse();
 
         message.gameObject.SetActive(false);
         message.text.text = text;
@@ -308,6 +305,17 @@ public class ChatAppUIControllerLinker : MonoBehaviour
 
         yield return new WaitForSeconds(1.0f);
         chatProvider.ReadNextMessage();
+    }
+
+    /// <summary>
+    /// Clears the tooltip and the response button that PlayerTyping shows while it waits.
+    /// </summary>
+    private void HideResponse()
+    {
+        tooltip.SetText(string.Empty);
+        inputIconScale.StopFeedbacks();
+        responseButton.interactable = false;
+        responseText.SetActive(false);
     }
 
     /// <summary>
@@ -375,10 +383,7 @@ public class ChatAppUIControllerLinker : MonoBehaviour
             StopCoroutine(typingCoroutine);
             typingCoroutine = null;
             waitingInput = false;
-            tooltip.SetText(string.Empty);
-            inputIconScale.StopFeedbacks();
-            responseButton.interactable = false;
-            responseText.SetActive(false);
+            HideResponse();
         }
         // The pool is chosen by the message's isPlayer flag, so each prefab must set it to match
         // the pool it comes from.
